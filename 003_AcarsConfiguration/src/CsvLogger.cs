@@ -1,0 +1,8 @@
+namespace Acars.Configuration;
+
+/// <summary>
+/// This class has no members.
+/// </summary>
+public class CsvLogger
+{
+}

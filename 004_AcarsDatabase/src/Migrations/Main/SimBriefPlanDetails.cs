@@ -1,0 +1,1838 @@
+#nullable disable
+
+namespace Acars.Database.Migrations.Main;
+
+using System;
+using System.Collections.Generic;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using NetTopologySuite.Geometries;
+
+/// <inheritdoc />
+[DbContext(typeof(Context.MainDbContext))]
+[Migration("20250521210946_SimBriefPlanDetails")]
+public class SimBriefPlanDetails : Migration
+{
+    /// <summary>
+    /// Up and Down must stay exact inverses. Down removes only the column that Up adds, so a
+    /// rollback restores the table shape of the previous migration.
+    /// </summary>
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        // The column is nullable with no default, so existing flight_plans rows keep NULL here and
+        // the add needs no backfill. Code reading this column must therefore expect NULL for any
+        // plan stored before this step or saved without imported details.
+        migrationBuilder.AddColumn<string>(name: "sim_brief_flight_plan", table: "flight_plans", type: "TEXT", nullable: true);
+    }
+
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        // Rolling back discards whatever is stored in sim_brief_flight_plan for every row. Running
+        // Up again brings the column back empty, not with the old contents.
+        migrationBuilder.DropColumn(name: "sim_brief_flight_plan", table: "flight_plans");
+    }
+
+    /// <summary>
+    /// This snapshot is the whole model as it stands after this step. EF Core compares against it
+    /// to work out the next migration, so editing it by hand changes what later migrations will
+    /// contain.
+    /// </summary>
+    protected override void BuildTargetModel(ModelBuilder modelBuilder)
+    {
+        // The ProductVersion annotation records the EF Core version that generated this snapshot.
+        // It is metadata only and does not change the schema.
+        modelBuilder
+            .HasAnnotation("ProductVersion", "9.0.4");
+
+        // Entities are named here by string, not by CLR type, so this migration still compiles and
+        // runs after the model classes are renamed or removed.
+        modelBuilder.Entity("Acars.Models.Client.AcarsTelemetryPoint", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<string>("AcarsData")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("acars_data");
+
+                // DateTimeOffset is stored as TEXT in SQLite. Ordering and range filters compare
+                // the text, so mixed offsets can sort differently from the real instants they
+                // describe.
+                b.Property<DateTimeOffset>("CreatedAt")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("created_at");
+
+                b.Property<double>("Distance")
+                    .HasColumnType("REAL")
+                    .HasColumnName("distance");
+
+                // 36 characters fits a GUID in its hyphenated text form: 32 hex digits plus 4
+                // hyphens. SQLite does not enforce HasMaxLength, so the length only matters for
+                // model validation and for other providers.
+                b.Property<string>("ExportId")
+                    .IsRequired()
+                    .HasMaxLength(36)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("export_id");
+
+                // bool maps to INTEGER 0 or 1 because SQLite has no boolean type.
+                b.Property<bool>("Exported")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("exported");
+
+                // ExportedAt is non-nullable, so rows that have never been exported still carry a
+                // value, the type's default, rather than NULL.
+                b.Property<DateTimeOffset>("ExportedAt")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("exported_at");
+
+                b.Property<string>("Log")
+                    .HasMaxLength(255)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("log");
+
+                b.Property<int>("LogSubtype")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("log_subtype");
+
+                b.Property<int>("LogType")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("log_type");
+
+                // order is a SQL keyword, so raw SQL against this column must quote it.
+                b.Property<int>("Order")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("order");
+
+                b.Property<string>("Phase")
+                    .IsRequired()
+                    .HasMaxLength(36)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("phase");
+
+                b.Property<int>("PirepId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("pirep_id");
+
+                b.Property<bool>("ShouldExport")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("should_export");
+
+                b.Property<int>("State")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("state");
+
+                // Key and index names follow the snake_case pk_/ix_/fk_ pattern used across every
+                // table. Changing that naming on one entity only would rename its constraints in
+                // the next migration.
+                b.HasKey("Id")
+                    .HasName("pk_acars");
+
+                // The index backs the cascade from pireps and lookups of a pirep's telemetry by
+                // pirep_id.
+                b.HasIndex("PirepId")
+                    .HasDatabaseName("ix_acars_pirep_id");
+
+                // The null schema argument means no schema qualifier, which SQLite does not
+                // support anyway.
+                b.ToTable("acars", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Aircraft", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<string>("DropdownAircraftName")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("dropdown_aircraft_name");
+
+                // FlightId is nullable, so an aircraft can exist without a flight. The
+                // relationship below sets no cascade.
+                b.Property<int?>("FlightId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_id");
+
+                // The JsonPropertyName annotations record how the model names these values in
+                // JSON. They do not affect the column names, which come from HasColumnName.
+                b.Property<string>("Icao")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("icao")
+                    .HasAnnotation("Relational:JsonPropertyName", "icao");
+
+                b.Property<string>("Ident")
+                    .IsRequired()
+                    .HasMaxLength(25)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("ident")
+                    .HasAnnotation("Relational:JsonPropertyName", "ident");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(25)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name")
+                    .HasAnnotation("Relational:JsonPropertyName", "name");
+
+                b.Property<string>("Registration")
+                    .IsRequired()
+                    .HasMaxLength(25)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("registration")
+                    .HasAnnotation("Relational:JsonPropertyName", "registration");
+
+                // RemoteId is stored in remote_id but annotated with the JSON name id, so the
+                // remote identifier and the local Id key are different values.
+                b.Property<int>("RemoteId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("remote_id")
+                    .HasAnnotation("Relational:JsonPropertyName", "id");
+
+                b.Property<string>("Status")
+                    .IsRequired()
+                    .HasMaxLength(25)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("status")
+                    .HasAnnotation("Relational:JsonPropertyName", "status");
+
+                b.Property<string>("SubfleetName")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("subfleet_name");
+
+                b.Property<string>("Type")
+                    .IsRequired()
+                    .HasMaxLength(25)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("type")
+                    .HasAnnotation("Relational:JsonPropertyName", "type");
+
+                b.HasKey("Id")
+                    .HasName("pk_aircraft");
+
+                b.HasIndex("FlightId")
+                    .HasDatabaseName("ix_aircraft_flight_id");
+
+                b.ToTable("aircraft", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Airline", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<string>("IATA")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("iata")
+                    .HasAnnotation("Relational:JsonPropertyName", "iata");
+
+                b.Property<string>("ICAO")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("icao")
+                    .HasAnnotation("Relational:JsonPropertyName", "icao");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name")
+                    .HasAnnotation("Relational:JsonPropertyName", "name");
+
+                b.Property<int>("RemoteId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("remote_id")
+                    .HasAnnotation("Relational:JsonPropertyName", "id");
+
+                b.HasKey("Id")
+                    .HasName("pk_airlines");
+
+                b.ToTable("airlines", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Fare", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<int>("Capacity")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("capacity")
+                    .HasAnnotation("Relational:JsonPropertyName", "capacity");
+
+                b.Property<string>("Code")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("code")
+                    .HasAnnotation("Relational:JsonPropertyName", "code");
+
+                b.Property<int>("Count")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("count")
+                    .HasAnnotation("Relational:JsonPropertyName", "count");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name")
+                    .HasAnnotation("Relational:JsonPropertyName", "name");
+
+                b.Property<string>("Notes")
+                    .IsRequired()
+                    .HasMaxLength(1000)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("notes")
+                    .HasAnnotation("Relational:JsonPropertyName", "notes");
+
+                // Nullable, so a fare can be stored before it is attached to a pirep.
+                b.Property<int?>("PirepId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("pirep_id");
+
+                // As on aircraft, remote_id carries the JSON name id, while the local key id is
+                // generated by the database.
+                b.Property<int>("RemoteId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("remote_id")
+                    .HasAnnotation("Relational:JsonPropertyName", "id");
+
+                b.Property<int>("Type")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("type")
+                    .HasAnnotation("Relational:JsonPropertyName", "type");
+
+                b.Property<int>("Value")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("value");
+
+                b.HasKey("Id")
+                    .HasName("pk_fares");
+
+                b.HasIndex("PirepId")
+                    .HasDatabaseName("ix_fares_pirep_id");
+
+                b.ToTable("fares", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Field", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<bool>("Exported")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("exported");
+
+                // A field row may belong to a flight plan, a pirep, both or neither, because both
+                // foreign keys are nullable and independent.
+                b.Property<int?>("FlightPlanId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_plan_id");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name")
+                    .HasAnnotation("Relational:JsonPropertyName", "name");
+
+                b.Property<int?>("PirepId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("pirep_id");
+
+                b.Property<string>("RemoteId")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("remote_id");
+
+                b.Property<string>("Value")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("value")
+                    .HasAnnotation("Relational:JsonPropertyName", "value");
+
+                b.HasKey("Id")
+                    .HasName("pk_fields");
+
+                b.HasIndex("FlightPlanId")
+                    .HasDatabaseName("ix_fields_flight_plan_id");
+
+                b.HasIndex("PirepId")
+                    .HasDatabaseName("ix_fields_pirep_id");
+
+                b.ToTable("fields", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Flight", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<string>("AltICAO")
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("alt_icao")
+                    .HasAnnotation("Relational:JsonPropertyName", "alt_airport_id");
+
+                b.Property<string>("ArrivalICAO")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("arrival_icao")
+                    .HasAnnotation("Relational:JsonPropertyName", "arr_airport_id");
+
+                b.Property<string>("ArrivalTime")
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("arrival_time")
+                    .HasAnnotation("Relational:JsonPropertyName", "arr_time");
+
+                b.Property<string>("DepartureICAO")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("departure_icao")
+                    .HasAnnotation("Relational:JsonPropertyName", "dpt_airport_id");
+
+                b.Property<string>("DepartureTime")
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("departure_time")
+                    .HasAnnotation("Relational:JsonPropertyName", "dpt_time");
+
+                // Distance on flights is TEXT while the acars distance is REAL. Numeric
+                // comparisons on this column happen on strings unless the value is converted
+                // first.
+                b.Property<string>("Distance")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("distance")
+                    .HasAnnotation("Relational:JsonPropertyName", "distance");
+
+                // Fields is a required TEXT column on flights, separate from the fields table,
+                // which links only to flight plans and pireps.
+                b.Property<string>("Fields")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("fields")
+                    .HasAnnotation("Relational:JsonPropertyName", "fields");
+
+                b.Property<int>("FlightNumber")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_number")
+                    .HasAnnotation("Relational:JsonPropertyName", "flight_number");
+
+                b.Property<int>("FlightTime")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_time")
+                    .HasAnnotation("Relational:JsonPropertyName", "flight_time");
+
+                b.Property<string>("FlightType")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("flight_type")
+                    .HasAnnotation("Relational:JsonPropertyName", "flight_type");
+
+                b.Property<string>("Ident")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("ident")
+                    .HasAnnotation("Relational:JsonPropertyName", "ident");
+
+                b.Property<int>("Level")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("level")
+                    .HasAnnotation("Relational:JsonPropertyName", "level");
+
+                b.Property<float>("LoadFactor")
+                    .HasColumnType("REAL")
+                    .HasColumnName("load_factor")
+                    .HasAnnotation("Relational:JsonPropertyName", "load_factor");
+
+                b.Property<float>("LoadFactorVariance")
+                    .HasColumnType("REAL")
+                    .HasColumnName("load_factor_variance")
+                    .HasAnnotation("Relational:JsonPropertyName", "load_factor_variance");
+
+                // On flights the remote id is text of at most 50 characters, whereas aircraft,
+                // airlines, fares and pirep fields use an int. Joining across them needs
+                // conversion.
+                b.Property<string>("RemoteId")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("remote_id")
+                    .HasAnnotation("Relational:JsonPropertyName", "id");
+
+                b.Property<string>("Route")
+                    .HasMaxLength(250)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("route")
+                    .HasAnnotation("Relational:JsonPropertyName", "route");
+
+                b.Property<string>("RouteCode")
+                    .IsRequired()
+                    .HasMaxLength(25)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("route_code")
+                    .HasAnnotation("Relational:JsonPropertyName", "route_code");
+
+                b.Property<string>("RouteLeg")
+                    .IsRequired()
+                    .HasMaxLength(25)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("route_leg")
+                    .HasAnnotation("Relational:JsonPropertyName", "route_leg");
+
+                // This column has no max length, unlike the 250-character key it references in
+                // sim_brief.
+                b.Property<string>("SimBriefId")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("sim_brief_id");
+
+                b.HasKey("Id")
+                    .HasName("pk_flights");
+
+                b.HasIndex("SimBriefId")
+                    .HasDatabaseName("ix_flights_sim_brief_id");
+
+                b.ToTable("flights", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.FlightPlan", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<string>("AltICAO")
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("alt_icao");
+
+                b.Property<string>("ArrivalAirportICAO")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("arrival_airport_icao");
+
+                b.Property<string>("Briefing")
+                    .HasMaxLength(3000)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("briefing");
+
+                b.Property<double>("CargoWeight")
+                    .HasColumnType("REAL")
+                    .HasColumnName("cargo_weight");
+
+                b.Property<double>("CruiseAlt")
+                    .HasColumnType("REAL")
+                    .HasColumnName("cruise_alt");
+
+                b.Property<int>("CurrentPositionIdx")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("current_position_idx");
+
+                b.Property<string>("DepartureAirportICAO")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("departure_airport_icao");
+
+                // FlightId on flight plans is text and is not a relationship. The integer
+                // flight_id columns on aircraft and pireps are different things.
+                b.Property<string>("FlightId")
+                    .IsRequired()
+                    .HasMaxLength(100)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("flight_id");
+
+                b.Property<int>("FlightPlanType")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_plan_type");
+
+                b.Property<bool>("LoadedFromFile")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("loaded_from_file");
+
+                b.Property<int>("PassengersCount")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("passengers_count");
+
+                b.Property<int>("PointCount")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("point_count");
+
+                // Points is required text holding the whole route in one column. PointCount and
+                // CurrentPositionIdx are stored separately and are not derived by the database.
+                b.Property<string>("Points")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("points");
+
+                // This is the only change from the previous snapshot. It must stay nullable and in
+                // step with the AddColumn in Up, or the next generated migration will try to alter
+                // it again.
+                b.Property<string>("SimBriefFlightPlan")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("sim_brief_flight_plan");
+
+                // simbrief_id is a separate, required column with a different spelling from
+                // sim_brief_flight_plan. Keep the two apart when writing queries or raw SQL.
+                b.Property<string>("SimbriefId")
+                    .IsRequired()
+                    .HasMaxLength(100)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("simbrief_id");
+
+                // A complex property is flattened into the owning table. Each LatLonPoint becomes
+                // two REAL columns whose names are prefixed with the property name, for example
+                // arrival_coords_latitude and arrival_coords_longitude. There is no separate table
+                // and no key.
+                b.ComplexProperty<Dictionary<string, object>>("ArrivalCoords", "Acars.Models.Client.FlightPlan.ArrivalCoords#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("arrival_coords_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("arrival_coords_longitude");
+                    });
+
+                b.ComplexProperty<Dictionary<string, object>>("DepartureCoords", "Acars.Models.Client.FlightPlan.DepartureCoords#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("departure_coords_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("departure_coords_longitude");
+                    });
+
+                // TOC and TOD are stored the same way as the airport coordinates, as two REAL
+                // columns each. Renaming the property renames both columns in the next migration.
+                b.ComplexProperty<Dictionary<string, object>>("TOC", "Acars.Models.Client.FlightPlan.TOC#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("toc_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("toc_longitude");
+                    });
+
+                b.ComplexProperty<Dictionary<string, object>>("TOD", "Acars.Models.Client.FlightPlan.TOD#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("tod_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("tod_longitude");
+                    });
+
+                b.HasKey("Id")
+                    .HasName("pk_flight_plans");
+
+                b.ToTable("flight_plans", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.LogItem", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<string>("Context")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("context");
+
+                b.Property<DateTimeOffset>("CreatedAt")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("created_at");
+
+                // index is also a SQL keyword and needs quoting in raw SQL.
+                b.Property<int>("Index")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("index");
+
+                b.Property<string>("Log")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("log");
+
+                b.Property<int?>("PirepId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("pirep_id");
+
+                b.Property<int>("Type")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("type");
+
+                b.HasKey("Id")
+                    .HasName("pk_log_item");
+
+                b.HasIndex("PirepId")
+                    .HasDatabaseName("ix_log_item_pirep_id");
+
+                b.ToTable("log_item", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Pirep", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<bool>("Above10K")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("above10k");
+
+                b.Property<bool>("Above18K")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("above18k");
+
+                b.Property<int?>("AircraftId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("aircraft_id");
+
+                b.Property<int?>("AirlineId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("airline_id");
+
+                b.Property<string>("AltIcao")
+                    .IsRequired()
+                    .HasMaxLength(8)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("alt_icao");
+
+                b.Property<DateTimeOffset>("ApproachTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("approach_time");
+
+                // Each *Time column has a *System partner of the same type. Both exist on every
+                // pirep and are written independently of each other.
+                b.Property<DateTimeOffset>("ApproachTimeSystem")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("approach_time_system");
+
+                b.Property<string>("ArrivalGate")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("arrival_gate");
+
+                b.Property<string>("ArrivalIcao")
+                    .IsRequired()
+                    .HasMaxLength(8)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("arrival_icao");
+
+                b.Property<string>("ArrivalRunway")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("arrival_runway");
+
+                b.Property<DateTimeOffset>("BlocksOffTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("blocks_off_time");
+
+                b.Property<DateTimeOffset>("BlocksOffTimeSystem")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("blocks_off_time_system");
+
+                b.Property<DateTimeOffset>("BlocksOnTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("blocks_on_time");
+
+                b.Property<DateTimeOffset>("BlocksOnTimeSystem")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("blocks_on_time_system");
+
+                b.Property<DateTimeOffset>("BoardingTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("boarding_time");
+
+                b.Property<DateTimeOffset>("BoardingTimeSystem")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("boarding_time_system");
+
+                // CreatedOn uses DateTime, not DateTimeOffset, so no offset is stored. Comparisons
+                // against the DateTimeOffset columns of this table need the same time basis on
+                // both sides.
+                b.Property<DateTime>("CreatedOn")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("created_on");
+
+                b.Property<string>("DepartureGate")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("departure_gate");
+
+                b.Property<string>("DepartureIcao")
+                    .IsRequired()
+                    .HasMaxLength(8)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("departure_icao");
+
+                b.Property<string>("DepartureRunway")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("departure_runway");
+
+                b.Property<bool>("DirectTakeoff")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("direct_takeoff");
+
+                // A primitive collection is stored as a single JSON text column. It is required,
+                // so an empty collection is written as an empty JSON array rather than NULL.
+                b.PrimitiveCollection<string>("EngineStartStates")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("engine_start_states");
+
+                b.Property<string>("Features")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("features");
+
+                b.Property<string>("Flags")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("flags");
+
+                b.Property<int?>("FlightId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_id");
+
+                b.Property<int>("FlightLevel")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_level");
+
+                b.Property<int>("FlightNumber")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_number");
+
+                b.Property<int?>("FlightPlanId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("flight_plan_id");
+
+                b.Property<string>("FlightType")
+                    .IsRequired()
+                    .HasMaxLength(20)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("flight_type");
+
+                b.Property<double?>("FuelAtApproach")
+                    .HasColumnType("REAL")
+                    .HasColumnName("fuel_at_approach");
+
+                b.Property<double?>("FuelAtLanding")
+                    .HasColumnType("REAL")
+                    .HasColumnName("fuel_at_landing");
+
+                b.Property<double?>("FuelAtTakeOff")
+                    .HasColumnType("REAL")
+                    .HasColumnName("fuel_at_take_off");
+
+                b.Property<double?>("FuelBlocksOff")
+                    .HasColumnType("REAL")
+                    .HasColumnName("fuel_blocks_off");
+
+                b.Property<double?>("FuelBlocksOn")
+                    .HasColumnType("REAL")
+                    .HasColumnName("fuel_blocks_on");
+
+                b.Property<bool>("IgnoreLightsRules")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("ignore_lights_rules");
+
+                b.Property<double>("InitialAltitude")
+                    .HasColumnType("REAL")
+                    .HasColumnName("initial_altitude");
+
+                b.Property<bool>("IsResuming")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("is_resuming");
+
+                b.Property<DateTimeOffset>("LandedTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("landed_time");
+
+                b.Property<DateTimeOffset>("LandedTimeSystem")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("landed_time_system");
+
+                b.Property<double>("LandingRate")
+                    .HasColumnType("REAL")
+                    .HasColumnName("landing_rate");
+
+                b.Property<string>("LastUpdateTimes")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("last_update_times");
+
+                b.Property<int>("LogCounter")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("log_counter");
+
+                b.Property<DateTime>("ModifiedOn")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("modified_on");
+
+                b.Property<string>("Notes")
+                    .IsRequired()
+                    .HasMaxLength(1000)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("notes");
+
+                b.Property<int>("OrderCounter")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("order_counter");
+
+                b.Property<int>("PlannedFlightTime")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("planned_flight_time");
+
+                b.Property<int>("PreviousState")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("previous_state");
+
+                b.Property<string>("RemoteFlightId")
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("remote_flight_id");
+
+                b.Property<string>("RemoteId")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("remote_id");
+
+                b.Property<string>("Route")
+                    .HasMaxLength(200)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("route");
+
+                b.Property<string>("RouteCode")
+                    .HasMaxLength(10)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("route_code");
+
+                // Pirep.RouteLeg is required, but the database default of an empty string means an
+                // insert without a value still succeeds. ValueGeneratedOnAdd tells EF Core to let
+                // that default apply when the CLR value is the type's default.
+                b.Property<string>("RouteLeg")
+                    .IsRequired()
+                    .ValueGeneratedOnAdd()
+                    .HasMaxLength(10)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("route_leg")
+                    .HasDefaultValue("");
+
+                b.Property<int>("SimType")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("sim_type");
+
+                b.Property<string>("SourceName")
+                    .IsRequired()
+                    .HasMaxLength(255)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("source_name");
+
+                b.Property<DateTimeOffset>("StartTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("start_time");
+
+                b.Property<DateTimeOffset>("StartTimeSystem")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("start_time_system");
+
+                b.Property<bool>("StartedWithBrakes")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("started_with_brakes");
+
+                b.Property<int>("State")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("state");
+
+                b.Property<DateTimeOffset>("TakeoffTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("takeoff_time");
+
+                b.Property<DateTimeOffset>("TakeoffTimeSystem")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("takeoff_time_system");
+
+                b.Property<DateTimeOffset>("TaxiOutTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("taxi_out_time");
+
+                b.Property<DateTimeOffset>("TaxiOutTimeSystem")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("taxi_out_time_system");
+
+                b.Property<double>("ThresholdDistance")
+                    .HasColumnType("REAL")
+                    .HasColumnName("threshold_distance");
+
+                b.Property<bool>("TodPauseCompleted")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("tod_pause_completed");
+
+                b.Property<int>("TodPauseDistance")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("tod_pause_distance");
+
+                b.Property<bool>("TodPauseOn")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("tod_pause_on");
+
+                b.Property<bool>("UseRealTime")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("use_real_time");
+
+                b.ComplexProperty<Dictionary<string, object>>("PauseLocation", "Acars.Models.Client.Pirep.PauseLocation#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("pause_location_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("pause_location_longitude");
+                    });
+
+                b.HasKey("Id")
+                    .HasName("pk_pireps");
+
+                b.HasIndex("AircraftId")
+                    .HasDatabaseName("ix_pireps_aircraft_id");
+
+                b.HasIndex("AirlineId")
+                    .HasDatabaseName("ix_pireps_airline_id");
+
+                b.HasIndex("FlightId")
+                    .HasDatabaseName("ix_pireps_flight_id");
+
+                b.HasIndex("FlightPlanId")
+                    .HasDatabaseName("ix_pireps_flight_plan_id");
+
+                b.ToTable("pireps", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.PirepField", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<bool>("Exported")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("exported");
+
+                b.Property<bool>("FromFlight")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("from_flight");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name")
+                    .HasAnnotation("Relational:JsonPropertyName", "name");
+
+                b.Property<int?>("PirepId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("pirep_id");
+
+                b.Property<int>("RemoteId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("remote_id")
+                    .HasAnnotation("Relational:JsonPropertyName", "id");
+
+                b.Property<bool>("Required")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("required")
+                    .HasAnnotation("Relational:JsonPropertyName", "required");
+
+                b.Property<string>("Slug")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("slug")
+                    .HasAnnotation("Relational:JsonPropertyName", "slug");
+
+                b.Property<string>("Value")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("value");
+
+                b.HasKey("Id")
+                    .HasName("pk_pirep_fields");
+
+                b.HasIndex("PirepId")
+                    .HasDatabaseName("ix_pirep_fields_pirep_id");
+
+                b.ToTable("pirep_fields", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.SimBrief", b =>
+            {
+                // This key has no ValueGeneratedOnAdd, unlike every other entity here. The value
+                // is supplied by the caller and must be unique in sim_brief.
+                b.Property<string>("Id")
+                    .HasMaxLength(250)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("id")
+                    .HasAnnotation("Relational:JsonPropertyName", "id");
+
+                // AircraftId on sim_brief is a plain int with no relationship defined. It is not a
+                // foreign key to the aircraft table.
+                b.Property<int>("AircraftId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("aircraft_id")
+                    .HasAnnotation("Relational:JsonPropertyName", "aircraft_id");
+
+                b.Property<string>("Url")
+                    .IsRequired()
+                    .HasMaxLength(250)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("url")
+                    .HasAnnotation("Relational:JsonPropertyName", "url");
+
+                b.HasKey("Id")
+                    .HasName("pk_sim_brief");
+
+                b.ToTable("sim_brief", (string)null);
+
+                // The entity-level JsonPropertyName annotation is recorded in the model only and
+                // does not change the table or column names.
+                b.HasAnnotation("Relational:JsonPropertyName", "simbrief");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Violation", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<int>("Count")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("count");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(255)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name");
+
+                b.Property<int?>("PirepId")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("pirep_id");
+
+                b.Property<int>("Points")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("points");
+
+                // Same 36-character width as export_id. Unlike that column this one is nullable,
+                // so violations without a remote counterpart are allowed.
+                b.Property<string>("RemoteId")
+                    .HasMaxLength(36)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("remote_id");
+
+                b.Property<string>("ViolationDetails")
+                    .HasMaxLength(255)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("violation_details");
+
+                b.Property<DateTime>("ViolationTime")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("violation_time");
+
+                b.HasKey("Id")
+                    .HasName("pk_violation");
+
+                b.HasIndex("PirepId")
+                    .HasDatabaseName("ix_violation_pirep_id");
+
+                b.ToTable("violation", (string)null);
+            });
+
+        // The version table keys rows by a text Key of at most 15 characters, holding an integer
+        // CurrentVersion per key.
+        modelBuilder.Entity("Acars.Models.Database.DbVersion", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<DateTime>("CreatedOn")
+                    .HasColumnType("TEXT")
+                    .HasColumnName("created_on");
+
+                b.Property<int>("CurrentVersion")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("current_version");
+
+                // Key is required, but the table has no unique index on it, so duplicate keys are
+                // not rejected by the database.
+                b.Property<string>("Key")
+                    .IsRequired()
+                    .HasMaxLength(15)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("key");
+
+                b.HasKey("Id")
+                    .HasName("pk_version");
+
+                b.ToTable("version", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.SimObjects.Airport", b =>
+            {
+                // The primary key is a text value of at most 6 characters and is not generated.
+                // Gates and runways join to it through their icao columns, and helipads through
+                // airport_id.
+                b.Property<string>("Id")
+                    .HasMaxLength(6)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("id");
+
+                b.Property<double>("Altitude")
+                    .HasColumnType("REAL")
+                    .HasColumnName("altitude");
+
+                // SRID 4326 means longitude and latitude in degrees on WGS 84. Spatial columns in
+                // SQLite need the SpatiaLite extension loaded by the NetTopologySuite provider, so
+                // opening this database without it fails on these columns.
+                b.Property<Geometry>("Bounds")
+                    .HasColumnType("GEOMETRY")
+                    .HasAnnotation("Sqlite:Srid", 4326)
+                    .HasColumnName("bounds");
+
+                // IsUnicode only changes the column type on providers that distinguish Unicode
+                // text. SQLite TEXT stores Unicode either way.
+                b.Property<string>("City")
+                    .HasMaxLength(200)
+                    .IsUnicode(true)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("city");
+
+                b.Property<string>("Country")
+                    .HasMaxLength(100)
+                    .IsUnicode(true)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("country");
+
+                b.Property<string>("FaaCode")
+                    .HasMaxLength(8)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("faa_code");
+
+                b.Property<string>("IATA")
+                    .IsRequired()
+                    .HasMaxLength(8)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("iata");
+
+                b.Property<string>("ICAO")
+                    .IsRequired()
+                    .HasMaxLength(8)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("icao");
+
+                b.Property<bool>("IsAddonAirport")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("is_addon_airport");
+
+                b.Property<double>("MagVar")
+                    .HasColumnType("REAL")
+                    .HasColumnName("mag_var");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(255)
+                    .IsUnicode(true)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name");
+
+                // The POINT column duplicates the position that is also held in plain
+                // location_latitude and location_longitude below. Both must be written together,
+                // or spatial queries and plain reads will disagree.
+                b.Property<Point>("Point")
+                    .HasColumnType("POINT")
+                    .HasAnnotation("Sqlite:Srid", 4326)
+                    .HasColumnName("point");
+
+                b.Property<string>("SceneryFilePath")
+                    .HasMaxLength(500)
+                    .IsUnicode(true)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("scenery_file_path");
+
+                b.Property<string>("SceneryName")
+                    .HasMaxLength(255)
+                    .IsUnicode(true)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("scenery_name");
+
+                // Airport State is text, unlike the integer State on acars and pireps, even though
+                // the property names match.
+                b.Property<string>("State")
+                    .HasMaxLength(50)
+                    .IsUnicode(true)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("state");
+
+                b.Property<double>("TransitionAltitude")
+                    .HasColumnType("REAL")
+                    .HasColumnName("transition_altitude");
+
+                b.Property<double>("TransitionLevel")
+                    .HasColumnType("REAL")
+                    .HasColumnName("transition_level");
+
+                b.ComplexProperty<Dictionary<string, object>>("Location", "Acars.Models.SimObjects.Airport.Location#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("location_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("location_longitude");
+                    });
+
+                b.HasKey("Id")
+                    .HasName("pk_airport");
+
+                // These index names are ordinary EF indexes on the geometry columns. They are not
+                // SpatiaLite spatial indexes, which are separate virtual tables.
+                b.HasIndex("Bounds")
+                    .HasDatabaseName("ix_airport_bounds");
+
+                b.HasIndex("Point")
+                    .HasDatabaseName("ix_airport_point");
+
+                b.ToTable("airport", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.SimObjects.Gate", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<Geometry>("Bounds")
+                    .HasColumnType("GEOMETRY")
+                    .HasAnnotation("Sqlite:Srid", 4326)
+                    .HasColumnName("bounds");
+
+                b.Property<double>("HeadingTrue")
+                    .HasColumnType("REAL")
+                    .HasColumnName("heading_true");
+
+                // Gate ICAO is both the indexed lookup column and the foreign key to airport.
+                b.Property<string>("ICAO")
+                    .IsRequired()
+                    .HasMaxLength(8)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("icao");
+
+                b.Property<double>("MagVar")
+                    .HasColumnType("REAL")
+                    .HasColumnName("mag_var");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(50)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name");
+
+                b.Property<Point>("Point")
+                    .HasColumnType("POINT")
+                    .HasAnnotation("Sqlite:Srid", 4326)
+                    .HasColumnName("point");
+
+                b.Property<double>("Radius")
+                    .HasColumnType("REAL")
+                    .HasColumnName("radius");
+
+                b.Property<int>("Type")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("type");
+
+                b.ComplexProperty<Dictionary<string, object>>("Location", "Acars.Models.SimObjects.Gate.Location#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("location_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("location_longitude");
+                    });
+
+                b.HasKey("Id")
+                    .HasName("pk_gate");
+
+                b.HasIndex("ICAO")
+                    .HasDatabaseName("ix_gate_icao");
+
+                b.HasIndex("Point")
+                    .HasDatabaseName("ix_gate_point");
+
+                b.ToTable("gate", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.SimObjects.Helipad", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                // AirportId is required, so every helipad must name an existing airport id.
+                b.Property<string>("AirportId")
+                    .IsRequired()
+                    .HasColumnType("TEXT")
+                    .HasColumnName("airport_id");
+
+                b.Property<double>("AltitudeFeet")
+                    .HasColumnType("REAL")
+                    .HasColumnName("altitude_feet");
+
+                b.Property<Geometry>("Bounds")
+                    .HasColumnType("GEOMETRY")
+                    .HasAnnotation("Sqlite:Srid", 4326)
+                    .HasColumnName("bounds");
+
+                b.Property<bool>("Closed")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("closed");
+
+                b.Property<double>("HeadingTrue")
+                    .HasColumnType("REAL")
+                    .HasColumnName("heading_true");
+
+                b.Property<string>("ICAO")
+                    .IsRequired()
+                    .HasMaxLength(5)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("icao");
+
+                b.Property<double>("Length")
+                    .HasColumnType("REAL")
+                    .HasColumnName("length");
+
+                b.Property<double>("MagVar")
+                    .HasColumnType("REAL")
+                    .HasColumnName("mag_var");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(255)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("name");
+
+                b.Property<Point>("Point")
+                    .HasColumnType("POINT")
+                    .HasAnnotation("Sqlite:Srid", 4326)
+                    .HasColumnName("point");
+
+                b.Property<int>("Surface")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("surface");
+
+                b.Property<int>("Type")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("type");
+
+                b.Property<double>("Width")
+                    .HasColumnType("REAL")
+                    .HasColumnName("width");
+
+                b.ComplexProperty<Dictionary<string, object>>("Location", "Acars.Models.SimObjects.Helipad.Location#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("location_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("location_longitude");
+                    });
+
+                b.HasKey("Id")
+                    .HasName("pk_helipad");
+
+                b.HasIndex("AirportId")
+                    .HasDatabaseName("ix_helipad_airport_id");
+
+                b.HasIndex("ICAO")
+                    .HasDatabaseName("ix_helipad_icao");
+
+                b.HasIndex("Point")
+                    .HasDatabaseName("ix_helipad_point");
+
+                b.ToTable("helipad", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.SimObjects.Runway", b =>
+            {
+                b.Property<int>("Id")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("id");
+
+                b.Property<Geometry>("Bounds")
+                    .HasColumnType("GEOMETRY")
+                    .HasAnnotation("Sqlite:Srid", 4326)
+                    .HasColumnName("bounds");
+
+                b.Property<bool>("ClosedForLanding")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("closed_for_landing");
+
+                b.Property<bool>("ClosedForTakeoff")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("closed_for_takeoff");
+
+                b.Property<double>("HeadingMagnetic")
+                    .HasColumnType("REAL")
+                    .HasColumnName("heading_magnetic");
+
+                b.Property<string>("ICAO")
+                    .IsRequired()
+                    .HasMaxLength(8)
+                    .HasColumnType("TEXT")
+                    .HasColumnName("icao");
+
+                b.Property<double>("Length")
+                    .HasColumnType("REAL")
+                    .HasColumnName("length");
+
+                b.Property<double>("MagVar")
+                    .HasColumnType("REAL")
+                    .HasColumnName("mag_var");
+
+                b.Property<Point>("Point")
+                    .HasColumnType("POINT")
+                    .HasAnnotation("Sqlite:Srid", 4326)
+                    .HasColumnName("point");
+
+                b.Property<int>("Surface")
+                    .HasColumnType("INTEGER")
+                    .HasColumnName("surface");
+
+                b.Property<double>("ThresholdOffset")
+                    .HasColumnType("REAL")
+                    .HasColumnName("threshold_offset");
+
+                b.Property<double>("Width")
+                    .HasColumnType("REAL")
+                    .HasColumnName("width");
+
+                b.ComplexProperty<Dictionary<string, object>>("Location", "Acars.Models.SimObjects.Runway.Location#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("location_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("location_longitude");
+                    });
+
+                // RunwayId is also flattened: Designator as INTEGER and Number as a byte held in
+                // an INTEGER column. For example, Number 27 is stored as 27, and the range is 0 to
+                // 255.
+                b.ComplexProperty<Dictionary<string, object>>("RunwayID", "Acars.Models.SimObjects.Runway.RunwayID#RunwayId", b1 =>
+                    {
+                        b1.Property<int>("Designator")
+                            .HasColumnType("INTEGER")
+                            .HasColumnName("runway_id_designator");
+
+                        // A byte column read back from SQLite arrives as a 64-bit integer. Values
+                        // outside 0 to 255 written by other tools would fail conversion when read.
+                        b1.Property<byte>("Number")
+                            .HasColumnType("INTEGER")
+                            .HasColumnName("runway_id_number");
+                    });
+
+                b.ComplexProperty<Dictionary<string, object>>("StartLocation", "Acars.Models.SimObjects.Runway.StartLocation#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("start_location_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("start_location_longitude");
+                    });
+
+                b.ComplexProperty<Dictionary<string, object>>("ThresholdLocation", "Acars.Models.SimObjects.Runway.ThresholdLocation#LatLonPoint", b1 =>
+                    {
+                        b1.Property<double>("Latitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("threshold_location_latitude");
+
+                        b1.Property<double>("Longitude")
+                            .HasColumnType("REAL")
+                            .HasColumnName("threshold_location_longitude");
+                    });
+
+                b.HasKey("Id")
+                    .HasName("pk_runways");
+
+                b.HasIndex("ICAO")
+                    .HasDatabaseName("ix_runways_icao");
+
+                b.HasIndex("Point")
+                    .HasDatabaseName("ix_runways_point");
+
+                b.ToTable("runways", (string)null);
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.AcarsTelemetryPoint", b =>
+            {
+                // Only this relationship and the three airport-child relationships below cascade
+                // on delete. Deleting a pirep removes its acars rows in the database. The fares,
+                // fields, logs, pirep fields and violations keep an optional pirep_id instead.
+                b.HasOne("Acars.Models.Client.Pirep", null)
+                    .WithMany("Acars")
+                    .HasForeignKey("PirepId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired()
+                    .HasConstraintName("fk_acars_pireps_pirep_id");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Aircraft", b =>
+            {
+                b.HasOne("Acars.Models.Client.Flight", null)
+                    .WithMany("Aircraft")
+                    .HasForeignKey("FlightId")
+                    .HasConstraintName("fk_aircraft_flights_flight_id");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Fare", b =>
+            {
+                // PirepId is int? with no OnDelete given, so the default behaviour for optional
+                // relationships applies rather than a cascade.
+                b.HasOne("Acars.Models.Client.Pirep", null)
+                    .WithMany("Fares")
+                    .HasForeignKey("PirepId")
+                    .HasConstraintName("fk_fares_pireps_pirep_id");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Field", b =>
+            {
+                // The flight plan's collection of fields is the only navigation from a flight plan
+                // to child rows in this model.
+                b.HasOne("Acars.Models.Client.FlightPlan", null)
+                    .WithMany("FlightPlanFields")
+                    .HasForeignKey("FlightPlanId")
+                    .HasConstraintName("fk_fields_flight_plans_flight_plan_id");
+
+                b.HasOne("Acars.Models.Client.Pirep", null)
+                    .WithMany("Fields")
+                    .HasForeignKey("PirepId")
+                    .HasConstraintName("fk_fields_pireps_pirep_id");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Flight", b =>
+            {
+                // The key on the principal side is the string id of sim_brief, not a generated
+                // integer. flights.sim_brief_id therefore holds that text value, and the index at
+                // ix_flights_sim_brief_id supports the join.
+                b.HasOne("Acars.Models.Client.SimBrief", "SimBrief")
+                    .WithMany()
+                    .HasForeignKey("SimBriefId")
+                    .HasConstraintName("fk_flights_sim_brief_sim_brief_id");
+
+                b.Navigation("SimBrief");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.LogItem", b =>
+            {
+                b.HasOne("Acars.Models.Client.Pirep", null)
+                    .WithMany("DisplayLogs")
+                    .HasForeignKey("PirepId")
+                    .HasConstraintName("fk_log_item_pireps_pirep_id");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Pirep", b =>
+            {
+                // A pirep's links to aircraft, airline, flight and flight plan are all optional
+                // and have no inverse collection. Deleting any of those rows does not cascade to
+                // pireps.
+                b.HasOne("Acars.Models.Client.Aircraft", "Aircraft")
+                    .WithMany()
+                    .HasForeignKey("AircraftId")
+                    .HasConstraintName("fk_pireps_aircraft_aircraft_id");
+
+                b.HasOne("Acars.Models.Client.Airline", "Airline")
+                    .WithMany()
+                    .HasForeignKey("AirlineId")
+                    .HasConstraintName("fk_pireps_airlines_airline_id");
+
+                // Flight.Id is an integer key, so pireps.flight_id points at the local flight row
+                // and not at its remote id.
+                b.HasOne("Acars.Models.Client.Flight", "Flight")
+                    .WithMany()
+                    .HasForeignKey("FlightId")
+                    .HasConstraintName("fk_pireps_flights_flight_id");
+
+                // Pireps reference flight_plans by id. The new sim_brief_flight_plan column
+                // travels with the plan row and is not copied onto the pirep.
+                b.HasOne("Acars.Models.Client.FlightPlan", "FlightPlan")
+                    .WithMany()
+                    .HasForeignKey("FlightPlanId")
+                    .HasConstraintName("fk_pireps_flight_plans_flight_plan_id");
+
+                b.Navigation("Aircraft");
+
+                b.Navigation("Airline");
+
+                b.Navigation("Flight");
+
+                b.Navigation("FlightPlan");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.PirepField", b =>
+            {
+                b.HasOne("Acars.Models.Client.Pirep", null)
+                    .WithMany("PirepFields")
+                    .HasForeignKey("PirepId")
+                    .HasConstraintName("fk_pirep_fields_pireps_pirep_id");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.Violation", b =>
+            {
+                b.HasOne("Acars.Models.Client.Pirep", null)
+                    .WithMany("RuleViolations")
+                    .HasForeignKey("PirepId")
+                    .HasConstraintName("fk_violation_pireps_pirep_id");
+            });
+
+        modelBuilder.Entity("Acars.Models.SimObjects.Gate", b =>
+            {
+                // The foreign key is Gate.ICAO and it points at the airport's primary key (the id
+                // column), not at airport.icao. The value stored must therefore match airport.id.
+                // Deleting an airport cascades to its gates.
+                b.HasOne("Acars.Models.SimObjects.Airport", "Airport")
+                    .WithMany("Gates")
+                    .HasForeignKey("ICAO")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired()
+                    .HasConstraintName("fk_gate_airport_icao");
+
+                b.Navigation("Airport");
+            });
+
+        modelBuilder.Entity("Acars.Models.SimObjects.Helipad", b =>
+            {
+                // Helipads reference the airport through their own airport_id column, unlike gates
+                // and runways, which use their ICAO column as the key. Deleting an airport removes
+                // its helipads.
+                b.HasOne("Acars.Models.SimObjects.Airport", "Airport")
+                    .WithMany("Helipads")
+                    .HasForeignKey("AirportId")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired()
+                    .HasConstraintName("fk_helipad_airport_airport_id");
+
+                b.Navigation("Airport");
+            });
+
+        modelBuilder.Entity("Acars.Models.SimObjects.Runway", b =>
+            {
+                // As with gates, runways.icao is the foreign key to airport.id, and deleting an
+                // airport removes its runways.
+                b.HasOne("Acars.Models.SimObjects.Airport", "Airport")
+                    .WithMany("Runways")
+                    .HasForeignKey("ICAO")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired()
+                    .HasConstraintName("fk_runways_airport_icao");
+
+                b.Navigation("Airport");
+            });
+
+        // The second group of Entity blocks only declares collection navigations already wired by
+        // the relationships above. It adds no columns or constraints.
+        modelBuilder.Entity("Acars.Models.Client.Flight", b =>
+            {
+                b.Navigation("Aircraft");
+            });
+
+        modelBuilder.Entity("Acars.Models.Client.FlightPlan", b =>
+            {
+                b.Navigation("FlightPlanFields");
+            });
+
+        // Every collection named here must match a WithMany name above, or the model fails to
+        // build when the snapshot is loaded.
+        modelBuilder.Entity("Acars.Models.Client.Pirep", b =>
+            {
+                b.Navigation("Acars");
+
+                b.Navigation("DisplayLogs");
+
+                b.Navigation("Fares");
+
+                b.Navigation("Fields");
+
+                b.Navigation("PirepFields");
+
+                b.Navigation("RuleViolations");
+            });
+
+        // Gates, Helipads and Runways are the three cascading children of an airport. Removing one
+        // airport row clears all of them.
+        modelBuilder.Entity("Acars.Models.SimObjects.Airport", b =>
+            {
+                b.Navigation("Gates");
+
+                b.Navigation("Helipads");
+
+                b.Navigation("Runways");
+            });
+    }
+}

@@ -1,0 +1,33 @@
+using Acars.Models.Client;
+using Acars.Models.Client.Enums;
+using Acars.Domain.Flightplans.Parsers;
+
+namespace Acars.Domain.Flightplans;
+
+public class FlightPlanReader
+{
+    public Task<FlightPlan> ParseFlightPlan(FlightPlanType type, StreamReader fileStream)
+    {
+        var plan = new FlightPlan
+        {
+            FlightPlanType = type,
+            LoadedFromFile = true
+        };
+
+        // SIMBRIEF_JSON is routed to the XML SimbriefParser here, so a JSON body under that type
+        // fails at XElement.Load. Unknown types throw.
+        AbstractFlightPlanParser parser = type switch
+        {
+            FlightPlanType.SIMBRIEF => new SimbriefParser(),
+            FlightPlanType.PREPAR3D => new P3DParser(),
+            FlightPlanType.SIMBRIEF_JSON => new SimbriefParser(),
+            FlightPlanType.P3DV5 => new P3DParser(),
+            FlightPlanType.XPLANE => new XPlaneParser(),
+            _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
+        };
+        parser.Run(ref plan, fileStream);
+
+        // Parsing is synchronous; the Task only wraps the finished result.
+        return Task.FromResult(plan);
+    }
+}

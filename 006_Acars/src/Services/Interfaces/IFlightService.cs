@@ -1,0 +1,14 @@
+using Acars.Models.Client;
+using Acars.Models.Client.Eddp;
+
+namespace Acars.Services.Interfaces;
+
+/// <summary>
+/// Each loader returns null when no flight plan could be loaded.
+/// </summary>
+public interface IFlightService
+{
+    Task<FlightPlan?> LoadFlightPlanFromFile(string fileName);
+    Task<FlightPlan?> LoadFromGarmeVex(SimBrief simBrief);
+    Task<FlightPlan?> LoadFromSimbrief(string username);
+}

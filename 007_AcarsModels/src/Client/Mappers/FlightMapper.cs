@@ -1,0 +1,8 @@
+using Riok.Mapperly.Abstractions;
+
+namespace Acars.Models.Client.Mappers;
+
+[Mapper]
+public partial class FlightMapper : BaseMapper
+{
+}

@@ -1,0 +1,63 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+using Acars.ApiClient.Dto;
+using Acars.ApiClient.Dto.Garmevex;
+using Acars.Models.Client;
+using Acars.Models.Remote;
+
+using Refit;
+
+using BRILEVIO.Utilities.Json.Converters;
+
+namespace Acars.ApiClient;
+
+/// <summary>
+/// Configures System.Text.Json settings for API serialization.
+/// </summary>
+[JsonSourceGenerationOptions(
+	GenerationMode = JsonSourceGenerationMode.Metadata,
+	PropertyNameCaseInsensitive = true,
+	PropertyNamingPolicy = JsonKnownNamingPolicy.SnakeCaseLower,
+	DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
+	ReferenceHandler = JsonKnownReferenceHandler.IgnoreCycles,
+	Converters = [
+		typeof(ObjectToInferredTypesConverter),
+		typeof(InfinityToZeroConverter),
+		typeof(NullToDefaultDoubleConverter),
+		typeof(NullToDefaultIntConverter),
+		typeof(NullToDefaultStringConverter),
+		typeof(UnitsNetJsonConverterFactory)
+	],
+	NumberHandling = JsonNumberHandling.AllowReadingFromString | JsonNumberHandling.AllowNamedFloatingPointLiterals,
+	WriteIndented = false,
+	ReadCommentHandling = JsonCommentHandling.Skip)]
+
+[JsonSerializable(typeof(AcarsDto))]
+[JsonSerializable(typeof(AcarsLogDto))]
+[JsonSerializable(typeof(AcarsPositionsDto))]
+[JsonSerializable(typeof(AirlineConfig))]
+[JsonSerializable(typeof(ErrorDto))]
+[JsonSerializable(typeof(FareDto))]
+[JsonSerializable(typeof(FlightListDto))]
+[JsonSerializable(typeof(FlightPlanDto))]
+[JsonSerializable(typeof(FlightQueryDto))]
+[JsonSerializable(typeof(Links))]
+[JsonSerializable(typeof(MessageDto))]
+[JsonSerializable(typeof(MetaDto))]
+[JsonSerializable(typeof(PirepDto))]
+[JsonSerializable(typeof(PirepFieldResponseDto))]
+[JsonSerializable(typeof(PirepFieldsDto))]
+[JsonSerializable(typeof(PirepUpdate))]
+[JsonSerializable(typeof(UserBidsDto))]
+
+[JsonSerializable(typeof(DataContainer<List<News>>))]
+[JsonSerializable(typeof(DataContainer<User>))]
+[JsonSerializable(typeof(DataContainer<UserBidDto>))]
+[JsonSerializable(typeof(DataContainer<GarmevexAirportDto>))]
+[JsonSerializable(typeof(DataContainer<List<Airline>>))]
+[JsonSerializable(typeof(DataContainer<Flight>))]
+[JsonSerializable(typeof(DataContainer<List<Flight>>))]
+[JsonSerializable(typeof(DataContainer<List<RemotePirep>>))]
+[JsonSerializable(typeof(DataContainer<RemotePirep>))]
+public sealed partial class ApiSerializationContext: JsonSerializerContext;

@@ -1,0 +1,99 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Controls.Primitives;
+using Acars.Client.Windows.ViewModels.Controls;
+using ReactiveUI;
+
+namespace Acars.Client.Windows.Views.Controls;
+
+/// <summary>
+/// Interaction logic for AcarsForm.xaml
+/// </summary>
+public sealed partial class AcarsForm : IActivatableViewModel
+{
+    private readonly string _instanceId = shortid.ShortId.Generate();
+
+    public ViewModelActivator Activator { get; } = new();
+
+    public AcarsForm(AcarsFormViewModel viewModel)
+    {
+        InitializeComponent();
+
+        DataContext = viewModel;
+    }
+
+    private void btnClearFlight_Click(object sender, RoutedEventArgs e)
+    {
+    }
+
+    private void DataGrid_OnGotFocus(object sender, RoutedEventArgs e)
+    {
+        var origOriginalSource = e.OriginalSource;
+        // Only focus landing on the cell itself starts an edit; focus moving to the editor inside
+        // it also raises this event and is ignored here.
+        if (origOriginalSource.GetType() != typeof(DataGridCell))
+        {
+            return;
+        }
+        
+        if (sender is not DataGrid dataGrid)
+        {
+            return;
+        }
+
+        // Editing begins before the search so the cell's editing template, and its control, exist
+        // in the visual tree.
+        dataGrid.BeginEdit(e);
+
+        var control = GetFirstChildByType<Control>(e.OriginalSource as DataGridCell);
+        control?.Focus();
+    }
+
+    /// <summary>
+    /// Depth-first search of the visual tree; returns the first descendant of type T, or null if
+    /// none exists.
+    /// </summary>
+    private T? GetFirstChildByType<T>(DependencyObject prop) where T: DependencyObject
+    {
+        for (var i = 0; i < VisualTreeHelper.GetChildrenCount(prop); i++)
+        {
+            var child = VisualTreeHelper.GetChild(prop, i);
+
+            if (child == null)
+            {
+                continue;
+            }
+
+            if (child is T variable)
+            {
+                return variable;
+            }
+
+            var data = GetFirstChildByType<T>(child);
+            if (data != null)
+            {
+                return data;
+            }
+        }
+
+        return null;
+    }
+
+    /// <summary>
+    /// Only the activator is owned here; there are no unmanaged resources, so only the disposing
+    /// path does work.
+    /// </summary>
+    private void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            Activator.Dispose();
+        }
+    }
+    
+    public void Dispose()
+    {
+        Dispose(true);
+    }
+}
