@@ -1,0 +1,7 @@
+namespace Acars.Tests;
+
+public class SmokeTests
+{
+    [Fact]
+    public void TestProjectRuns() => Assert.True(true);
+}
