@@ -477,6 +477,16 @@ public class RealtimeClient : ObservableObject, IRealtimeClient
                 Log.Error("Error deser for \"{Message}\"", message.Content);
                 return;
             }
+
+            NewMessageEvent?.Invoke(new MessageEvent
+            {
+                Id = message.MessageId,
+                Message = dto.Message,
+                Type = MessageType.Chat,
+                User = user,
+                Unread = true,
+                CreatedAt = DateTime.Parse(message.CreateTime, CultureInfo.InvariantCulture)
+            });
         }
         catch (Exception ex)
         {

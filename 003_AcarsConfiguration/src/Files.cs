@@ -173,10 +173,10 @@ public static class Files
     {
         var dbName = type switch
         {
-            Models.SimClient.Enums.SimType.FS2020 => "p3d.db",
-            Models.SimClient.Enums.SimType.FSX => "fsx.db",
-            Models.SimClient.Enums.SimType.FS9 => "fs9.db",
-            Models.SimClient.Enums.SimType.XPLANE => "xp.db",
+            Models.SimClient.Enums.SimType.FlightSimulator2020 => "p3d.db",
+            Models.SimClient.Enums.SimType.Fsx => "fsx.db",
+            Models.SimClient.Enums.SimType.Fs9 => "fs9.db",
+            Models.SimClient.Enums.SimType.Xplane => "xp.db",
             _ => "unknown.db"
         };
         return SceneryDbDirectory / dbName;

@@ -111,4 +111,15 @@ public class PackageConfig
 public class ManifestProperty
 {
     [JsonPropertyName("path")] public string Path { get; set; } = "";
+
+    /// <summary>
+    ///     Every path merged from several manifests (Manifest.Configure); Path holds the last one added
+    /// </summary>
+    [JsonIgnore] public List<string> Paths { get; } = [];
+
+    public void AddPath(string path)
+    {
+        Paths.Add(path);
+        Path = path;
+    }
 }

@@ -185,7 +185,7 @@ public class Profile : IEquatable<Profile>
             throw new ValidationException("Your API key is missing");
         }
 
-        if (requireSimType && SimType == SimType.Unknown)
+        if (requireSimType && SimType == SimType.None)
         {
             throw new ValidationException("You must select a simulator type");
         }

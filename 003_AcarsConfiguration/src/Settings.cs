@@ -1,6 +1,7 @@
 using Acars.Models;
 using Acars.Models.Client.Enums;
 using Acars.Models.SimClient.Enums;
+using Acars.Configuration.Release;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Nuke.Common.IO;
 using BRILEVIO.Utilities.Extensions;
@@ -39,7 +40,7 @@ public partial class Settings : Model
 
 	/// <summary>
 	/// Resolves the install folder for a simulator. SimType.None and values outside the listed
-	/// cases throw before any path check. V1 and V2 always map to the literal "local", so they
+	/// cases throw before any path check. MSFS 2020 and 2024 always map to the literal "local", so they
 	/// never fail the empty check.
 	/// </summary>
 	public AbsolutePath GetSimBasePath(SimType simType)
@@ -47,11 +48,11 @@ public partial class Settings : Model
 		var path = simType switch
 		{
 			SimType.Prepar3D    => Prepar3dPath,
-			SimType.FlightSim10 => FsxPath,
-			SimType.FlightSim90 => Fs9Path,
-			SimType.XPlane12    => XPlanePath,
-			SimType.V1          => "local",
-			SimType.V2          => "local",
+			SimType.Fsx        => FsxPath,
+			SimType.Fs9        => Fs9Path,
+			SimType.Xplane     => XPlanePath,
+			SimType.FlightSimulator2020 => "local",
+			SimType.FlightSimulator2024 => "local",
 			SimType.None        => throw new ArgumentException("No simulator selected"),
 			_                   => throw new ArgumentException("Unknown simulator"),
 		};

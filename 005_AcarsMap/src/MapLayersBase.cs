@@ -43,7 +43,7 @@ public class MapLayersBase
     /// Builds a new style per call. Rotation is heading minus 90: heading 90 gives 0 and heading 0
     /// gives -90.
     /// </summary>
-    public static ImageStyle GetAircraftIcon(double heading)
+    public static ImageStyle GetAircraftIcon(double heading = 0)
     {
         string icon = "ic_fluent_airplane_24_filled.svg";
         if (UserTheme == UserTheme.Light)

@@ -15,4 +15,6 @@ public enum MapTileType
 
     [Description("FlightAware")] FlightAware,
     [Description("ESRI World Imagery")] ESRIWorldImagery,
+    [Description("CartoStreetMap")] CartoStreetMap,
+    [Description("CartoStreetMapDark")] CartoStreetMapDark,
 }

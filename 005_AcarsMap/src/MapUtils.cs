@@ -1,5 +1,6 @@
 using MPoint = Mapsui.MPoint;
 using NetTopologySuite.Geometries;
+using Mapsui.Extensions;
 using Mapsui.Projections;
 using ZLinq;
 

@@ -117,11 +117,11 @@ public class SceneryLayers : MapLayersBase, IDisposable
             // for non-empty bounds whose area is 1 or less.
             if (runway.Bounds == null || runway.Bounds.IsEmpty) continue;
             
-            // A polygon larger than 1 square unit is added exactly as stored, with no projection
-            // step.
+            // A polygon larger than 1 square unit is added as stored, projected like the others.
             if (runway.Bounds is { IsEmpty: false } && runway.Bounds.Area > 1)
             {
                 GeometryFeature geometryFeature = new(runway.Bounds);
+                projection.Project("EPSG:4326", "EPSG:3857", geometryFeature);
                 features.Add(geometryFeature);
             }
             else
@@ -129,7 +129,7 @@ public class SceneryLayers : MapLayersBase, IDisposable
                 // Small polygons are replaced by a quadrilateral built from the start point and
                 // true heading. It is the runway width plus 30 feet wide, and half the runway
                 // length is passed as the length argument.
-                GeometryFeature geometryFeature = new(GeoUtils.LatLonQuadrilateral
+                GeometryFeature geometryFeature = new(LatLonQuadrilateral
                     .ForRunway(runway.StartLocation, runway.HeadingTrue, runway.Width + Length.FromFeet(30), runway.Length / 2)
                     .ToPolygon());
                 projection.Project("EPSG:4326", "EPSG:3857", geometryFeature);

@@ -69,7 +69,7 @@ public static class ConfigureServices
             .RemoveAllLoggers()
             .ConfigureHttpClient(cli =>
             {
-                cli.BaseAddress = new Uri("https://www.simbrief.com");
+                cli.BaseAddress = new Uri(ctx.Configuration["SimBriefUrl"] ?? "https://www.simbrief.com");
                 cli.Timeout = TimeSpan.FromSeconds(60);
             })
             .ConfigurePrimaryHttpMessageHandler(cn)

@@ -13,19 +13,19 @@ public sealed class SimClientFactory
     /// </summary>
     public ISimClient Create(SimType simType, CancellationToken token)
     {
-        // FSX and P3D up to v5 use FSUIPC, later Prepar3D and MSFS 2024 use SimConnect, and
-        // X-Plane takes only the token.
+        // FSX, FS9 and Prepar3D use FSUIPC, MSFS 2020 and 2024 use SimConnect, and X-Plane takes
+        // only the token.
         return simType switch
         {
-            SimType.MS_FSX_SE => new FsuipcClientBase(simType, token),
-            SimType.LOCKHEED_MARTIN_P3D => new FsuipcClientBase(simType, token),
-            SimType.LOCKHEED_MARTIN_P3DV5 => new FsuipcClientBase(simType, token),
+            SimType.Fsx => new FsuipcClientBase(simType, token),
+            SimType.Prepar3D => new FsuipcClientBase(simType, token),
+            SimType.Fs9 => new FsuipcClientBase(simType, token),
 
-            SimType.LOCKHEED_MARTIN_PREPAR3DV6 => new SimConnectClient.SimConnectClient(simType, token),
-            SimType.LOCKHEED_MARTIN_PREPAR3Dv7 => new SimConnectClient.SimConnectClient(simType, token),
-            SimType.MS_FLIGHT_SIMULATOR_2024 => new SimConnectClient.SimConnectClient(simType, token),
+            SimType.FlightSimulator => new SimConnectClient.SimConnectClient(simType, token),
+            SimType.FlightSimulator2020 => new SimConnectClient.SimConnectClient(simType, token),
+            SimType.FlightSimulator2024 => new SimConnectClient.SimConnectClient(simType, token),
 
-            SimType.X_PLANE_11 => new XPlaneClientBase(token),
+            SimType.Xplane => new XPlaneClientBase(token),
 
             _ => throw new ArgumentOutOfRangeException(nameof(simType), simType, null)
         };

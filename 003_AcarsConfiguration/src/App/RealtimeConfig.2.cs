@@ -13,4 +13,11 @@ public sealed class RealtimeConfig
     /// Separate from Key, which is for the WebSocket connection.
     /// </summary>
     public string HttpKey { get; set; } = "YOUR_REALTIME_HTTP_KEY";
+
+    /// <summary>
+    /// Address of the realtime server, handed to RealtimeClient's Scheme, Host and Port.
+    /// </summary>
+    public string Scheme { get; set; } = "https";
+    public string Host { get; set; } = "acars.telsatra.net";
+    public int Port { get; set; } = 443;
 }

@@ -11,7 +11,7 @@ namespace Acars.Configuration.App
         /// <summary>
         /// Gets the list of excluded airports (e.g., ["KIAD", "KYIP"]).
         /// </summary>
-        public List<string> ExcludedAirports { get; }
+        public List<string> ExcludedAirports { get; set; } = [];
 
         /// <summary>
         /// Gets or sets the runway width multiplier used during scenery scanning.

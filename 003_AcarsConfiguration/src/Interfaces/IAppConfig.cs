@@ -17,7 +17,7 @@ public interface IAppConfig : INotifyPropertyChanged, INotifyPropertyChanging
     License License { get; set; }
     Profile Profile { get; set; }
     Settings Settings { get; set; }
-    Config AppSettings { get; set; }
+    App.Config AppSettings { get; set; }
     DirectoryManifest DirectoryManifest { get; set; }
 
     /// <summary>

@@ -15,6 +15,12 @@ namespace Acars.Configuration.Release
         [Description("win-x64-alpha")]
         Alpha = 2,
         [Description("win-x64-test")]
-        Test = 3
+        Test = 3,
+        // Channels the app sets itself (no update feed of their own): 006 AppVersions / AppManifestMeta.
+        Debug = 4,
+        NotSet = 5,
+        Unknown = 6,
+        Development = 7,
+        Pirep = 8
     }
 }

@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Data.Sqlite;
+using Microsoft.Extensions.DependencyInjection;
 using System.Globalization;
 using Acars.Models.SimObjects;
 using Acars.Models.Database;
@@ -22,6 +23,7 @@ public sealed class SceneryDbContext : BaseContext
     /// An empty path keeps the static DatabasePath, so a context can reuse a path set earlier; it
     /// throws only when neither is set outside design time.
     /// </summary>
+    [ActivatorUtilitiesConstructor]
     public SceneryDbContext(string databasePath = "")
     {
         if (!string.IsNullOrEmpty(databasePath))

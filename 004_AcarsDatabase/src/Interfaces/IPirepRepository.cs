@@ -12,12 +12,12 @@ public interface IPirepRepository
     /// <summary>
     /// Applies the change to the given report before saving.
     /// </summary>
-    Task UpdateProperties(Pirep pirep, Action<Pirep> updatePirepFunc, CancellationToken ct);
+    Task UpdateProperties(Pirep pirep, Action<Pirep> updatePirepFunc, CancellationToken ct = default);
 
     /// <summary>
     /// Async overload with no cancellation token.
     /// </summary>
     Task UpdateProperties(Pirep pirep, Func<Pirep, Task> updatePirepFunc);
 
-    Task Delete(Pirep pirep, CancellationToken ct);
+    Task Delete(Pirep pirep, CancellationToken ct = default);
 }

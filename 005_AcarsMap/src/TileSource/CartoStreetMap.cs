@@ -53,6 +53,6 @@ public class CartoStreetMap : ITileSource
     {
         return new HttpTileSource(new GlobalSphericalMercator(),
             "https://c.basemaps.cartocdn.com/rastertiles/voyager/{z}/{x}/{y}.png",
-            name: MapTileType.CartoStreetMap.ToStringFast(), persistentCache: DefaultCache, attribution: OpenStreetMapAttribution, userAgent: userAgent);
+            name: MapTileType.CartoStreetMap.ToStringFast(), persistentCache: DefaultCache, attribution: OpenStreetMapAttribution, configureHttpRequestMessage: r => r.Headers.TryAddWithoutValidation("User-Agent", userAgent));
     }
 }

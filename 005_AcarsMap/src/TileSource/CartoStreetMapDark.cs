@@ -49,7 +49,7 @@ public class CartoStreetMapDark : ITileSource
         return new HttpTileSource(new GlobalSphericalMercator(),
             "https://cartodb-basemaps-{s}.global.ssl.fastly.net/dark_all/{z}/{x}/{y}.png",
             serverNodes: serverNodes,
-            name: MapTileType.CartoStreetMapDark.ToStringFast(), attribution: OpenStreetMapAttribution, userAgent: userAgent);
+            name: MapTileType.CartoStreetMapDark.ToStringFast(), attribution: OpenStreetMapAttribution, configureHttpRequestMessage: r => r.Headers.TryAddWithoutValidation("User-Agent", userAgent));
     }
 
 }

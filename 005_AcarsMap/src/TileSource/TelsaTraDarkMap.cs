@@ -24,7 +24,7 @@ public class TelsaTraDarkMap : ITileSource
     [field: AllowNull, MaybeNull]
     public TileLayer Layer => field ??= CreateTileLayer();
 
-    public UserTheme ThemeType => UserTheme.TelsaTraDark;
+    public UserTheme ThemeType => UserTheme.Dark;
 
     /// <summary>
     /// Starts disabled, so it stays hidden until the user picks this theme; its name comes from

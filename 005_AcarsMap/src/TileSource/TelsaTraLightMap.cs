@@ -24,7 +24,7 @@ public class TelsaTraLightMap : ITileSource
     [field: AllowNull, MaybeNull]
     public TileLayer Layer => field ??= CreateTileLayer();
 
-    public UserTheme ThemeType => UserTheme.TelsaTraLight;
+    public UserTheme ThemeType => UserTheme.Light;
 
     /// <summary>
     /// Starts disabled, so it stays hidden until the user picks this theme; its name comes from

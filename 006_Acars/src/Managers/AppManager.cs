@@ -30,7 +30,7 @@ using BRILEVIO.Utilities.Extensions;
 
 namespace Acars.Managers;
 
-public class AppManager : ObservableRecipient, IActivatableViewModel, IAppManager
+public partial class AppManager : ObservableRecipient, IActivatableViewModel, IAppManager
 {
     /// <summary>
     /// One gate shared by every instance, so profile loading, logbook migration and scenery loading

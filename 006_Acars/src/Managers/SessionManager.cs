@@ -108,7 +108,7 @@ public class SessionManager : ObservableObject, ISessionManager
             pirep.SimType = _appConfig.Profile.SimType;
             pirep.DataBuffer.SetSimType(pirep.SimType);
             pirep.UseRealTime = _appConfig.AirlineConfig.UseRealTime;
-            pirep.State = PirepState.Planned;
+            pirep.State = PirepState.NotRunning;
             pirep.Fields.Add("Version", $"{AppVersions.Version} {AppVersions.ReleaseType}");
         }
 
@@ -349,7 +349,8 @@ public class SessionManager : ObservableObject, ISessionManager
 
     public async Task ResumePirep(Pirep pirep)
     {
-        await _appManager.AddDisplayLog(LogType.Information, $"Resuming flight, in state: {pirep.State.ToStringFast()}");
+        await _stateChangePublisher.PublishAsync(new SessionStateChangedEvent { State = SessionStateChange.ResumedChecking });
+        await _appManager.AddDisplayLog(LogType.Info, $"Resuming flight, in state: {pirep.State.ToStringFast()}");
         await StartPirep(pirep, true);
 
         Sentry.SentrySdk.Metrics.EmitCounter<int>("flight_resume", 1);
@@ -378,6 +379,9 @@ public class SessionManager : ObservableObject, ISessionManager
             _simConnectSemaphore.Release();
         }
 
+        session.StateMachine?.Dispose();
+        session.StateMachine = null;
+
         try
         {
             await _pirepService.Cancel(session.Pirep);
@@ -389,6 +393,7 @@ public class SessionManager : ObservableObject, ISessionManager
         }
 
         await _stateChangePublisher.PublishAsync(new SessionStateChangedEvent { State = SessionStateChange.Cancelled });
+        await _stateChangePublisher.PublishAsync(new SessionStateChangedEvent { State = SessionStateChange.Idle });
         _uiStateService.NavigateToTab(SelectedTab.FlightForm);
         _uiStateService.CurrentActionButton = ActionButton.StartFlight;
 
@@ -463,6 +468,7 @@ public class SessionManager : ObservableObject, ISessionManager
         session.StateMachine = null;
 
         await _stateChangePublisher.PublishAsync(new SessionStateChangedEvent { State = SessionStateChange.Completed });
+        await _stateChangePublisher.PublishAsync(new SessionStateChangedEvent { State = SessionStateChange.FlightEnded });
 
         Log.Verbose("Switching to summary tab");
         _uiStateService.NavigateToTab(SelectedTab.Summary);
@@ -525,7 +531,7 @@ public class SessionManager : ObservableObject, ISessionManager
 
         // A nonzero remote status is treated as already filed, so a PIREP filed elsewhere is never
         // filed twice.
-        if (session.Pirep.State == PirepState.FiledPirep || remotePirep.PirepStatus != 0)
+        if (session.Pirep.State == PirepState.Filed || remotePirep.PirepStatus != 0)
         {
             _uiStateService.ShowSnackbarError("PIREP Status", $"PIREP with ID {session.Pirep.RemoteId} has already been filed",
                 "");
@@ -553,6 +559,7 @@ public class SessionManager : ObservableObject, ISessionManager
                 
                 // Notify state machine that session is fully complete
                 await _stateChangePublisher.PublishAsync(new SessionStateChangedEvent { State = SessionStateChange.Filed });
+                await _stateChangePublisher.PublishAsync(new SessionStateChangedEvent { State = SessionStateChange.Idle });
 
                 // Clearing the session only on success keeps it available for another attempt
                 // after a failed or rejected filing.
@@ -598,7 +605,7 @@ public class SessionManager : ObservableObject, ISessionManager
         {
             try
             {
-                await runtime.StopAsync();
+                await runtime.StopAsync(CancellationToken.None);
             }
             catch (Exception ex)
             {
@@ -657,7 +664,7 @@ public class SessionManager : ObservableObject, ISessionManager
         ThrowIfSessionReplaced();
 
         // If this is a new PIREP, do some verification
-        if (session.Pirep.State == PirepState.Planned && !_resumingFlight)
+        if (session.Pirep.State == PirepState.NotRunning && !_resumingFlight)
         {
             if (!startRequest.OnGround)
             {
@@ -721,9 +728,9 @@ public class SessionManager : ObservableObject, ISessionManager
             session.Pirep.StartTime = startRequest.DateTime;
             session.Pirep.StartTimeSystem = startRequest.DateTimeSystem;
 
-            await _appManager.AddDisplayLog(LogType.Information, $"{session.Pirep.DepartureAirport} to {session.Pirep.ArrivalAirport}");
-            await _appManager.AddDisplayLog(LogType.Information, $"Distance: {session.Pirep.PlannedDistance.NauticalMiles:F2} nm");
-            await _appManager.AddDisplayLog(LogType.Information, $"Simulator time is {startRequest.DateTime}");
+            await _appManager.AddDisplayLog(LogType.Info, $"{session.Pirep.DepartureAirport} to {session.Pirep.ArrivalAirport}");
+            await _appManager.AddDisplayLog(LogType.Info, $"Distance: {session.Pirep.PlannedDistance.NauticalMiles:F2} nm");
+            await _appManager.AddDisplayLog(LogType.Info, $"Simulator time is {startRequest.DateTime}");
 
             if (!string.IsNullOrEmpty(startRequest.SimVersion))
             {
@@ -776,7 +783,7 @@ public class SessionManager : ObservableObject, ISessionManager
                     if (session.Pirep.AcarsData != null)
                     {
                         await _pirepService.AddLog(session.Pirep, session.Pirep.AcarsData, 
-                            LogItem.Create(LogType.Information, $"Resuming, distance from last report: {distance.NauticalMiles:F2} nm"));
+                            LogItem.Create(LogType.Info, $"Resuming, distance from last report: {distance.NauticalMiles:F2} nm"));
                         ThrowIfSessionReplaced();
                     }
                 }
@@ -795,7 +802,7 @@ public class SessionManager : ObservableObject, ISessionManager
         {
             if (startRequest.Title != session.Pirep.Features.Title)
             {
-                await _appManager.AddDisplayLog(LogType.Information,
+                await _appManager.AddDisplayLog(LogType.Info,
                     $"Aircraft for resume is different, original: {session.Pirep.Features.Title}, new: {startRequest.Title}");
                 session.Pirep.Features.Title = startRequest.Title;
             }
@@ -877,10 +884,11 @@ public class SessionManager : ObservableObject, ISessionManager
     {
         return simType switch
         {
-            SimType.MSFS2024 => AircraftConfigSimType.MSFS2024,
-            SimType.MSFS2020 => AircraftConfigSimType.MSFS2020,
-            SimType.FS20 => AircraftConfigSimType.FS20Portable,
-            SimType.FS24 or SimType.FSX or SimType.P3D => AircraftConfigSimType.Classic,
+            SimType.FlightSimulator2024 => AircraftConfigSimType.MsFs24,
+            SimType.FlightSimulator2020 => AircraftConfigSimType.MsFs20,
+            SimType.FlightSimulator => AircraftConfigSimType.MsFs,
+            SimType.Fs9 or SimType.Fsx or SimType.Prepar3D => AircraftConfigSimType.Fsuipc,
+            SimType.Xplane => AircraftConfigSimType.XPlane,
             _ => throw new ArgumentOutOfRangeException(nameof(simType), simType, null)
         };
     }
@@ -926,6 +934,7 @@ public class SessionManager : ObservableObject, ISessionManager
             state = session.Pirep.PreviousState;
         }
 
+        await _stateChangePublisher.PublishAsync(new SessionStateChangedEvent { State = SessionStateChange.Started });
         session.StateMachine = new StateMachine.StateMachine(
             _appConfig,
             _appManager,

@@ -173,12 +173,12 @@ public class FlightService : IFlightService
     {
         return extension.ToLowerInvariant() switch
         {
-            ".xml" => FlightPlanType.Xml,
-            "xml" => FlightPlanType.Xml,
-            ".pln" => FlightPlanType.Pln,
-            "pln" => FlightPlanType.Pln,
-            ".fms" => FlightPlanType.Fms,
-            "fms" => FlightPlanType.Fms,
+            ".xml" => FlightPlanType.SimBrief,
+            "xml" => FlightPlanType.SimBrief,
+            ".pln" => FlightPlanType.Prepar3d,
+            "pln" => FlightPlanType.Prepar3d,
+            ".fms" => FlightPlanType.Xplane,
+            "fms" => FlightPlanType.Xplane,
             _ => throw new ArgumentException("Unknown flight plan type")
         };
     }

@@ -253,7 +253,7 @@ public class PirepService : IPirepService, IDisposable
         await _pirepRepository.UpdateProperties(pirep, p =>
         {
             // Exists already, skip
-            var dataPoint = AcarsTelemetryPoint.Create(pirep, AcarsLogType.Log, acarsData, log.Log);
+            var dataPoint = AcarsTelemetryPoint.Create(pirep, AcarsLogType.DisplayLog, acarsData, log.Log);
             dataPoint.ShouldExport = true;
 
             if (p.Acars.Exists(pt => pt.ExportId == dataPoint.ExportId))
@@ -309,12 +309,12 @@ public class PirepService : IPirepService, IDisposable
                 var error = e.GetApiError();
                 Log.Error("Error sending pirep updates: {code} - {error}", error.StatusCode, error.Message);
 
-                await _appManager.AddDisplayLog(LogType.Warning, "Update Error: " + error.Message);
+                await _appManager.AddDisplayLog(LogType.Error, "Update Error: " + error.Message);
                 return false;
             }
             catch (Exception e)
             {
-                await _appManager.AddDisplayLog(LogType.Warning, "There was an error updating this PIREP: " + e.Message);
+                await _appManager.AddDisplayLog(LogType.Error, "There was an error updating this PIREP: " + e.Message);
                 return false;
             }
 
@@ -328,12 +328,12 @@ public class PirepService : IPirepService, IDisposable
                 var error = e.GetApiError();
                 Log.Error("Error sending positions: {code} - {error}", error.StatusCode, error.Message);
 
-                await _appManager.AddDisplayLog(LogType.Warning, "Update Error: " + error.Message);
+                await _appManager.AddDisplayLog(LogType.Error, "Update Error: " + error.Message);
                 return false;
             }
             catch (Exception e)
             {
-                await _appManager.AddDisplayLog(LogType.Warning,
+                await _appManager.AddDisplayLog(LogType.Error,
                     "Position Updates: There was an error updating this PIREP: " + e.Message);
                 return false;
             }
@@ -347,12 +347,12 @@ public class PirepService : IPirepService, IDisposable
                 var error = e.GetApiError();
                 Log.Error("Error sending logs: {code} - {error}", error.StatusCode, error.Message);
 
-                await _appManager.AddDisplayLog(LogType.Warning, "Update Error: " + error.Message);
+                await _appManager.AddDisplayLog(LogType.Error, "Update Error: " + error.Message);
                 return false;
             }
             catch (Exception e)
             {
-                await _appManager.AddDisplayLog(LogType.Warning, "There was an error updating this PIREP: " + e.Message);
+                await _appManager.AddDisplayLog(LogType.Error, "There was an error updating this PIREP: " + e.Message);
                 return false;
             }
 
@@ -414,7 +414,7 @@ public class PirepService : IPirepService, IDisposable
         // Any remote status other than in progress or initiated means the server already holds a
         // filed report. The local state is set to Filed so the client stops trying to file it
         // again.
-        if (remotePirep.PirepStatus is not PirepStatus.InProgress and not PirepStatus.Initiated)
+        if (remotePirep.PirepStatus is not PirepStatus.InProgress and not PirepStatus.Draft)
         {
             await _pirepRepository.UpdateProperties(pirep, p => p.State = PirepState.Filed);
             throw new ValidationError("This PIREP has already been filed", "Filing Error");
@@ -439,19 +439,19 @@ public class PirepService : IPirepService, IDisposable
             if (!response.IsSuccessStatusCode)
             {
                 var error = response.Error.GetApiError();
-                await _appManager.AddDisplayLog(LogType.Warning, "Error filing PIREP! - " + error.Message);
+                await _appManager.AddDisplayLog(LogType.Error, "Error filing PIREP! - " + error.Message);
                 throw response.Error;
             }
         }
         catch (ApiException e)
         {
             var error = e.GetApiError();
-            await _appManager.AddDisplayLog(LogType.Warning, "Update Error: " + error.Message);
+            await _appManager.AddDisplayLog(LogType.Error, "Update Error: " + error.Message);
             return false;
         }
         catch (Exception e)
         {
-            await _appManager.AddDisplayLog(LogType.Warning, "Error filing PIREP, " + e.Message);
+            await _appManager.AddDisplayLog(LogType.Error, "Error filing PIREP, " + e.Message);
             return false;
         }
         finally
@@ -460,7 +460,7 @@ public class PirepService : IPirepService, IDisposable
         }
 
         // Update the state locally
-        await _pirepRepository.UpdateProperties(pirep, p => p.State = PirepState.Accepted);
+        await _pirepRepository.UpdateProperties(pirep, p => p.State = PirepState.Filed);
         return true;
     }
 
@@ -535,7 +535,7 @@ public class PirepService : IPirepService, IDisposable
     public AcarsPositionsDto? BuildPositionUpdates(Pirep pirep)
     {
         var records = pirep.Acars.Snapshot()
-            .Where(a => a is { ShouldExport: true, Exported: false, ExportPending: false, LogType: AcarsLogType.Position })
+            .Where(a => a is { ShouldExport: true, Exported: false, ExportPending: false, LogType: AcarsLogType.Telemetry })
             .ToArray();
         if (records.Length == 0) return null;
 
@@ -546,7 +546,7 @@ public class PirepService : IPirepService, IDisposable
     public AcarsLogDto? BuildLogUpdates(Pirep pirep)
     {
         var records = pirep.Acars.Snapshot()
-            .Where(a => a is { Exported: false, ExportPending: false, LogType: AcarsLogType.Log or AcarsLogType.Event })
+            .Where(a => a is { Exported: false, ExportPending: false, LogType: AcarsLogType.DisplayLog or AcarsLogType.Event })
             .ToArray();
         if (records.Length == 0) return null;
 
@@ -653,7 +653,7 @@ public class PirepService : IPirepService, IDisposable
     private async Task SendPositionUpdates(Pirep pirep)
     {
         var records = pirep.Acars.Snapshot()
-            .Where(a => a is { ShouldExport: true, Exported: false, LogType: AcarsLogType.Position })
+            .Where(a => a is { ShouldExport: true, Exported: false, LogType: AcarsLogType.Telemetry })
             .ToArray();
         if (records.Length == 0) return;
 
@@ -671,7 +671,7 @@ public class PirepService : IPirepService, IDisposable
     private async Task SendLogUpdates(Pirep pirep)
     {
         var records = pirep.Acars.Snapshot()
-            .Where(a => a is { Exported: false, LogType: AcarsLogType.Log or AcarsLogType.Event })
+            .Where(a => a is { Exported: false, LogType: AcarsLogType.DisplayLog or AcarsLogType.Event })
             .ToArray();
         if (records.Length == 0) return;
 

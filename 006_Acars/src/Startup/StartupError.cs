@@ -18,7 +18,11 @@ public record StartupError(
     string Message,
     Exception? Exception,
     StartupRecovery Recovery,
-    string? ProfileName = null);
+    string? ProfileName = null)
+{
+    public StartupError(StartupErrorKind Kind, StartupPhase Phase, string Message, StartupRecovery RecoveryAction)
+        : this(Kind, Phase, Message, null, RecoveryAction) { }
+}
 
 /// <summary>
 /// Broad classification so the UI can render appropriate recovery actions.

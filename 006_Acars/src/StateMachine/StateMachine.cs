@@ -349,7 +349,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         Log.Information("boarding time: {time}", _session.Pirep.BoardingTime);
 
         if (!string.IsNullOrEmpty(log))
-            await AddLog(LogType.Msg, log);
+            await AddLog(LogType.Info, log);
 
         log = "Started boarding at " + _session.Pirep.BoardingTimeReported.ToIso8601();
         if (_session.Pirep.Features?.Title != null)
@@ -368,7 +368,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         if (_acarsData == null) return;
 
         if (!_session.Pirep.DirectTakeoff)
-            await AddLog(LogType.Phase, "Started pushback");
+            await AddLog(LogType.PhaseChange, "Started pushback");
 
         var capturedAcarsData = _acarsData;
         await _backgroundTasks.UpdatePirepProperties(_session.Pirep, p =>
@@ -396,7 +396,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         if (_acarsData == null) return;
 
         if (!_session.Pirep.DirectTakeoff)
-            await AddLog(LogType.Phase, "Started taxi out");
+            await AddLog(LogType.PhaseChange, "Started taxi out");
 
         var capturedAcarsData = _acarsData;
         await _backgroundTasks.UpdatePirepProperties(_session.Pirep, p =>
@@ -428,7 +428,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             return;
         }
 
-        await AddLog(LogType.Phase, "Started Takeoff");
+        await AddLog(LogType.PhaseChange, "Started Takeoff");
 
         TimeSpan? taxiTime = null;
         var departureRunway = await DetectDepartureRunway(_session.Pirep.DepartureAirport);
@@ -521,10 +521,10 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         if (!_session.Pirep.DirectTakeoff && taxiTime.HasValue)
         {
             var taxiLog = $"Taxi time was {taxiTime.Value.Minutes}m {taxiTime.Value.Seconds}s";
-            await _pirepService.AddLog(_session.Pirep, _acarsData, LogItem.Create(LogType.Msg, taxiLog, false));
+            await _pirepService.AddLog(_session.Pirep, _acarsData, LogItem.Create(LogType.Info, taxiLog, false));
         }
 
-        await AddLogWithDetails(LogType.Msg, "Takeoff Time: " + _session.Pirep.TakeoffTimeReported.ToIso8601());
+        await AddLogWithDetails(LogType.Info, "Takeoff Time: " + _session.Pirep.TakeoffTimeReported.ToIso8601());
         await ExportTelemetryToGarmevex(true);
         await UpdateDiscordStatus(true);
     }
@@ -576,7 +576,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         if (t.IsReentry)
             await AddLog(LogType.Info, "Go around detected");
         else
-            await AddLog(LogType.Phase, "On approach");
+            await AddLog(LogType.PhaseChange, "On approach");
 
         await ExportTelemetryToGarmevex(true);
         await UpdateDiscordStatus(true);
@@ -584,10 +584,10 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
 
     private async Task OnFinal(Transition t)
     {
-        await AddLog(LogType.Phase, "On final approach");
+        await AddLog(LogType.PhaseChange, "On final approach");
         // The data rate is raised on final so that touchdown, landing rate and bounce detection
         // get denser samples.
-        _simRuntime.SetDataRate(DataInterval.High);
+        _simRuntime.SetDataRate(DataInterval.Increased);
 
         await _backgroundTasks.UpdatePirepProperties(_session.Pirep, p => { p.State = PirepState.Final; }, true, true);
 
@@ -686,15 +686,15 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         Log.Information("fuel at landing: {fuel}", _session.Pirep.FuelAtLanding);
 
         if (diverted && actualArrivalAirport != null)
-            await AddLog(LogType.Msg, "Pilot diverted to " + actualArrivalAirport.ICAO);
+            await AddLog(LogType.Info, "Pilot diverted to " + actualArrivalAirport.ICAO);
 
         log += $"Landing rate: {_session.Pirep.LandingRate.FeetPerMinute:F2}";
-        await AddLog(LogType.Msg, log);
+        await AddLog(LogType.Info, log);
 
         await ExportTelemetryToGarmevex(true);
         await UpdateDiscordStatus(true);
 
-        _simRuntime.SetDataRate(DataInterval.High);
+        _simRuntime.SetDataRate(DataInterval.Increased);
         _uiStateService.CurrentActionButton = ActionButton.EndFlight;
     }
 
@@ -704,7 +704,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         // touchdown sequence has been buffered.
         var bounces = _session.Pirep.DataBuffer.DetectBounceCount(500, 300);
         if (bounces > 0)
-            await AddLog(LogType.Msg, $"Detected {bounces} bounces on landing");
+            await AddLog(LogType.Info, $"Detected {bounces} bounces on landing");
 
         await _backgroundTasks.UpdatePirepProperties(_session.Pirep, p =>
         {
@@ -721,7 +721,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
     {
         if (_acarsData == null) return;
 
-        await AddLog(LogType.Phase, "Setting on block");
+        await AddLog(LogType.PhaseChange, "Setting on block");
 
         var playerGate = await _airportRepo.GetCurrentGate(_acarsData.Location, _session.Pirep.ArrivalAirport);
         var capturedAcarsData = _acarsData;
@@ -758,16 +758,16 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             await AddLog(LogType.Info, $"Arrived at gate: {playerGate}");
 
         if (_endFlightButtonClicked)
-            await AddLogWithDetails(LogType.Msg, "Flight ended manually on taxi in");
+            await AddLogWithDetails(LogType.Info, "Flight ended manually on taxi in");
 
-        await AddLog(LogType.Msg, "Taxi In Time: " + taxiTimeStr);
+        await AddLog(LogType.Info, "Taxi In Time: " + taxiTimeStr);
 
         Log.Information("Current time: {time}", _acarsData.DateTime);
         Log.Information("Blocks on time: {time}", _session.Pirep.BlocksOnTime);
         Log.Information("Blocks on time (actual): {time}", _session.Pirep.BlocksOnTimeSystem);
         Log.Information("Flight Time: {0}", _session.Pirep.ElapsedTimeHumanReadable);
 
-        await AddLog(LogType.Msg, "Blocks on time: " + _session.Pirep.BlocksOnTimeReported.ToIso8601());
+        await AddLog(LogType.Info, "Blocks on time: " + _session.Pirep.BlocksOnTimeReported.ToIso8601());
         await ExportTelemetryToGarmevex(true);
         await UpdateDiscordStatus(true);
     }
@@ -841,7 +841,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             }
         });
 
-        _stateMachine.Configure(PirepState.NotStarted)
+        _stateMachine.Configure(PirepState.NotRunning)
             .OnEntryAsync(_ =>
             {
                 // Entering NotStarted clears both samples, so the next start, and the delta
@@ -854,49 +854,49 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
 
         _stateMachine.Configure(PirepState.Initialized)
             .Permit(Triggers.StartBoarding, PirepState.Boarding)
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.Boarding)
             .OnEntryAsync(OnBoardingStart)
             .PermitIf(Triggers.StartPushback, PirepState.Pushback, Once(IsStartedPushback))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.Pushback)
             .OnEntryAsync(OnPushback)
             .PermitIf(Triggers.StartTaxiOut, PirepState.TaxiOut, Once(IsTaxiing))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.TaxiOut)
             .OnEntryAsync(OnTaxiOut)
             .Permit(Triggers.StartPushback, PirepState.Pushback)
             .PermitIf(Triggers.StartTakeoff, PirepState.Takeoff, Once(IsOnTakeoff))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.Takeoff)
             .OnEntryAsync(OnTakeoffRoll)
             .PermitIf(Triggers.StartInitialClimb, PirepState.InitialClimb, Once(IsOnInitialClimb))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.InitialClimb)
             .OnEntryAsync(OnInitialClimb)
             .PermitIf(Triggers.StartEnroute, PirepState.Enroute, Once(IsEnroute))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.Enroute)
             .OnEntryAsync(OnEnroute)
             .PermitIf(Triggers.StartApproach, PirepState.Approach, Once(IsOnApproach))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.Approach)
             .OnEntryAsync(OnApproach)
             .PermitReentryIf(Triggers.GoAround, Once(IsOnGoAround))
             .PermitIf(Triggers.StartFinal, PirepState.Final, Once(IsOnFinal))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.Final)
             .OnEntryAsync(OnFinal)
             .PermitIf(Triggers.StartLanding, PirepState.Landed, Once(HasLanded))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         // From Landed, the loop in FireForCurrentState checks GoAround before taxi-in. A
         // touch-and-go that climbs back out at speed returns to Approach as a go-around.
@@ -904,26 +904,26 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             .OnEntryAsync(OnLanded)
             .PermitIf(Triggers.StartTaxiIn, PirepState.TaxiIn, Once(IsOnTaxiIn))
             .PermitIf(Triggers.GoAround, PirepState.Approach, Once(IsOnGoAround))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.TaxiIn)
             .OnEntryAsync(OnTaxiIn)
             .PermitIf(Triggers.StartOnBlock, PirepState.OnBlock, Once(IsOnBlock))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.OnBlock)
             .OnEntryAsync(OnOnBlock)
             .PermitIf(Triggers.StartArrived, PirepState.Arrived, Once(IsArrived))
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.Arrived)
             .OnEntryAsync(OnArrived)
             .Permit(Triggers.FileReport, PirepState.Filed)
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.Configure(PirepState.Filed)
             .OnEntryAsync(OnFiled)
-            .Permit(Triggers.ResetState, PirepState.NotStarted);
+            .Permit(Triggers.ResetState, PirepState.NotRunning);
 
         _stateMachine.OnUnhandledTrigger((state, trigger) =>
         {
@@ -944,7 +944,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
 
         // Events are not detected before departure or after arrival. They are also skipped until
         // two samples exist, because most detectors compare against the previous one.
-        if (_stateMachine!.State is PirepState.NotStarted or PirepState.Initialized or PirepState.Boarding
+        if (_stateMachine!.State is PirepState.NotRunning or PirepState.Initialized or PirepState.Boarding
             or PirepState.Arrived)
             return;
 
@@ -1040,7 +1040,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
 
     private async Task LogFeatureState(AircraftFeature feature, bool currentValue)
     {
-        var state = feature == AircraftFeature.Gear
+        var state = feature == AircraftFeature.LandingGear
             ? currentValue ? "up" : "down"
             : currentValue ? "on" : "off";
         await AddLogWithDetails(LogType.Info, feature.ToStringFast() + " set to " + state);
@@ -1050,7 +1050,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
     {
         if (_acarsData == null) return;
 
-        await CheckFeatureState(AircraftFeature.Gear, _acarsData.GearUp);
+        await CheckFeatureState(AircraftFeature.LandingGear, _acarsData.GearUp);
     }
 
     private async Task DetectFlapsChange()
@@ -1316,7 +1316,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         if (above10K || above18K)
         {
             if (above10K)
-                await AddLog(LogType.Msg, "Crossed above 10,000 feet");
+                await AddLog(LogType.Info, "Crossed above 10,000 feet");
 
             await _backgroundTasks.UpdatePirepProperties(_session.Pirep, p =>
             {
@@ -1335,7 +1335,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         if (above10K || above18K)
         {
             if (above10K)
-                await AddLog(LogType.Msg, "Crossed above 10,000 feet");
+                await AddLog(LogType.Info, "Crossed above 10,000 feet");
 
             await _backgroundTasks.UpdatePirepProperties(_session.Pirep, p =>
             {
@@ -1414,7 +1414,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         // Pause detection is suppressed before departure and from taxi-in onward, so a sim that
         // reports inactive while parked never moves the report into the Paused state.
         var simInactive = false;
-        if (_session.Pirep.State != PirepState.Initialized && _session.Pirep.State != PirepState.NotStarted &&
+        if (_session.Pirep.State != PirepState.Initialized && _session.Pirep.State != PirepState.NotRunning &&
             _session.Pirep.State != PirepState.Boarding && _session.Pirep.State != PirepState.TaxiIn &&
             _session.Pirep.State != PirepState.Arrived)
         {
@@ -1457,7 +1457,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
                     }, true, true);
 
                     ObserveFlightClock();
-                    await ExportTelemetryToGarmevex(true, AcarsLogSubtype.Pause);
+                    await ExportTelemetryToGarmevex(true, AcarsLogSubtype.StartPause);
                     await SaveToDatabaseOnly(true);
                     // The pause sample is not processed any further. It is not buffered, does not
                     // drive state changes or event detection, and skips the periodic exports at
@@ -1488,14 +1488,14 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
                     true, true);
 
                 var distance = _session.Pirep.PauseLocation.DistanceFrom(adr.Location);
-                _appManager.AddDisplayLog(LogType.Msg,
+                _appManager.AddDisplayLog(LogType.Info,
                     $"Unpaused, pause time was {pauseTime.Minutes}m {pauseTime.Seconds}s, " +
                     $"distance={distance.NauticalMiles:F2}");
                 // The start time is reset so the next pause is measured from scratch and the
                 // MinValue branch above can detect an unknown start.
                 _pauseStartTime = DateTimeOffset.MinValue;
 
-                await ExportTelemetryToGarmevex(true, AcarsLogSubtype.Unpause);
+                await ExportTelemetryToGarmevex(true, AcarsLogSubtype.EndPause);
                 await SaveToDatabaseOnly(true);
             }
         }
@@ -1592,7 +1592,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             await FireForCurrentState();
             if (!_endFlightButtonClicked) break;
         } while (_stateMachine.State != previousState && _stateMachine.State != PirepState.Arrived &&
-                 _stateMachine.State != PirepState.Filed && _stateMachine.State != PirepState.NotStarted);
+                 _stateMachine.State != PirepState.Filed && _stateMachine.State != PirepState.NotRunning);
     }
 
     private async Task FireForCurrentState()
@@ -1601,7 +1601,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
 
         _guardResults.Clear();
 
-        if (_stateMachine.IsInState(PirepState.NotStarted))
+        if (_stateMachine.IsInState(PirepState.NotRunning))
         {
             if (_stateMachine.CanFire(Triggers.Initialize))
                 await _stateMachine.FireAsync(Triggers.Initialize);
@@ -1751,7 +1751,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             if (elapsed < interval) return;
         }
 
-        var dataPoint = AcarsTelemetryPoint.Create(_session.Pirep, AcarsLogType.Acars, _acarsData, logSubtype);
+        var dataPoint = AcarsTelemetryPoint.Create(_session.Pirep, AcarsLogType.Telemetry, _acarsData, logSubtype);
         var saveNow = isBoardingUpdate || skipTimer;
         dataPoint.ShouldExport = true;
 
@@ -1775,7 +1775,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
 
         if (!skipTimer && DateTimeOffset.UtcNow - _lastSaveTime < SaveToDatabaseTimespan) return;
 
-        var dataPoint = AcarsTelemetryPoint.Create(_session.Pirep, AcarsLogType.Acars, _acarsData, AcarsLogSubtype.None);
+        var dataPoint = AcarsTelemetryPoint.Create(_session.Pirep, AcarsLogType.Telemetry, _acarsData, AcarsLogSubtype.None);
         dataPoint.ShouldExport = false;
 
         await _backgroundTasks.UpdatePirepProperties(_session.Pirep, p =>
@@ -2070,13 +2070,13 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         }, true, true);
 
         if (!string.IsNullOrEmpty(rwyLog))
-            await AddLog(LogType.Msg, rwyLog);
+            await AddLog(LogType.Info, rwyLog);
 
         if (!string.IsNullOrEmpty(rwyLog2))
-            await AddLog(LogType.Msg, rwyLog2);
+            await AddLog(LogType.Info, rwyLog2);
 
         if (!string.IsNullOrEmpty(rwyLog3))
-            await AddLog(LogType.Msg, rwyLog3);
+            await AddLog(LogType.Info, rwyLog3);
     }
 
     #endregion
@@ -2098,7 +2098,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
     private async ValueTask OnTelemetryEventHandler(TelemetryEvent args, CancellationToken ct)
     {
         if (ct.IsCancellationRequested) return;
-        if (args.LogType == AcarsLogType.Acars)
+        if (args.LogType == AcarsLogType.Telemetry)
         {
             await AcarsDataUpdateCallback(args.Data);
         }
@@ -2148,7 +2148,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
                 // when the runtime reports Connected again.
                 if (!_showedDisconnectMessage && _runtimeConnectionState != SimRuntimeState.Disconnected)
                 {
-                    _appManager.AddDisplayLog(LogType.Warn, "Sim client disconnected, attempting to reconnect");
+                    _appManager.AddDisplayLog(LogType.Error, "Sim client disconnected, attempting to reconnect");
                     _uiStateService.ShowSnackbarError("Sim Disconnected", "Sim client disconnected", "");
                     _showedDisconnectMessage = true;
                 }
@@ -2160,7 +2160,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
                 var attempt = (args.RetryAttempt ?? 0) + 1;
                 var msg = args.Message ?? $"Reconnecting (attempt {attempt})";
                 _uiStateService.ShowProgressBox(msg);
-                _appManager.AddDisplayLog(LogType.Warn, msg);
+                _appManager.AddDisplayLog(LogType.Error, msg);
                 break;
             }
 
@@ -2170,7 +2170,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
                 if (_runtimeConnectionState is SimRuntimeState.Disconnected or SimRuntimeState.Reconnecting)
                 {
                     var msg = args.Message ?? "Sim client reconnected";
-                    _appManager.AddDisplayLog(LogType.Msg, msg);
+                    _appManager.AddDisplayLog(LogType.Info, msg);
                     _uiStateService.ShowSnackbarSuccess("Sim Connected", msg);
                 }
                 _simClientDisconnected = false;

@@ -43,10 +43,10 @@ public partial class Pirep : Model
     private int _orderCounter;
 
     [ObservableProperty]
-    private Aircraft? _aircraft;
+    public partial Aircraft? Aircraft { get; set; }
 
     [ObservableProperty]
-    private PirepState _state;
+    public partial PirepState State { get; set; }
 
     #endregion "Fields"
 
@@ -616,10 +616,10 @@ public partial class Pirep : Model
     {
         get
         {
-            // Inactive in any state up to Scheduled and in the range from EmergencyDescent to
-            // Arrived; otherwise active only while sim data exists and is not marked inactive.
-            if (State is <= PirepState.Scheduled ||
-                State is >= PirepState.EmergencyDescent and <= PirepState.Arrived)
+            // Inactive before the flight starts (up to Initialized) and once it has ended (Arrived
+            // to Filed); otherwise active only while sim data exists and is not marked inactive.
+            if (State is <= PirepState.Initialized ||
+                State is >= PirepState.Arrived and <= PirepState.Filed)
             {
                 return false;
             }

@@ -54,7 +54,7 @@ public class Weather
             parts.Add($"{PrecipitationIntensity.ToStringFast()}{PrecipitationQualifier.ToStringFast()}{PrecipitationType.ToStringFast()}");
 
         // Cloud
-        if (CloudDescription != CloudDescription.None)
+        if (CloudDescription != CloudDescription.Clear)
             parts.Add($"{CloudDescription.ToStringFast()}");
 
         // Temperature/Dewpoint (TT/TdTd) - with minus signs

@@ -6,7 +6,6 @@ using icaoCode = Acars.Models.Keys.IcaoCode;
 
 namespace Acars.Models.Keys;
 
-[EfCoreConverter<pirepId>]
 [EfCoreConverter<telemetryId>]
 [EfCoreConverter<icaoCode>]
 public partial class VogenEfCoreConverters

@@ -25,4 +25,8 @@ public partial class TelemetryRawValue : OneOfBase<double, bool, string, double[
     /// Ints are stored as double, so AsInt reads them back.
     /// </summary>
     public static TelemetryRawValue FromInt(int value) => (double)value;
+
+    public static TelemetryRawValue FromSingle(double value) => value;
+    public static TelemetryRawValue FromSingle(bool value) => value;
+    public static TelemetryRawValue FromArray(double[] value) => value;
 }

@@ -6,6 +6,7 @@ using Microsoft.EntityFrameworkCore;
 using NetTopologySuite.Algorithm;
 using NetTopologySuite.Geometries;
 using UnitsNet;
+using Length = UnitsNet.Length;
 using BRILEVIO.Utilities.Extensions;
 using BRILEVIO.Utilities.GeoUtils;
 using BRILEVIO.Utilities.GeoUtils.Extensions;

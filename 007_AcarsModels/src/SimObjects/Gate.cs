@@ -59,7 +59,7 @@ public class Gate
     /// <summary>
     /// The type of gate this is.
     /// </summary>
-    public GateType Type { get; set; } = GateType.NotSpecified;
+    public GateType Type { get; set; } = GateType.None;
 
     /// <summary>
     ///     Distance from the <see cref="Gate" /> to player.
@@ -130,6 +130,6 @@ public class Gate
     /// <inheritdoc />
     public override string ToString()
     {
-        return Type is GateType.NotSpecified ? $"{Name}" : $"{Name} ({Type.ToStringFast()})";
+        return Type is GateType.None ? $"{Name}" : $"{Name} ({Type.ToStringFast()})";
     }
 }

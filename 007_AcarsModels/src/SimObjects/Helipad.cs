@@ -37,7 +37,7 @@ public class Helipad
 
     public bool Closed { get; set; } = false;
 
-    public LatLonPoint Location { get; private set; } = null;
+    public LatLonPoint Location { get; private set; } = default;
 
     /// <summary>
     /// Null until CreateBounds runs, and Airport.UpdateLocations calls Contains on it.

@@ -38,7 +38,7 @@ public class MakeRwysReader : ISceneryReader
 		if (!File.Exists(runwaysXmlPath))
 		{
 			var msg = $"{runwaysXmlPath} missing, re-run MakeRwys";
-			if (SimType == SimType.MicrosoftFlightSimulator_2024)
+			if (SimType == SimType.FlightSimulator2024)
 			{
 				msg += ". Please place the files in the Community folder";
 			}
@@ -50,7 +50,7 @@ public class MakeRwysReader : ISceneryReader
 		if (!File.Exists(fsRunwaysCsvPath))
 		{
 			var msg = $"{fsRunwaysCsvPath} missing, re-run MakeRwys";
-			if (SimType == SimType.MicrosoftFlightSimulator_2024)
+			if (SimType == SimType.FlightSimulator2024)
 			{
 				msg += ". Please place the files in the Community folder";
 			}
@@ -62,7 +62,7 @@ public class MakeRwysReader : ISceneryReader
 		if (!File.Exists(fsGatesCsvPath))
 		{
 			var msg = $"{fsGatesCsvPath} missing, re-run MakeRwys";
-			if (SimType == SimType.MicrosoftFlightSimulator_2024)
+			if (SimType == SimType.FlightSimulator2024)
 			{
 				msg += ". Please place the files in the Community folder";
 			}
@@ -190,7 +190,7 @@ public class MakeRwysReader : ISceneryReader
 								var num    = rwy.RunwayID.Number.ToString("00", CultureInfo.InvariantCulture);
 								var letter = rwy.RunwayID.Designator switch
 								{
-									RunwayDesignator.NotApplicable => "0",
+									RunwayDesignator.None          => "0",
 									RunwayDesignator.Left          => "1",
 									RunwayDesignator.Right         => "2",
 									RunwayDesignator.Center        => "3",

@@ -19,7 +19,13 @@ public class MsFs2020SceneryReader : MsFsSceneryReader
 
     static string _msfsContentPath = "";
 
-    protected SimType SimType = SimType.KittyHAWK;
+    protected SimType SimType = SimType.FlightSimulator2020;
+
+    public MsFs2020SceneryReader(SimType simType)
+    {
+        SimType = simType;
+        ConfigurePaths();
+    }
 
     #region Public Properties
 

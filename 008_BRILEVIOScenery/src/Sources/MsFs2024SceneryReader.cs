@@ -9,7 +9,20 @@ namespace BRILEVIO.Scenery.Sources;
 
 public class MsFs2024SceneryReader : MsFsSceneryReader
 {
-    protected SimType SimType = SimType.KittyHAWK;
+    protected SimType SimType = SimType.FlightSimulator2020;
+
+    public MsFs2024SceneryReader(SimType simType)
+    {
+        SimType = simType;
+        InstallPaths =
+        [
+            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) +
+            "\\Packages\\Microsoft.Limitless_8wekyb3d8bbwe\\LocalCache",
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) +
+            "\\Microsoft Flight Simulator 2024"
+        ];
+        ConfigurePaths();
+    }
 
     #region Public Properties
 

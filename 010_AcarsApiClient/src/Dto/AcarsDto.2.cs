@@ -9,7 +9,7 @@ namespace Acars.ApiClient.Dto;
 /// One telemetry point as sent to the service, used both as a position report and as a log entry.
 /// Units are fixed here: feet, feet per minute, knots, nautical miles and pounds.
 /// </summary>
-public record AcarsDto
+public partial record AcarsDto
 {
     [JsonPropertyName("id")]
     public string Id { get; set; } = "";

@@ -6,13 +6,8 @@ namespace Acars.ApiClient.Dto
 	/// This is a live-tracking record. Only Id, FullNumber, Departure, Arrival, Status and the
 	/// nested log objects take part in JSON.
 	/// </summary>
-	public class AcarsDto
+	public partial record AcarsDto
 	{
-		/// <summary>
-		/// PIREP ID
-		/// </summary>
-		public string Id { get; set; }
-
 		/// <summary>
 		/// 航空公司NUM code
 		/// </summary>
@@ -68,7 +63,8 @@ namespace Acars.ApiClient.Dto
 		/// <summary>
 		/// PIREP状态（ACCEPTED/REJECTED/ARRIVED等）
 		/// </summary>
-		public string Status { get; set; }
+		[JsonIgnore]
+		public string Status { get => Phase; set => Phase = value; }
 
 		#region 日志
 

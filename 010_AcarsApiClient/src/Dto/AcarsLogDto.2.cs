@@ -6,7 +6,7 @@ namespace Acars.ApiClient.Dto;
 /// <summary>
 /// Only points with a non-empty log text become entries, while Acars keeps every point passed in.
 /// </summary>
-public record AcarsLogDto : AbstractAcarsUpdate
+public partial record AcarsLogDto : AbstractAcarsUpdate
 {
     [JsonPropertyName("logs")]
     public AcarsDto[] Logs { get; set; }

@@ -7,7 +7,7 @@ namespace Acars.ApiClient.Dto
 	/// <summary>
 	/// Flight log entries, expected in the order the server returns them.
 	/// </summary>
-	public class AcarsLogDto
+	public partial record AcarsLogDto
 	{
 		public List<FlightLogDto> Log { get; set; }
 	}

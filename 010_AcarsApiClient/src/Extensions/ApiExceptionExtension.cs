@@ -8,6 +8,18 @@ namespace Acars.ApiClient.Extensions;
 
 public static class ApiExceptionExtension
 {
+    /// <summary>
+    /// Refit types IApiResponse.Error as ApiExceptionBase: a response error goes to the overload
+    /// below, a request that never got an answer keeps only its message.
+    /// </summary>
+    public static ErrorResponse GetApiError(this ApiExceptionBase ex) =>
+        ex is ApiException apiException ? apiException.GetApiError() : new ErrorResponse { Message = ex.Message };
+
+    extension(ApiExceptionBase ex)
+    {
+        /// <summary>The response body of a response error; null when no response came.</summary>
+        public string? Content => (ex as ApiException)?.Content;
+    }
 
     /// <summary>
     /// Turns a Refit exception into an ErrorResponse and attaches a typed error for known cases.

@@ -13,12 +13,15 @@ using Acars.Models.SimObjects.Enums;
 using Acars.Configuration;
 using Acars.SimClient.AircraftConfig;
 using Acars.SimClient.Contracts;
+using Acars.SimClient.Enums;
 using Acars.SimClient.Utils;
 using Acars.SimClient.Windows.FsuipcClient.Commands;
 using FSUIPC;
 using Nuke.Common.IO;
 using Serilog;
 using UnitsNet;
+using ZLinq;
+using UnitConverter = Acars.SimClient.Utils.UnitConverter;
 using BRILEVIO.Utilities.GeoUtils;
 using BRILEVIO.Utilities.GeoUtils.Units;
 using Length = UnitsNet.Length;
@@ -204,10 +207,10 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             // thread through the generic catch.
             var newSimType = _fsVersion.Value.Simulator switch
             {
-                FlightSim.FSX => SimType.FSX,
-                FlightSim.FS2K4 => SimType.FS9,
-                FlightSim.P3D => SimType.P3D,
-                FlightSim.P3D64 => SimType.P3D,
+                FlightSim.FSX => SimType.Fsx,
+                FlightSim.FS2K4 => SimType.Fs9,
+                FlightSim.P3D => SimType.Prepar3D,
+                FlightSim.P3D64 => SimType.Prepar3D,
                 _ => throw new SimClientError($"Invalid sim type for FSUIPC: {_fsVersion}")
             };
 
@@ -396,7 +399,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
 
         // FS9 provides a day-of-year rather than month and day, so its date is built from elapsed
         // days.
-        if (_simType == SimType.FS9)
+        if (_simType == SimType.Fs9)
             data.SetDateTimeElapsedDays(_adYear.Value, _adDaysFromYear.Value, _adHour.Value, _adMinute.Value, _adSecond.Value);
         else
             data.SetDateTime(_adYear.Value, _adMonth.Value, _adDay.Value, _adHour.Value, _adMinute.Value, _adSecond.Value); 
@@ -414,7 +417,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
         // ZFW is read scaled by 256, e.g. 51200 / 256 = 200 lb.
         data.ZeroFuelWeight = Mass.FromPounds(_adAircraftZfw.Value / 256);
         // For FS9 fuel is derived as total weight minus zero fuel weight instead of read directly.
-        data.FuelQuantity = _simType == SimType.FS9 ? data.TotalWeight - data.ZeroFuelWeight : Mass.FromPounds(_adFuelWeight.Value);
+        data.FuelQuantity = _simType == SimType.Fs9 ? data.TotalWeight - data.ZeroFuelWeight : Mass.FromPounds(_adFuelWeight.Value);
         data.EngineType = (EngineType)_adEngineType.Value;
         data.EngineCount = _adEngCount.Value;
 
@@ -730,21 +733,21 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
     {
         return fsGate switch
         {
-            FsGateType.FsGenericUnk => GateType.GenericUnk,
-            FsGateType.FsGenericUnk1 => GateType.GenericUnk1,
-            FsGateType.FsGenericUnk2 => GateType.GenericUnk2,
-            FsGateType.FsNorthAmerican => GateType.NorthAmerican,
-            FsGateType.FsNorthAmericanCargo => GateType.NorthAmericanCargo,
-            FsGateType.FsEasternAsiaPacific => GateType.EasternAsiaPacific,
-            FsGateType.FsEasternAsiaPacificCargo => GateType.EasternAsiaPacificCargo,
-            FsGateType.FsGeneralAviation => GateType.GeneralAviation,
-            FsGateType.FsGeneralAviation1 => GateType.GeneralAviation1,
-            FsGateType.FsMilitary => GateType.Military,
-            FsGateType.FsGeneralAviation2 => GateType.GeneralAviation2,
-            FsGateType.FsHelicopter => GateType.Helicopter,
-            FsGateType.FsMilitary1 => GateType.Military1,
-            FsGateType.FsMilitaryCargo => GateType.MilitaryCargo,
-            _ => GateType.GenericUnk
+            FsGateType.FsGenericUnk => GateType.None,
+            FsGateType.FsGenericUnk1 => GateType.None,
+            FsGateType.FsGenericUnk2 => GateType.None,
+            FsGateType.FsNorthAmerican => GateType.Gate_Medium,
+            FsGateType.FsNorthAmericanCargo => GateType.Ramp_Cargo,
+            FsGateType.FsEasternAsiaPacific => GateType.Gate_Medium,
+            FsGateType.FsEasternAsiaPacificCargo => GateType.Ramp_Cargo,
+            FsGateType.FsGeneralAviation => GateType.Ramp_GA,
+            FsGateType.FsGeneralAviation1 => GateType.Ramp_GA,
+            FsGateType.FsMilitary => GateType.Ramp_Military_Combat,
+            FsGateType.FsGeneralAviation2 => GateType.Ramp_GA,
+            FsGateType.FsHelicopter => GateType.Ramp_GA_Small,
+            FsGateType.FsMilitary1 => GateType.Ramp_Military_Combat,
+            FsGateType.FsMilitaryCargo => GateType.Ramp_Military_Cargo,
+            _ => GateType.None
         };
     }
 
@@ -758,21 +761,21 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             FsSurface.FsConcrete => Surface.Concrete,
             FsSurface.FsGrass => Surface.Grass,
             FsSurface.FsWater => Surface.Water,
-            FsSurface.FsGrassBumpy => Surface.GrassBumpy,
+            FsSurface.FsGrassBumpy => Surface.Grass,
             FsSurface.FsAsphalt => Surface.Asphalt,
-            FsSurface.FsShortGrass => Surface.ShortGrass,
-            FsSurface.FsLongGrass => Surface.LongGrass,
-            FsSurface.FsHardTurf => Surface.HardTurf,
+            FsSurface.FsShortGrass => Surface.Grass,
+            FsSurface.FsLongGrass => Surface.Grass,
+            FsSurface.FsHardTurf => Surface.Clay,
             FsSurface.FsSnow => Surface.Snow,
             FsSurface.FsIce => Surface.Ice,
-            FsSurface.FsUrban => Surface.Urban,
-            FsSurface.FsForest => Surface.Forest,
+            FsSurface.FsUrban => Surface.Unknown,
+            FsSurface.FsForest => Surface.Unknown,
             FsSurface.FsDirt => Surface.Dirt,
             FsSurface.FsCoral => Surface.Coral,
             FsSurface.FsGravel => Surface.Gravel,
-            FsSurface.FsOilTreated => Surface.OilTreated,
-            FsSurface.FsSteelMats => Surface.SteelMats,
-            FsSurface.FsBituminus => Surface.Bituminus,
+            FsSurface.FsOilTreated => Surface.Oil_treated,
+            FsSurface.FsSteelMats => Surface.Mats,
+            FsSurface.FsBituminus => Surface.Bituminous,
             FsSurface.FsBrick => Surface.Brick,
             FsSurface.FsMacadam => Surface.Macadam,
             FsSurface.FsPlanks => Surface.Planks,
@@ -790,9 +793,9 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
         {
             FsHelipadType.FsHelipadTypeNone => HelipadType.None,
             FsHelipadType.FsHelipadTypeH => HelipadType.H,
-            FsHelipadType.FsHelipadTypeLetter => HelipadType.Letter,
-            FsHelipadType.FsHelipadTypeNumber => HelipadType.Number,
-            FsHelipadType.FsHelipadTypeUnknown => HelipadType.Unknown,
+            FsHelipadType.FsHelipadTypeLetter => HelipadType.H,
+            FsHelipadType.FsHelipadTypeNumber => HelipadType.H,
+            FsHelipadType.FsHelipadTypeUnknown => HelipadType.None,
             _ => HelipadType.None
         };
     }
@@ -845,16 +848,16 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             EngineType = (EngineType)_asEngineType.Value,
             EngineCount = _asEngineCount.Value,
             UnlimitedFuel = _asUnlimitedFuel.Value == 1,
-            AircraftType = AircraftType.Fixed,
+            AircraftType = AircraftType.Airliner,
             SimVersion = _fsVersion?.ToString() ?? "",
         };
 
         if (request.EngineType == EngineType.Helo)
-            request.AircraftType = AircraftType.Helo;
+            request.AircraftType = AircraftType.Helicopter;
 
         request.AircraftIcao = AtcModelParser.ParseIcao(_asAtcType.Value);
 
-        if (_simType == SimType.FS9)
+        if (_simType == SimType.Fs9)
             request.SetDateTimeElapsedDays(_asYear.Value, _asDaysFromYear.Value, _asHour.Value, _asMinute.Value, 0);
         else
             request.SetDateTime(_asYear.Value, _asMonth.Value, _asDay.Value, _asHour.Value, _asMinute.Value, 0);
@@ -985,10 +988,10 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             var addressOffset = (int)FeatureSpec.GetAddressAsInt(address);
             Offset parameter = featureType switch
             {
-                FeatureType.Decimal => new Offset<double>(SimGroups.Data, addressOffset),
+                FeatureType.Number => new Offset<double>(SimGroups.Data, addressOffset),
                 FeatureType.Byte => new Offset<byte>(SimGroups.Data, addressOffset),
-                FeatureType.VectorInt => new Offset<int[]>(SimGroups.Data, addressOffset),
-                FeatureType.VectorFloat => new Offset<float[]>(SimGroups.Data, addressOffset),
+                FeatureType.IntArray => new Offset<int[]>(SimGroups.Data, addressOffset),
+                FeatureType.NumberArray => new Offset<float[]>(SimGroups.Data, addressOffset),
                 FeatureType.Bool => new Offset<int>(SimGroups.Data, addressOffset), // 0,1 sent to offset
                 FeatureType.Int => new Offset<int>(SimGroups.Data, addressOffset),
                 _ => new Offset<int>(SimGroups.Data, addressOffset)
@@ -1014,10 +1017,10 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             {
                 var value = featureType switch
                 {
-                    FeatureType.Decimal => TelemetryRawValue.FromSingle((double)offset.GetValue<double>()),
+                    FeatureType.Number => TelemetryRawValue.FromSingle((double)offset.GetValue<double>()),
                     FeatureType.Byte => TelemetryRawValue.FromSingle((double)offset.GetValue<byte>()),
-                    FeatureType.VectorInt => TelemetryRawValue.FromArray(offset.GetValue<int[]>().AsValueEnumerable().Select(f => (double)f).ToArray()),
-                    FeatureType.VectorFloat => TelemetryRawValue.FromArray(
+                    FeatureType.IntArray => TelemetryRawValue.FromArray(offset.GetValue<int[]>().AsValueEnumerable().Select(f => (double)f).ToArray()),
+                    FeatureType.NumberArray => TelemetryRawValue.FromArray(
                         offset.GetValue<float[]>()
                             .AsValueEnumerable()
                             .Select(f => (double)f)

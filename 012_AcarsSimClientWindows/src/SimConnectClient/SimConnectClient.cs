@@ -57,7 +57,7 @@ public class SimConnectClient : SimClientBase
     public SimConnectClient(SimType simType, CancellationToken parentToken) : base(parentToken)
     {
         _simType = simType;
-        _msfsReader = simType == SimType.FlightSimulator2020
+        _msfsReader = simType is SimType.FlightSimulator2020 or SimType.FlightSimulator
             ? new MsFs2020SceneryReader(simType)
             : new MsFs2024SceneryReader(simType);
     }
@@ -592,7 +592,7 @@ public class SimConnectClient : SimClientBase
         SIMCONNECT_RECV_SYSTEM_STATE data)
     {
         var requestId = data.dwRequestID;
-        if (requestId == (uint)SimClientRequest.AircraftLoaded)
+        if (requestId == (uint)SimClientRequest.SystemState_AircraftLoaded)
         {
             Log.Debug("Found aircraft config file: {path}", data.szString);
 
@@ -771,7 +771,7 @@ public class SimConnectClient : SimClientBase
             {
                 // Sets each candidate's distance from the location (the two zeros are passed
                 // through as-is) so the list can be ordered by distance.
-                a.UpdateLocations(location, 0, 0, simOriginated: false);
+                a.UpdateLocations(location, 0, 0, isPlayerOnGround: false);
                 return a;
             })
             .OrderBy(a => a.Distance)
@@ -789,7 +789,7 @@ public class SimConnectClient : SimClientBase
             var fullAirport = await GetAirportData(closestAirport.ICAO, cancellationToken);
             if (fullAirport?.Bounds is not null && fullAirport.Bounds.Contains(location.ToPoint()))
             {
-                fullAirport.UpdateLocations(location, 0, 0, simOriginated: false);
+                fullAirport.UpdateLocations(location, 0, 0, isPlayerOnGround: false);
                 return fullAirport;
             }
         }
@@ -873,7 +873,7 @@ public class SimConnectClient : SimClientBase
             1 => EngineType.Jet,
             2 => EngineType.None,
             3 => EngineType.Helo,
-            5 => EngineType.Electric,
+            5 => EngineType.Turboprop,
             _ => EngineType.Jet
         };
     }

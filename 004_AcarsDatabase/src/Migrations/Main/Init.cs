@@ -11,6 +11,469 @@ namespace Acars.Database.Migrations.Main
     public partial class Init : Migration
     {
         /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.CreateTable(
+                name: "airlines",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    iata = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    name = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    remote_id = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_airlines", x => x.id);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "flight_plans",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    alt_icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: true),
+                    arrival_airport_icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    briefing = table.Column<string>(type: "TEXT", maxLength: 3000, nullable: true),
+                    cargo_weight = table.Column<double>(type: "REAL", nullable: false),
+                    cruise_alt = table.Column<double>(type: "REAL", nullable: false),
+                    current_position_idx = table.Column<int>(type: "INTEGER", nullable: false),
+                    departure_airport_icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    flight_id = table.Column<string>(type: "TEXT", maxLength: 100, nullable: false),
+                    flight_plan_type = table.Column<int>(type: "INTEGER", nullable: false),
+                    loaded_from_file = table.Column<bool>(type: "INTEGER", nullable: false),
+                    passengers_count = table.Column<int>(type: "INTEGER", nullable: false),
+                    point_count = table.Column<int>(type: "INTEGER", nullable: false),
+                    points = table.Column<string>(type: "TEXT", nullable: false),
+                    simbrief_id = table.Column<string>(type: "TEXT", maxLength: 100, nullable: false),
+                    arrival_coords_latitude = table.Column<double>(type: "REAL", nullable: true),
+                    arrival_coords_longitude = table.Column<double>(type: "REAL", nullable: true),
+                    departure_coords_latitude = table.Column<double>(type: "REAL", nullable: true),
+                    departure_coords_longitude = table.Column<double>(type: "REAL", nullable: true),
+                    toc_latitude = table.Column<double>(type: "REAL", nullable: true),
+                    toc_longitude = table.Column<double>(type: "REAL", nullable: true),
+                    tod_latitude = table.Column<double>(type: "REAL", nullable: true),
+                    tod_longitude = table.Column<double>(type: "REAL", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_flight_plans", x => x.id);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "sim_brief",
+                columns: table => new
+                {
+                    id = table.Column<string>(type: "TEXT", maxLength: 250, nullable: false),
+                    aircraft_id = table.Column<int>(type: "INTEGER", nullable: false),
+                    url = table.Column<string>(type: "TEXT", maxLength: 250, nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_sim_brief", x => x.id);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "version",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    created_on = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    current_version = table.Column<int>(type: "INTEGER", nullable: false),
+                    key = table.Column<string>(type: "TEXT", maxLength: 15, nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_version", x => x.id);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "flights",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    sim_brief_id = table.Column<string>(type: "TEXT", nullable: true),
+                    alt_icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: true),
+                    arrival_icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    arrival_time = table.Column<string>(type: "TEXT", maxLength: 50, nullable: true),
+                    departure_icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    departure_time = table.Column<string>(type: "TEXT", maxLength: 50, nullable: true),
+                    distance = table.Column<string>(type: "TEXT", nullable: true),
+                    fields = table.Column<string>(type: "TEXT", nullable: false),
+                    flight_number = table.Column<int>(type: "INTEGER", nullable: false),
+                    flight_time = table.Column<int>(type: "INTEGER", nullable: false),
+                    flight_type = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    ident = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    level = table.Column<int>(type: "INTEGER", nullable: false),
+                    load_factor = table.Column<float>(type: "REAL", nullable: false),
+                    load_factor_variance = table.Column<float>(type: "REAL", nullable: false),
+                    remote_id = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    route = table.Column<string>(type: "TEXT", maxLength: 250, nullable: true),
+                    route_code = table.Column<string>(type: "TEXT", maxLength: 25, nullable: false),
+                    route_leg = table.Column<string>(type: "TEXT", maxLength: 25, nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_flights", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_flights_sim_brief_sim_brief_id",
+                        column: x => x.sim_brief_id,
+                        principalTable: "sim_brief",
+                        principalColumn: "id");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "aircraft",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    dropdown_aircraft_name = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    flight_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    ident = table.Column<string>(type: "TEXT", maxLength: 25, nullable: false),
+                    name = table.Column<string>(type: "TEXT", maxLength: 25, nullable: false),
+                    registration = table.Column<string>(type: "TEXT", maxLength: 25, nullable: false),
+                    remote_id = table.Column<int>(type: "INTEGER", nullable: false),
+                    status = table.Column<string>(type: "TEXT", maxLength: 25, nullable: false),
+                    subfleet_name = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    type = table.Column<string>(type: "TEXT", maxLength: 25, nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_aircraft", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_aircraft_flights_flight_id",
+                        column: x => x.flight_id,
+                        principalTable: "flights",
+                        principalColumn: "id");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "pireps",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    aircraft_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    airline_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    flight_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    flight_plan_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    above10k = table.Column<bool>(type: "INTEGER", nullable: false),
+                    above18k = table.Column<bool>(type: "INTEGER", nullable: false),
+                    alt_icao = table.Column<string>(type: "TEXT", nullable: false),
+                    approach_time = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    approach_time_system = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    arrival_gate = table.Column<string>(type: "TEXT", nullable: true),
+                    arrival_icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    arrival_runway = table.Column<string>(type: "TEXT", nullable: true),
+                    blocks_off_time = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    blocks_off_time_system = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    blocks_on_time = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    blocks_on_time_system = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    boarding_time = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    boarding_time_system = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    created_on = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    departure_gate = table.Column<string>(type: "TEXT", nullable: true),
+                    departure_icao = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    departure_runway = table.Column<string>(type: "TEXT", nullable: true),
+                    direct_takeoff = table.Column<bool>(type: "INTEGER", nullable: false),
+                    engine_start_states = table.Column<string>(type: "TEXT", nullable: false),
+                    features = table.Column<string>(type: "TEXT", nullable: true),
+                    flight_level = table.Column<int>(type: "INTEGER", nullable: false),
+                    flight_number = table.Column<int>(type: "INTEGER", nullable: false),
+                    flight_type = table.Column<string>(type: "TEXT", maxLength: 20, nullable: false),
+                    fuel_at_approach = table.Column<double>(type: "REAL", nullable: true),
+                    fuel_at_landing = table.Column<double>(type: "REAL", nullable: true),
+                    fuel_at_take_off = table.Column<double>(type: "REAL", nullable: true),
+                    fuel_blocks_off = table.Column<double>(type: "REAL", nullable: true),
+                    fuel_blocks_on = table.Column<double>(type: "REAL", nullable: true),
+                    ignore_lights_rules = table.Column<bool>(type: "INTEGER", nullable: false),
+                    initial_altitude = table.Column<double>(type: "REAL", nullable: false),
+                    is_resuming = table.Column<bool>(type: "INTEGER", nullable: false),
+                    landed_time = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    landed_time_system = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    landing_rate = table.Column<double>(type: "REAL", nullable: false),
+                    log_counter = table.Column<int>(type: "INTEGER", nullable: false),
+                    modified_on = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    notes = table.Column<string>(type: "TEXT", maxLength: 1000, nullable: false),
+                    order_counter = table.Column<int>(type: "INTEGER", nullable: false),
+                    planned_flight_time = table.Column<int>(type: "INTEGER", nullable: false),
+                    previous_state = table.Column<int>(type: "INTEGER", nullable: false),
+                    remote_flight_id = table.Column<string>(type: "TEXT", maxLength: 50, nullable: true),
+                    remote_id = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    route = table.Column<string>(type: "TEXT", maxLength: 200, nullable: true),
+                    route_code = table.Column<string>(type: "TEXT", maxLength: 10, nullable: true),
+                    route_leg = table.Column<string>(type: "TEXT", maxLength: 10, nullable: false, defaultValue: ""),
+                    sim_type = table.Column<int>(type: "INTEGER", nullable: false),
+                    source_name = table.Column<string>(type: "TEXT", maxLength: 255, nullable: false),
+                    start_time = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    start_time_system = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    started_with_brakes = table.Column<bool>(type: "INTEGER", nullable: false),
+                    state = table.Column<int>(type: "INTEGER", nullable: false),
+                    takeoff_time = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    takeoff_time_system = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    taxi_out_time = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    taxi_out_time_system = table.Column<DateTimeOffset>(type: "TEXT", nullable: false),
+                    threshold_distance = table.Column<double>(type: "REAL", nullable: false),
+                    time_tracker = table.Column<string>(type: "TEXT", nullable: false),
+                    tod_pause_completed = table.Column<bool>(type: "INTEGER", nullable: false),
+                    tod_pause_distance = table.Column<int>(type: "INTEGER", nullable: false),
+                    tod_pause_on = table.Column<bool>(type: "INTEGER", nullable: false),
+                    use_real_time = table.Column<bool>(type: "INTEGER", nullable: false),
+                    pause_location_latitude = table.Column<double>(type: "REAL", nullable: true),
+                    pause_location_longitude = table.Column<double>(type: "REAL", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_pireps", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_pireps_aircraft_aircraft_id",
+                        column: x => x.aircraft_id,
+                        principalTable: "aircraft",
+                        principalColumn: "id");
+                    table.ForeignKey(
+                        name: "fk_pireps_airlines_airline_id",
+                        column: x => x.airline_id,
+                        principalTable: "airlines",
+                        principalColumn: "id");
+                    table.ForeignKey(
+                        name: "fk_pireps_flight_plans_flight_plan_id",
+                        column: x => x.flight_plan_id,
+                        principalTable: "flight_plans",
+                        principalColumn: "id");
+                    table.ForeignKey(
+                        name: "fk_pireps_flights_flight_id",
+                        column: x => x.flight_id,
+                        principalTable: "flights",
+                        principalColumn: "id");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "acars",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    acars_data = table.Column<string>(type: "TEXT", nullable: false),
+                    created_at = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    distance = table.Column<double>(type: "REAL", nullable: false),
+                    export_id = table.Column<string>(type: "TEXT", maxLength: 36, nullable: true),
+                    exported = table.Column<bool>(type: "INTEGER", nullable: false),
+                    log = table.Column<string>(type: "TEXT", maxLength: 255, nullable: true),
+                    log_type = table.Column<int>(type: "INTEGER", nullable: false),
+                    order = table.Column<int>(type: "INTEGER", nullable: false),
+                    phase = table.Column<string>(type: "TEXT", maxLength: 36, nullable: false),
+                    pirep_id = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_acars", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_acars_pireps_pirep_id",
+                        column: x => x.pirep_id,
+                        principalTable: "pireps",
+                        principalColumn: "id",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "fare",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    capacity = table.Column<int>(type: "INTEGER", nullable: false),
+                    code = table.Column<string>(type: "TEXT", maxLength: 5, nullable: false),
+                    count = table.Column<int>(type: "INTEGER", nullable: false),
+                    name = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    notes = table.Column<string>(type: "TEXT", maxLength: 1000, nullable: false),
+                    pirep_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    remote_id = table.Column<int>(type: "INTEGER", nullable: false),
+                    type = table.Column<int>(type: "INTEGER", nullable: false),
+                    value = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_fare", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_fare_pireps_pirep_id",
+                        column: x => x.pirep_id,
+                        principalTable: "pireps",
+                        principalColumn: "id");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "field",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    exported = table.Column<bool>(type: "INTEGER", nullable: false),
+                    flight_plan_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    name = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    pirep_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    remote_id = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    value = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_field", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_field_flight_plans_flight_plan_id",
+                        column: x => x.flight_plan_id,
+                        principalTable: "flight_plans",
+                        principalColumn: "id");
+                    table.ForeignKey(
+                        name: "fk_field_pireps_pirep_id",
+                        column: x => x.pirep_id,
+                        principalTable: "pireps",
+                        principalColumn: "id");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "log_item",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    created_at = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    index = table.Column<int>(type: "INTEGER", nullable: false),
+                    log = table.Column<string>(type: "TEXT", nullable: false),
+                    pirep_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    type = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_log_item", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_log_item_pireps_pirep_id",
+                        column: x => x.pirep_id,
+                        principalTable: "pireps",
+                        principalColumn: "id");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "pirep_field",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    exported = table.Column<bool>(type: "INTEGER", nullable: false),
+                    from_flight = table.Column<bool>(type: "INTEGER", nullable: false),
+                    name = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    pirep_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    remote_id = table.Column<int>(type: "INTEGER", nullable: false),
+                    required = table.Column<bool>(type: "INTEGER", nullable: false),
+                    slug = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false),
+                    value = table.Column<string>(type: "TEXT", maxLength: 50, nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_pirep_field", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_pirep_field_pireps_pirep_id",
+                        column: x => x.pirep_id,
+                        principalTable: "pireps",
+                        principalColumn: "id");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "violation",
+                columns: table => new
+                {
+                    id = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    count = table.Column<int>(type: "INTEGER", nullable: false),
+                    name = table.Column<string>(type: "TEXT", maxLength: 255, nullable: false),
+                    pirep_id = table.Column<int>(type: "INTEGER", nullable: true),
+                    points = table.Column<int>(type: "INTEGER", nullable: false),
+                    remote_id = table.Column<string>(type: "TEXT", maxLength: 36, nullable: true),
+                    violation_details = table.Column<string>(type: "TEXT", maxLength: 255, nullable: true),
+                    violation_time = table.Column<DateTime>(type: "TEXT", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("pk_violation", x => x.id);
+                    table.ForeignKey(
+                        name: "fk_violation_pireps_pirep_id",
+                        column: x => x.pirep_id,
+                        principalTable: "pireps",
+                        principalColumn: "id");
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "ix_acars_pirep_id",
+                table: "acars",
+                column: "pirep_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_aircraft_flight_id",
+                table: "aircraft",
+                column: "flight_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_fare_pirep_id",
+                table: "fare",
+                column: "pirep_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_field_flight_plan_id",
+                table: "field",
+                column: "flight_plan_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_field_pirep_id",
+                table: "field",
+                column: "pirep_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_flights_sim_brief_id",
+                table: "flights",
+                column: "sim_brief_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_log_item_pirep_id",
+                table: "log_item",
+                column: "pirep_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_pirep_field_pirep_id",
+                table: "pirep_field",
+                column: "pirep_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_pireps_aircraft_id",
+                table: "pireps",
+                column: "aircraft_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_pireps_airline_id",
+                table: "pireps",
+                column: "airline_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_pireps_flight_id",
+                table: "pireps",
+                column: "flight_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_pireps_flight_plan_id",
+                table: "pireps",
+                column: "flight_plan_id");
+
+            migrationBuilder.CreateIndex(
+                name: "ix_violation_pirep_id",
+                table: "violation",
+                column: "pirep_id");
+        }
+
+        /// <inheritdoc />
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
             // This annotation records the EF Core tooling that produced this model. EF compares it

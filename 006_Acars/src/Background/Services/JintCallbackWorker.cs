@@ -131,7 +131,7 @@ public class JintCallbackWorker : BackgroundService
         if (!isNotRunning)
         {
             var state = _session.Pirep.State;
-            isNotRunning = state is PirepState.Done or PirepState.EmergencyDescend;
+            isNotRunning = state is PirepState.Filed or PirepState.EmergencyDescend;
         }
 
         if (isNotRunning)

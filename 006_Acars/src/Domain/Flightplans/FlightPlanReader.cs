@@ -18,11 +18,11 @@ public class FlightPlanReader
         // fails at XElement.Load. Unknown types throw.
         AbstractFlightPlanParser parser = type switch
         {
-            FlightPlanType.SIMBRIEF => new SimbriefParser(),
-            FlightPlanType.PREPAR3D => new P3DParser(),
+            FlightPlanType.SimBrief => new SimbriefParser(),
+            FlightPlanType.Prepar3d => new P3DParser(),
             FlightPlanType.SIMBRIEF_JSON => new SimbriefParser(),
-            FlightPlanType.P3DV5 => new P3DParser(),
-            FlightPlanType.XPLANE => new XPlaneParser(),
+            FlightPlanType.MsFs => new P3DParser(),
+            FlightPlanType.Xplane => new XPlaneParser(),
             _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
         };
         parser.Run(ref plan, fileStream);

@@ -27,15 +27,14 @@ public class Reader
         AbstractFlightPlanParser parser;
         switch (type)
         {
-            case FlightPlanType.Simbrief:
-            case FlightPlanType.SimbriefManual:
+            case FlightPlanType.SimBrief:
                 parser = new SimbriefParser();
                 break;
-            case FlightPlanType.PeskyP3D:
-            case FlightPlanType.PeskyMSFS:
+            case FlightPlanType.Prepar3d:
+            case FlightPlanType.MsFs:
                 parser = new P3DParser();
                 break;
-            case FlightPlanType.XPlane11:
+            case FlightPlanType.Xplane:
                 parser = new XPlaneParser();
                 break;
             default:

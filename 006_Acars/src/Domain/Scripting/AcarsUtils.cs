@@ -138,7 +138,7 @@ public class AcarsUtils : IAcarsUtils
             _session.PendingPirepWrites.Enqueue(() => {
                 // The point is created inside the queued work, so its contents are taken when the
                 // queue runs; the data snapshot itself was captured at call time.
-                var logPoint = AcarsTelemetryPoint.Create(pirep, AcarsLogType.JavaScript, data, message);
+                var logPoint = AcarsTelemetryPoint.Create(pirep, AcarsLogType.DisplayLog, data, message);
                 logPoint.ShouldExport = true;
                 return backgroundTasks.UpdatePirepProperties(pirep, p =>
                 {
@@ -155,7 +155,7 @@ public class AcarsUtils : IAcarsUtils
             var pirepService = _pirepService;
             var pirep = Pirep;
             var data = AcarsData;
-            var logItem = LogItem.Create(LogType.JavaScript, message, false);
+            var logItem = LogItem.Create(LogType.Info, message, false);
             _session.PendingPirepWrites.Enqueue(() => new ValueTask(pirepService.AddLog(pirep, data, logItem)));
         }
     }

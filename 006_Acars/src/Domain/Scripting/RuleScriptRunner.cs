@@ -132,9 +132,7 @@ public class RuleScriptRunner : ScriptRunner
             var meta  = script.Instance.GetOwnProperty("meta").Value.AsObject();
             // Delay is multiplied by 1000, so 5 becomes 5000; other values are copied unchanged.
             meta.Set("delay_time",    matched.DelayTime * 1000, false);
-            // The server setting is written as "cooldown_time", but SetScriptPropertiesFromMeta
-            // reads "cooldown", so a server cooldown does not change container.Cooldown.
-            meta.Set("cooldown_time", matched.Cooldown, false);
+            meta.Set("cooldown",      matched.Cooldown, false);
             meta.Set("repeatable",    matched.Repeatable, false);
             meta.Set("has_parameter", matched.HasParameter, false);
             meta.Set("parameter",     matched.Parameter, false);
@@ -364,12 +362,12 @@ public class RuleScriptRunner : ScriptRunner
                         var pirep        = session.Pirep;
                         var violationText = ruleViolation.ToString();
                         session.PendingPirepWrites.Enqueue(() =>
-                            new ValueTask(pirepService.AddDetailedLog(pirep, acarsData, LogType.Violation, violationText)));
+                            new ValueTask(pirepService.AddDetailedLog(pirep, acarsData, LogType.RuleViolation, violationText)));
                     }
                     else if (_backgroundTasks is not null)
                     {
                         var violationText = ruleViolation.ToString();
-                        var logItem = LogItem.Create(LogType.Violation, violationText, acarsData, true);
+                        var logItem = LogItem.Create(LogType.RuleViolation, violationText, acarsData, true);
                         _appManager.AddDisplayLog(logItem);
                         var backgroundTasks = _backgroundTasks;
                         var pirep           = session.Pirep;
@@ -378,7 +376,7 @@ public class RuleScriptRunner : ScriptRunner
                         // but the log point and display entry are not duplicated on a retry.
                         session.PendingPirepWrites.Enqueue(() =>
                         {
-                            var logPoint = AcarsTelemetryPoint.Create(pirep, AcarsLogType.Log, acarsData, violationText);
+                            var logPoint = AcarsTelemetryPoint.Create(pirep, AcarsLogType.DisplayLog, acarsData, violationText);
                             logPoint.ShouldExport = true;
                             return backgroundTasks.UpdatePirepProperties(pirep, p =>
                             {

@@ -1,4 +1,3 @@
-using Acars.Nuke.Addons;
 using Microsoft.Win32;
 using Nuke.Common.IO;
 using NuGet.Versioning;
@@ -29,7 +28,7 @@ namespace Acars.Domain.Updater;
 public class CustomVelopackLocator : WindowsVelopackLocator
 {
     public CustomVelopackLocator(string currentProcessPath, uint currentProcessId, IVelopackLogger logger)
-        : base(currentProcessPath, currentProcessId, logger)
+        : base(new DefaultProcessImpl(logger), logger)
     {
         // Checked after the base constructor has already run, so the base locator is built even
         // when this throws.
@@ -108,7 +107,7 @@ public class CustomVelopackLocator : WindowsVelopackLocator
 
     public override string AppId => "vmsacars";
 
-    public override SemanticVersion CurrentlyInstalledVersion => AppVersions.Version;
+    public override Velopack.SemanticVersion CurrentlyInstalledVersion => Velopack.SemanticVersion.Parse(AppVersions.Version!.ToString());
 
     public override string UpdateExePath { get; }
 

@@ -67,7 +67,7 @@ public class LoadAirlineConfigStep(
             }
 
             Log.Information("garmeVex Version: {version}", config.GarmevexVersion);
-            appManager.AddDisplayLog(LogType.Information, $"Loaded {config.Rules.Count} rules");
+            appManager.AddDisplayLog(LogType.Info, $"Loaded {config.Rules.Count} rules");
             // The config is stored only after all checks pass, so a failed load never leaves a
             // partial config behind.
             appConfig.AirlineConfig = config;

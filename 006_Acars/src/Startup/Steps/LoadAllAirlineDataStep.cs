@@ -145,7 +145,7 @@ public class LoadAllAirlineDataStep : IStartupStep
         var airlines = await GetAllAirlinesFromApi(ct);
         if (airlines.Count == 0)
         {
-            _appManager.AddDisplayLog(LogType.Warn, "Couldn't load airlines");
+            _appManager.AddDisplayLog(LogType.Error, "Couldn't load airlines");
             span?.Finish();
             return new OperationResult<StartupError>.Fail(new StartupError(
                 StartupErrorKind.ServerError,
@@ -177,7 +177,7 @@ public class LoadAllAirlineDataStep : IStartupStep
             if (ct.IsCancellationRequested)
                 return items;
 
-            var response = await _garmevexClient.GetAirlines(paginationParams: new PaginationParams { Page = page, Limit = 50 });
+            var response = await _garmevexClient.GetAirlines(pagination: new PaginationParams { Page = page, Limit = 50 });
             // A failed page stops paging but keeps earlier pages, so a partial list can still
             // count as success.
             if (!response.IsSuccessful)

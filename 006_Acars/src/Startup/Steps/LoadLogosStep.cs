@@ -15,9 +15,9 @@ namespace Acars.Startup.Steps;
 public class LoadLogosStep : IStartupStep
 {
     private readonly IAppConfig _appConfig;
-    private readonly IAsyncPublisher<BannerLoaded> _bannerLoadedPublisher;
+    private readonly IPublisher<BannerLoaded> _bannerLoadedPublisher;
 
-    public LoadLogosStep(IAppConfig appConfig, IAsyncPublisher<BannerLoaded> bannerLoadedPublisher)
+    public LoadLogosStep(IAppConfig appConfig, IPublisher<BannerLoaded> bannerLoadedPublisher)
     {
         _appConfig = appConfig;
         _bannerLoadedPublisher = bannerLoadedPublisher;
@@ -97,7 +97,7 @@ public class LoadLogosStep : IStartupStep
 
         // Published once both dashboard banners are handled, successfully or not, so listeners can
         // reload from disk.
-        await _bannerLoadedPublisher.PublishAsync(new BannerLoaded());
+        _bannerLoadedPublisher.Publish(new BannerLoaded());
 
         // Load splash logo
         span = SentryMetrics.GetSpan(SentryMetrics.Category.Startup, "dl-splash-logo");

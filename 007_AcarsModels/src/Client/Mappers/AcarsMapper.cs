@@ -4,7 +4,7 @@ using Riok.Mapperly.Abstractions;
 
 namespace Acars.Models.Client.Mappers;
 
-[Mapper]
+[Mapper(PropertyNameMappingStrategy = PropertyNameMappingStrategy.CaseInsensitive)]
 public partial class AcarsMapper : BaseMapper
 {
     // simClient -> dto

@@ -10,9 +10,5 @@ public partial class WeatherMapper
     /// Only members left un-ignored are copied by case-insensitive name. Icao and the timestamp do
     /// not reach WeatherDto.
     /// </summary>
-    [MapperIgnoreSource(nameof(Weather.Datetime))]
-    [MapperIgnoreSource(nameof(Weather.Icao))]
-    [MapperIgnoreSource(nameof(Weather.IsLight))]
-    [MapperIgnoreSource(nameof(Weather.Precipitations))]
     public partial WeatherDto WeatherToDto(Weather weather);
 }

@@ -12,6 +12,12 @@ namespace Acars.Models.SimClient.Enums;
 [TsFile("defs.ts")]
 public enum AircraftFeature {
   /// <summary>
+  /// No feature; callers iterating GetValues skip it. Below zero so the feature numbers stay as they are.
+  /// </summary>
+  [Description("None")]
+  None = -1,
+
+  /// <summary>
   /// Each member pairs a display label with a ScriptFunction name in camel case; keep both when
   /// adding members. Values run 0 to 20 without gaps.
   /// </summary>

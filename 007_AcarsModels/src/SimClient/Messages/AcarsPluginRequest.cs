@@ -73,7 +73,7 @@ namespace Acars.Models.SimClient.Messages
         /// <summary>
         /// Gets a serializer for this type.
         /// </summary>
-        public static ISerializer<AcarsPluginRequest> Serializer { get; }
+        public static ISerializer<AcarsPluginRequest> Serializer { get; } = new global::FlatSharp.Compiler.Generated.N1B38037886CE0423F29F87CFBD89CEB3BB05F2007F3D4C1482EA2B078A18B2C0.Serializer().AsISerializer(FlatBufferDeserializationOption.Lazy);
 
         /// <summary>
         /// The non-generic interface forwards to the generic one, which returns the static
@@ -87,9 +87,9 @@ namespace Acars.Models.SimClient.Messages
         /// These members are required by the interface, one per deserialization mode: lazy, greedy,
         /// greedy-mutable and progressive.
         /// </summary>
-        static ISerializer<AcarsPluginRequest> IFlatBufferSerializable<AcarsPluginRequest>.LazySerializer { get; }
-        static ISerializer<AcarsPluginRequest> IFlatBufferSerializable<AcarsPluginRequest>.GreedySerializer { get; }
-        static ISerializer<AcarsPluginRequest> IFlatBufferSerializable<AcarsPluginRequest>.GreedyMutableSerializer { get; }
-        static ISerializer<AcarsPluginRequest> IFlatBufferSerializable<AcarsPluginRequest>.ProgressiveSerializer { get; }
+        static ISerializer<AcarsPluginRequest> IFlatBufferSerializable<AcarsPluginRequest>.LazySerializer { get; } = new global::FlatSharp.Compiler.Generated.N1B38037886CE0423F29F87CFBD89CEB3BB05F2007F3D4C1482EA2B078A18B2C0.Serializer().AsISerializer(FlatBufferDeserializationOption.Lazy);
+        static ISerializer<AcarsPluginRequest> IFlatBufferSerializable<AcarsPluginRequest>.GreedySerializer { get; } = new global::FlatSharp.Compiler.Generated.N1B38037886CE0423F29F87CFBD89CEB3BB05F2007F3D4C1482EA2B078A18B2C0.Serializer().AsISerializer(FlatBufferDeserializationOption.Greedy);
+        static ISerializer<AcarsPluginRequest> IFlatBufferSerializable<AcarsPluginRequest>.GreedyMutableSerializer { get; } = new global::FlatSharp.Compiler.Generated.N1B38037886CE0423F29F87CFBD89CEB3BB05F2007F3D4C1482EA2B078A18B2C0.Serializer().AsISerializer(FlatBufferDeserializationOption.GreedyMutable);
+        static ISerializer<AcarsPluginRequest> IFlatBufferSerializable<AcarsPluginRequest>.ProgressiveSerializer { get; } = new global::FlatSharp.Compiler.Generated.N1B38037886CE0423F29F87CFBD89CEB3BB05F2007F3D4C1482EA2B078A18B2C0.Serializer().AsISerializer(FlatBufferDeserializationOption.Progressive);
     }
 }

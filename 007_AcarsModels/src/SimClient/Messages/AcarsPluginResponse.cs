@@ -81,7 +81,7 @@ namespace Acars.Models.SimClient.Messages
         /// <summary>
         /// Gets a serializer for this type.
         /// </summary>
-        public static ISerializer<AcarsPluginResponse> Serializer { get; }
+        public static ISerializer<AcarsPluginResponse> Serializer { get; } = new global::FlatSharp.Compiler.Generated.NF72C55A04B9FDE49829AF416B8C5A01FB05A65EF9757BA910AB504572724DA1D.Serializer().AsISerializer(FlatBufferDeserializationOption.Lazy);
 
         /// <summary>
         /// Both interface views resolve to the one static Serializer.
@@ -94,9 +94,9 @@ namespace Acars.Models.SimClient.Messages
         /// These members are required by the interface, one per deserialization mode;
         /// AcarsPluginResponse exposes only Serializer publicly.
         /// </summary>
-        static ISerializer<AcarsPluginResponse> IFlatBufferSerializable<AcarsPluginResponse>.LazySerializer { get; }
-        static ISerializer<AcarsPluginResponse> IFlatBufferSerializable<AcarsPluginResponse>.GreedySerializer { get; }
-        static ISerializer<AcarsPluginResponse> IFlatBufferSerializable<AcarsPluginResponse>.GreedyMutableSerializer { get; }
-        static ISerializer<AcarsPluginResponse> IFlatBufferSerializable<AcarsPluginResponse>.ProgressiveSerializer { get; }
+        static ISerializer<AcarsPluginResponse> IFlatBufferSerializable<AcarsPluginResponse>.LazySerializer { get; } = new global::FlatSharp.Compiler.Generated.NF72C55A04B9FDE49829AF416B8C5A01FB05A65EF9757BA910AB504572724DA1D.Serializer().AsISerializer(FlatBufferDeserializationOption.Lazy);
+        static ISerializer<AcarsPluginResponse> IFlatBufferSerializable<AcarsPluginResponse>.GreedySerializer { get; } = new global::FlatSharp.Compiler.Generated.NF72C55A04B9FDE49829AF416B8C5A01FB05A65EF9757BA910AB504572724DA1D.Serializer().AsISerializer(FlatBufferDeserializationOption.Greedy);
+        static ISerializer<AcarsPluginResponse> IFlatBufferSerializable<AcarsPluginResponse>.GreedyMutableSerializer { get; } = new global::FlatSharp.Compiler.Generated.NF72C55A04B9FDE49829AF416B8C5A01FB05A65EF9757BA910AB504572724DA1D.Serializer().AsISerializer(FlatBufferDeserializationOption.GreedyMutable);
+        static ISerializer<AcarsPluginResponse> IFlatBufferSerializable<AcarsPluginResponse>.ProgressiveSerializer { get; } = new global::FlatSharp.Compiler.Generated.NF72C55A04B9FDE49829AF416B8C5A01FB05A65EF9757BA910AB504572724DA1D.Serializer().AsISerializer(FlatBufferDeserializationOption.Progressive);
     }
 }

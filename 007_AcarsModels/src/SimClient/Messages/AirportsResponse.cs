@@ -53,7 +53,7 @@ namespace Acars.Models.SimClient.Messages
         /// <summary>
         /// Gets a serializer for this type.
         /// </summary>
-        public static ISerializer<AirportsResponse> Serializer { get; }
+        public static ISerializer<AirportsResponse> Serializer { get; } = new global::FlatSharp.Compiler.Generated.NC119AB50AF1566ECFEDE31367ADFFA75CD66E8C96D2C2CDFD609F55D06B02F28.Serializer().AsISerializer(FlatBufferDeserializationOption.Lazy);
 
         /// <summary>
         /// Both interface views resolve to the one static Serializer.
@@ -65,9 +65,9 @@ namespace Acars.Models.SimClient.Messages
         /// <summary>
         /// These members are required by the interface, one per deserialization mode.
         /// </summary>
-        static ISerializer<AirportsResponse> IFlatBufferSerializable<AirportsResponse>.LazySerializer { get; }
-        static ISerializer<AirportsResponse> IFlatBufferSerializable<AirportsResponse>.GreedySerializer { get; }
-        static ISerializer<AirportsResponse> IFlatBufferSerializable<AirportsResponse>.GreedyMutableSerializer { get; }
-        static ISerializer<AirportsResponse> IFlatBufferSerializable<AirportsResponse>.ProgressiveSerializer { get; }
+        static ISerializer<AirportsResponse> IFlatBufferSerializable<AirportsResponse>.LazySerializer { get; } = new global::FlatSharp.Compiler.Generated.NC119AB50AF1566ECFEDE31367ADFFA75CD66E8C96D2C2CDFD609F55D06B02F28.Serializer().AsISerializer(FlatBufferDeserializationOption.Lazy);
+        static ISerializer<AirportsResponse> IFlatBufferSerializable<AirportsResponse>.GreedySerializer { get; } = new global::FlatSharp.Compiler.Generated.NC119AB50AF1566ECFEDE31367ADFFA75CD66E8C96D2C2CDFD609F55D06B02F28.Serializer().AsISerializer(FlatBufferDeserializationOption.Lazy);
+        static ISerializer<AirportsResponse> IFlatBufferSerializable<AirportsResponse>.GreedyMutableSerializer { get; } = new global::FlatSharp.Compiler.Generated.NC119AB50AF1566ECFEDE31367ADFFA75CD66E8C96D2C2CDFD609F55D06B02F28.Serializer().AsISerializer(FlatBufferDeserializationOption.GreedyMutable);
+        static ISerializer<AirportsResponse> IFlatBufferSerializable<AirportsResponse>.ProgressiveSerializer { get; } = new global::FlatSharp.Compiler.Generated.NC119AB50AF1566ECFEDE31367ADFFA75CD66E8C96D2C2CDFD609F55D06B02F28.Serializer().AsISerializer(FlatBufferDeserializationOption.Progressive);
     }
 }

@@ -9,7 +9,7 @@ namespace Acars.Models.SimClient.Messages;
 /// This class supports FlatBuffers serialization.
 /// </remarks>
 [FlatBufferTable]
-public class ClosestAirportsResponse
+public partial class ClosestAirportsResponse
 {
     /// <summary>
     /// Gets or sets the collection of airport identifiers.

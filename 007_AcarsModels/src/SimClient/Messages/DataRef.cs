@@ -8,7 +8,7 @@ namespace Acars.Models.SimClient.Messages;
 /// value. Item indexes fix the wire layout.
 /// </summary>
 [FlatBufferTable]
-public class DataRef
+public partial class DataRef
 {
     [FlatBufferItem(0)]
     public virtual string Name { get; set; } = null!;

@@ -6,7 +6,7 @@ namespace Acars.Models.SimClient.Messages;
 /// Response listing the variables read from the simulator.
 /// </summary>
 [FlatBufferTable]
-public class DataRefResponse
+public partial class DataRefResponse
 {
     [FlatBufferItem(0)]
     public virtual IList<DataRef> Datarefs { get; set; }

@@ -6,7 +6,7 @@ namespace Acars.Models.SimClient.Messages;
 /// Requests the named variables under one Group.
 /// </summary>
 [FlatBufferTable]
-public class DatarefRequest
+public partial class DatarefRequest
 {
     [FlatBufferItem(0)]
     public virtual string Group { get; set; } = null!;

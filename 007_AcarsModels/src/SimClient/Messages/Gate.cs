@@ -6,7 +6,7 @@ namespace Acars.Models.SimClient.Messages;
 /// Parking gate; Heading is a double while the coordinates are floats.
 /// </summary>
 [FlatBufferTable]
-public class Gate
+public partial class Gate
 {
     [FlatBufferItem(0)]
     public virtual float Latitude { get; set; } = 0f;

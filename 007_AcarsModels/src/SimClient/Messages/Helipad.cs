@@ -6,7 +6,7 @@ namespace Acars.Models.SimClient.Messages;
 /// Helipad at an airport; Surface and Shoulder are integer codes, not names.
 /// </summary>
 [FlatBufferTable]
-public class Helipad
+public partial class Helipad
 {
     [FlatBufferItem(0)]
     public virtual string Designator { get; set; } = null!;

@@ -6,7 +6,7 @@ namespace Acars.Models.SimClient.Messages;
 /// Represents a simple key-value pair used for serialization via FlatBuffers.
 /// </summary>
 [FlatBufferTable]
-public class Kvp
+public partial class Kvp
 {
     /// <summary>
     /// Gets or sets the key portion of the key-value pair.

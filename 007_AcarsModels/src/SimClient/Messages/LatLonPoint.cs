@@ -10,7 +10,7 @@ namespace Acars.Models.SimClient.Messages;
 /// its parent container in the FlatBuffers binary format rather than as a separate table.
 /// </remarks>
 [FlatBufferStruct]
-public class LatLonPoint
+public partial class LatLonPoint
 {
     /// <summary>
     /// Gets or sets the latitude value of the point.

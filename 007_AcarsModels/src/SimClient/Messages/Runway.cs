@@ -6,7 +6,7 @@ namespace Acars.Models.SimClient.Messages;
 /// Runway at an airport, with every numeric field in double precision.
 /// </summary>
 [FlatBufferTable]
-public class Runway
+public partial class Runway
 {
     [FlatBufferItem(0)]
     public virtual double Width { get; set; } = 0d;

@@ -6,7 +6,7 @@ namespace Acars.Models.SimClient.Messages;
 /// Version string reported by the simulator side.
 /// </summary>
 [FlatBufferTable]
-public class VersionResponse
+public partial class VersionResponse
 {
     [FlatBufferItem(0)]
     public virtual string Version { get; set; } = null!;

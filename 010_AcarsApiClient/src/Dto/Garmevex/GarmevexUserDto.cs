@@ -1,5 +1,6 @@
 using System.Text.Json.Serialization;
 using UnitsNet;
+using UnitsNet.Units;
 
 namespace Acars.ApiClient.Dto.Garmevex
 {

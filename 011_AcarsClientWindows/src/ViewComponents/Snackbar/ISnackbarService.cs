@@ -19,7 +19,7 @@ public interface ISnackbarService
     /// An empty details string is the default, so callers can omit extra detail text; a null
     /// timeout or icon leaves the choice to the implementation.
     /// </summary>
-    void Show(string title, string message, ControlAppearance appearance, IconElement? icon = null, TimeSpan? timeout = null, string details = "");
+    void Show(string title, string message, ControlAppearance appearance = ControlAppearance.Secondary, IconElement? icon = null, TimeSpan? timeout = null, string details = "");
 
     void ShowValidationError(string title, IEnumerable<ValidationResult> errors);
 

@@ -27,6 +27,12 @@ public sealed partial class AcarsForm : IActivatableViewModel
     {
     }
 
+    private void FareGrid_OnCellEditEnding(object sender, DataGridCellEditEndingEventArgs e) =>
+        ((AcarsFormViewModel)DataContext).FareEditedCommand.Execute(null);
+
+    private void PirepFieldGrid_OnCellEditEnding(object sender, DataGridCellEditEndingEventArgs e) =>
+        ((AcarsFormViewModel)DataContext).PirepFieldEditedCommand.Execute(null);
+
     private void DataGrid_OnGotFocus(object sender, RoutedEventArgs e)
     {
         var origOriginalSource = e.OriginalSource;

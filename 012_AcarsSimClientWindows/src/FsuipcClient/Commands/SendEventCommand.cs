@@ -3,7 +3,7 @@ using FSUIPC;
 namespace Acars.SimClient.Windows.FsuipcClient.Commands;
 
 /// <summary>
-/// Only PlaneRealismFreeze maps to an FSUIPC control; any other event completes true without
+/// Only Pause maps to an FSUIPC control; any other event completes true without
 /// sending anything.
 /// </summary>
 internal sealed class SendEventCommand(SimEvent ev) : FsuipcCommand<bool>
@@ -12,7 +12,7 @@ internal sealed class SendEventCommand(SimEvent ev) : FsuipcCommand<bool>
     {
         try
         {
-            if (ev == SimEvent.PlaneRealismFreeze)
+            if (ev == SimEvent.Pause)
             {
                 // The second argument is the control parameter, zero here.
                 FSUIPCConnection.SendControlToFS(FsControl.PAUSE_ON, 0);

@@ -307,34 +307,34 @@ internal sealed class AirportCommand : ISimConnectCommand
     /// </summary>
     private static RunwayDesignator MapRunwayDesignator(int designator) => designator switch
     {
-        1 => RunwayDesignator.N,
-        2 => RunwayDesignator.NE,
-        3 => RunwayDesignator.E,
-        4 => RunwayDesignator.SE,
-        5 => RunwayDesignator.S,
-        6 => RunwayDesignator.SW,
-        7 => RunwayDesignator.W,
+        1 => RunwayDesignator.Left,
+        2 => RunwayDesignator.Right,
+        3 => RunwayDesignator.Center,
+        4 => RunwayDesignator.Water,
+        5 => RunwayDesignator.A,
+        6 => RunwayDesignator.B,
+        7 => RunwayDesignator.Last,
         _ => RunwayDesignator.None,
     };
 
     /* OPEN TAXI_PARKING TYPE field. */
     private static GateType MapGateType(int type) => type switch
     {
-        1 => GateType.Ramp,
-        2 => GateType.Cargo,
-        3 => GateType.Mil_Cargo,
-        4 => GateType.Mil_Combat,
-        5 => GateType.Gate_Small,
-        6 => GateType.Gate_Medium,
-        7 => GateType.Gate_Large,
-        8 => GateType.Dock_GA,
-        9 => GateType.Vertical_Launch,
-        10 => GateType.Ground,
-        11 => GateType.Unknown,
-        12 => GateType.Ga_Ramp,
-        13 => GateType.Cargo_Medium,
-        14 => GateType.Cargo_Large,
-        15 => GateType.Mil_Cargo_Medium,
+        1 => GateType.Ramp_GA,
+        2 => GateType.Ramp_GA_Small,
+        3 => GateType.Ramp_GA_Medium,
+        4 => GateType.Ramp_GA_Large,
+        5 => GateType.Ramp_Cargo,
+        6 => GateType.Ramp_Military_Cargo,
+        7 => GateType.Ramp_Military_Combat,
+        8 => GateType.Gate_Small,
+        9 => GateType.Gate_Medium,
+        10 => GateType.Gate_Heavy,
+        11 => GateType.Dock_GA,
+        12 => GateType.Fuel,
+        13 => GateType.Vehicles,
+        14 => GateType.Ramp_GA_Extra,
+        15 => GateType.Gate_Extra,
         _ => GateType.None,
     };
 

@@ -3,7 +3,7 @@ using Microsoft.FlightSimulator.SimConnect;
 namespace Acars.SimClient.Windows.SimConnectClient.Commands;
 
 /// <summary>
-/// Fire-and-forget event dispatch. SimOn transmits the Pause client event to the
+/// Fire-and-forget event dispatch. Pause transmits the Pause client event to the
 /// user object; other events are ignored.
 /// </summary>
 internal sealed class SendEventCommand : ISimConnectCommand
@@ -17,7 +17,7 @@ internal sealed class SendEventCommand : ISimConnectCommand
 
     public void Execute(SimConnect simconnect)
     {
-        if (_event == SimEvent.SimOn)
+        if (_event == SimEvent.Pause)
         {
             // The data value 1 is sent with the Pause event; any other SimEvent sends nothing.
             simconnect.TransmitClientEvent(

@@ -88,11 +88,11 @@ internal sealed class StartupCommand : ISimConnectCommand
             Title          = data.Title,
             ParkBrake      = data.ParkingBrake,
             EngineType     = SimConnectClient.MapEngineType(data.EngineType),
-            AircraftType   = AircraftType.Unknown,
+            AircraftType   = AircraftType.Airliner,
         };
 
         // For MSFS2024 the title stays without the livery suffix.
-        if (_simType != SimType.MSFS2024 && !string.IsNullOrEmpty(data.LiveryName))
+        if (_simType != SimType.FlightSimulator2024 && !string.IsNullOrEmpty(data.LiveryName))
             request.Title = $"{request.Title} ({data.LiveryName})";
 
         if (request.EngineType == EngineType.Helo)

@@ -7,7 +7,7 @@ namespace Acars.Domain.Scripting.Interfaces;
 
 public interface IRulesService
 {
-    void ConfigureRules(Session session, AirlineConfig airlineConfig, IEnumerable<AbsolutePath> customConfigPaths);
+    void ConfigureRules(Session session, AirlineConfig airlineConfig, IEnumerable<AbsolutePath>? customConfigPaths = null);
     void ApplyRuleConfiguration(RuleScriptRunner runner, AirlineConfig airlineConfig);
     List<AbsolutePath> GetRuleScriptPaths();
     List<AbsolutePath> GetCallbackScriptPaths();

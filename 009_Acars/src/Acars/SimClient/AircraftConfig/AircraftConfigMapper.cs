@@ -283,9 +283,9 @@ public class AircraftConfig : JintEngine
             var scriptSim = (AircraftConfigSimType)scriptContainer.GetMetaAsNum("sim");
 
             // Skip wrong sim type
-            if (scriptSim == AircraftConfigSimType.Msfs2020)
+            if (scriptSim == AircraftConfigSimType.MsFs)
             {
-               if (simType is not (AircraftConfigSimType.Msfs2020 or AircraftConfigSimType.MsfsCjLike or AircraftConfigSimType.MsfsCjLikeV2)) continue;
+               if (simType is not (AircraftConfigSimType.MsFs or AircraftConfigSimType.MsFs20 or AircraftConfigSimType.MsFs24)) continue;
             }
             else if (scriptSim != simType) continue;
 
@@ -412,7 +412,7 @@ public class AircraftConfig : JintEngine
 
       var newFeature = new FeatureSpec
       {
-         Name = feature.ToStringFast(), Feature = feature, Type = FeatureType.Boolean, Enabled = true,
+         Name = feature.ToStringFast(), Feature = feature, Type = FeatureType.Bool, Enabled = true,
       };
 
       var list = addresses.AsObject().GetOwnProperties();
@@ -488,7 +488,7 @@ public class FeatureSpec
 
    public bool Enabled { get; set; }
 
-   public FeatureType Type { get; set; } = FeatureType.Boolean;
+   public FeatureType Type { get; set; } = FeatureType.Bool;
 
    public (string address, FeatureType type) First
    {
@@ -587,7 +587,7 @@ public class FeatureSpec
             {
                switch (type)
                {
-                  case FeatureType.Boolean:
+                  case FeatureType.Bool:
                      if (!jsarg.IsBoolean())
                         jsarg = Convert.ToInt32(jsarg.AsNumber()) == 1;
                      break;

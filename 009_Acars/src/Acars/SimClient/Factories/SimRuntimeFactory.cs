@@ -44,5 +44,5 @@ public sealed class SimRuntimeFactory : ISimRuntimeFactory
         startupPublisher,
         telemetryPublisher,
         createSimClient,
-        contextSimType: simType);
+        simType: simType);
 }

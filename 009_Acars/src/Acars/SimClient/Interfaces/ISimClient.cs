@@ -1,7 +1,6 @@
 using Acars.Models.Client;
 using Acars.Models.Keys;
 using Acars.Models.SimClient;
-using Acars.Models.SimClient.Messages;
 using Acars.Models.SimObjects;
 using Acars.SimClient.AircraftConfig;
 using Acars.SimClient.Contracts;

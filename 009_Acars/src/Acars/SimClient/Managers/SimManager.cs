@@ -10,7 +10,6 @@ using Acars.SimClient.AircraftConfig;
 using Acars.SimClient.Contracts;
 using Acars.SimClient.Enums;
 using Acars.SimClient.Events;
-using Acars.SimClient.Extensions;
 using Acars.SimClient.Interfaces;
 using MessagePipe;
 using Serilog;
@@ -557,9 +556,9 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
         // against 1.0.0.
         Version version = _simType switch
                       {
-                          SimType.MsFs2020 => new(_appConfig.AppSettings.Sim.MsFs.LVarModuleVersion),
-                          SimType.MsFs2024 => new(_appConfig.AppSettings.Sim.MsFs.LVarModuleVersion),
-                          SimType.XPlane => new(_appConfig.AppSettings.Sim.XPlane.PluginVersion),
+                          SimType.FlightSimulator2020 => new(_appConfig.AppSettings.Sim.MsFs.LVarModuleVersion),
+                          SimType.FlightSimulator2024 => new(_appConfig.AppSettings.Sim.MsFs.LVarModuleVersion),
+                          SimType.Xplane => new(_appConfig.AppSettings.Sim.XPlane.PluginVersion),
                           _ => new(1, 0, 0)
                       };
 
@@ -775,7 +774,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
 
     private string GetConnectAddress()
     {
-        if (_simType != SimType.XPlane)
+        if (_simType != SimType.Xplane)
         {
             return string.Empty;
         }
@@ -872,7 +871,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
         {
             await TransitionToAsync(SimManagerState.Reconnecting);
             await PublishRuntimeEventAsync(new SimRuntimeEvent(SimRuntimeState.Disconnected, message, exception));
-            await PublishRuntimeEventAsync(new SimRuntimeEvent(SimRuntimeState.Reconnecting, message, exception, _reconnectAttemptCount, ReconnectDelay: _reconnectDelay));
+            await PublishRuntimeEventAsync(new SimRuntimeEvent(SimRuntimeState.Reconnecting, message, exception, _reconnectAttemptCount, RetryDelay: _reconnectDelay));
         }
         else
         {
@@ -909,7 +908,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
         {
             await TransitionToAsync(SimManagerState.Reconnecting);
             await PublishRuntimeEventAsync(new SimRuntimeEvent(SimRuntimeState.Disconnected, simClientEvent.Message, simClientEvent.Exception));
-            await PublishRuntimeEventAsync(new SimRuntimeEvent(SimRuntimeState.Reconnecting, simClientEvent.Message, simClientEvent.Exception, _reconnectAttemptCount, ReconnectDelay: _reconnectDelay));
+            await PublishRuntimeEventAsync(new SimRuntimeEvent(SimRuntimeState.Reconnecting, simClientEvent.Message, simClientEvent.Exception, _reconnectAttemptCount, RetryDelay: _reconnectDelay));
         }
         else
         {
@@ -1299,7 +1298,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
                 return;
             }
 
-            await SendTelemetryEvent(new AcarsModel { Data = acarsData, LogType = AcarsLogType.Standard });
+            await SendTelemetryEvent(new AcarsModel { Data = acarsData, LogType = AcarsLogType.Telemetry });
         }
         finally
         {

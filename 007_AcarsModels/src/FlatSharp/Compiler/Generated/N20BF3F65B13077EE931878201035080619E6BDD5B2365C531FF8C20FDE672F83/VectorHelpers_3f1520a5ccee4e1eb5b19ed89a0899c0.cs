@@ -84,7 +84,7 @@ internal static void Serialize<TSpanWriter>(TSpanWriter spanWriter, Span<byte> s
 
     // Reserves the count word plus one 4-byte slot per item, aligned to 4. Three items take 4 + 3
     // * 4 = 16 bytes, with the count at writeOffset and the slots at +4, +8 and +12.
-    var writeOffset = context.AllocateVector(size: 4, elementCount: count, minAlign: 4);
+    var writeOffset = context.AllocateVector(4, count, 4);
     // Must run before writeOffset is advanced, so the stored reference points at the count word
     // and not at the first slot.
     spanWriter.WriteUOffset(span, offset, writeOffset);

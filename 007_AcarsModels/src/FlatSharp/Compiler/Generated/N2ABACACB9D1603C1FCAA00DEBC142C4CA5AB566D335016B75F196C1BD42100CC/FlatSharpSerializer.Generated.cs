@@ -23,7 +23,7 @@ namespace FlatSharp.Compiler.Generated.N2ABACACB9D1603C1FCAA00DEBC142C4CA5AB566D
     // AllocateVector returns the position of the 4-byte length prefix, with items following it on
     // an 8-byte boundary. That position is then the target of the offset written at the field and
     // the place where the count goes.
-    var vectorOffset = context.AllocateVector(itemSize: 8, itemCount, alignment: 8);
+    var vectorOffset = context.AllocateVector(8, itemCount, 8);
     // The field at 'offset' stores a relative offset to the vector, not the items inline, so the
     // vector can live anywhere after the table.
     spanWriter.WriteUOffset(span, offset, vectorOffset);

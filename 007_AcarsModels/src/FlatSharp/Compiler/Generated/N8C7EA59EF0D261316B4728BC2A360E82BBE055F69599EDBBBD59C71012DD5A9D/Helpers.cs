@@ -207,7 +207,7 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
             /// Safe accessor.
             /// </summary>
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Lazy<TInputBuffer> SafeParseItem(int index) 
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Lazy<TInputBuffer> SafeParseItem(int index) 
             {
                 // The public and interface read paths both go through this check before calling
                 // UnsafeParseItem.
@@ -216,7 +216,7 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
             }
            
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Lazy<TInputBuffer> UnsafeParseItem(int index)
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Lazy<TInputBuffer> UnsafeParseItem(int index)
             {
                 // index << 2 equals index * 4, the slot width. There is no bounds check here, so
                 // callers must run CheckIndex first. With offset 36 and index 3, the slot is at
@@ -339,7 +339,7 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
             /// from this value.
             /// </summary>
             private const uint ChunkSize = 32;
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[][] items;
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[][] items;
     
             public GeneratedVector_1b08263a0711362beb68633b3399dba9_Progressive(TInputBuffer memory, int offset, short remainingDepth, FlatSharp.Internal.TableFieldContext? fieldContext)
             {
@@ -353,7 +353,7 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
                 // an empty list. A count of 70 gives 3 rows. A count of 64 also gives 3 rows, and
                 // the last one is never used.
                 var rows = (int)(count / ChunkSize) + 1;
-                this.items = new global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[rows][];
+                this.items = new global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[rows][];
             }
     
             /// <summary>
@@ -391,7 +391,7 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
             }
 
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[] GetOrCreateRow(global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[][] items, uint rowIndex) 
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[] GetOrCreateRow(global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[][] items, uint rowIndex) 
             {
                 return items[rowIndex] ?? this.CreateRow(items, rowIndex);
             }
@@ -401,14 +401,14 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
             /// most once per row.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[] CreateRow(global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[][] items, uint rowIndex) 
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[] CreateRow(global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[][] items, uint rowIndex) 
             {
-                var row = new global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[(int)ChunkSize];
+                var row = new global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer>[(int)ChunkSize];
                 items[rowIndex] = row;
                 return row;
             }
     
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer> ProgressiveGet(int index)
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer> ProgressiveGet(int index)
             {
                 global::FlatSharp.Internal.VectorUtilities.CheckIndex(index, this.count);
                 
@@ -442,14 +442,14 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
             }
 
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer> UnsafeParseItem(int index) 
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer> UnsafeParseItem(int index) 
             {
                 int elemOffset = this.offset + ((int)index << 2);
                 return this.UnsafeParseFromOffset(elemOffset);
             }
 
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer> UnsafeParseFromOffset(int offset)
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Progressive<TInputBuffer> UnsafeParseFromOffset(int offset)
             {
                 return global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.Parse_Progressive<TInputBuffer>(this.buffer, offset, this.remainingDepth);            
             }
@@ -556,14 +556,14 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
         [global::System.Diagnostics.DebuggerDisplay("Greedy [ Gate ], Count = {Count}")]
         internal sealed class GeneratedVector_1b08263a0711362beb68633b3399dba9_Greedy<TInputBuffer> : global::System.Collections.Generic.IList<global::Acars.Models.SimClient.Messages.Gate>, global::System.Collections.Generic.IReadOnlyList<global::Acars.Models.SimClient.Messages.Gate> where TInputBuffer : global::FlatSharp.IInputBuffer
         {
-            System.Collections.Generic.List<global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Greedy<TInputBuffer>> list;
+            System.Collections.Generic.List<global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Greedy<TInputBuffer>> list;
     
             public GeneratedVector_1b08263a0711362beb68633b3399dba9_Greedy(TInputBuffer buffer, int offset, short remainingDepth, FlatSharp.Internal.TableFieldContext? fieldContext)
             {
                 var count = (int)buffer.ReadUInt(offset);
                 offset += 4;
                 // The list is presized to the stored count, so filling it does not reallocate.
-                var list = new System.Collections.Generic.List<global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Greedy<TInputBuffer>>(count);
+                var list = new System.Collections.Generic.List<global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Greedy<TInputBuffer>>(count);
                 this.list = list;
                 for (int i = 0; i < count; ++i)
                 {
@@ -601,7 +601,7 @@ namespace FlatSharp.Compiler.Generated.N8C7EA59EF0D261316B4728BC2A360E82BBE055F6
             /// <summary>
             /// Bounds here are enforced by the List&lt;T&gt; indexer, not by CheckIndex.
             /// </summary>
-            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.tableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Greedy<TInputBuffer> GetItem(int index) => this.list[index];
+            private global::FlatSharp.Compiler.Generated.N4E676CCDFB0539ADC5ACEE419C81E7EDDBA245B9EF11E89248D1C9F3385C1885.Helpers.TableReader_d6a00dfd3da44d5c9e21d6d192ad544e_Greedy<TInputBuffer> GetItem(int index) => this.list[index];
     
             /// <summary>
             /// Throws for every index, with no bounds check first.

@@ -47,7 +47,7 @@ public class DRef
 
     public static DRef CreateString(string address)
     {
-        return new DRef(address, DataType.Str);
+        return new DRef(address, DataType.String);
     }
 
     public static DRef CreateFloatArray(string a)

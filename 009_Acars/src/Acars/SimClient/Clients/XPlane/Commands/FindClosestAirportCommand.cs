@@ -22,7 +22,7 @@ internal sealed class FindClosestAirportCommand : XPlaneCommand<Acars.Models.Sim
         {
             var request = new AcarsPluginRequest
             {
-                Type = RequestType.ClosestAirport,
+                Type = RequestType.Closest_Airport,
                 Data = new RequestData(new AirportRequest())
             };
 
@@ -40,7 +40,7 @@ internal sealed class FindClosestAirportCommand : XPlaneCommand<Acars.Models.Sim
 
             var airportRequest = new AcarsPluginRequest
             {
-                Type = RequestType.Airports,
+                Type = RequestType.Airport_Data,
                 Data = new RequestData(new AirportRequest { Id = airport })
             };
 

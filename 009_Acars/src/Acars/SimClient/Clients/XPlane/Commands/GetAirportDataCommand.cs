@@ -22,7 +22,7 @@ internal sealed class GetAirportDataCommand(string icao) : XPlaneCommand<Acars.M
         {
             var request = new AcarsPluginRequest
             {
-                Type = RequestType.Airports,
+                Type = RequestType.Airport_Data,
                 Data = new RequestData(new AirportRequest { Id = icao })
             };
 

@@ -19,7 +19,7 @@ internal sealed class RegisterDataStreamsCommand : XPlaneCommand<bool>
         {
             var dataStreams = new AcarsPluginRequest
             {
-                Type = RequestType.DataStreamRegister,
+                Type = RequestType.Register,
                 Data = new RequestData(new DatarefRequest
                 {
                     Group = "D",
@@ -32,7 +32,7 @@ internal sealed class RegisterDataStreamsCommand : XPlaneCommand<bool>
 
             var weather = new AcarsPluginRequest
             {
-                Type = RequestType.DataStreamRegister,
+                Type = RequestType.Register,
                 Data = new RequestData(new DatarefRequest
                 {
                     Group = "W",

@@ -22,7 +22,7 @@ internal sealed class StartRequestCommand(XPlaneClientBase client) : XPlaneComma
         {
             var startSim = new AcarsPluginRequest
             {
-                Type = RequestType.DataStreamRegister,
+                Type = RequestType.Register,
                 Data = new RequestData(new DatarefRequest
                 {
                     Group = "S",
@@ -36,7 +36,7 @@ internal sealed class StartRequestCommand(XPlaneClientBase client) : XPlaneComma
 
             var startRequest = new AcarsPluginRequest
             {
-                Type = RequestType.DataStreamRead,
+                Type = RequestType.Datarefs,
                 Data = new RequestData(new DatarefRequest { Group = "S" })
             };
 

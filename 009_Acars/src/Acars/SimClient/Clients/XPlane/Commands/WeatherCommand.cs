@@ -22,7 +22,7 @@ internal sealed class WeatherCommand(XPlaneClientBase client) : XPlaneCommand<We
         {
             var readRequest = new AcarsPluginRequest
             {
-                Type = RequestType.DataStreamRead,
+                Type = RequestType.Datarefs,
                 Data = new RequestData(new DatarefRequest { Group = "W" })
             };
 
