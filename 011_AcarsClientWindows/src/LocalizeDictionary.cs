@@ -67,7 +67,7 @@ public static class Locales
     };
 }
 
-public class Localizer : ILocalizer
+public class Localizer : ILocalizer, IStringLocalizer
 {
     public string GetLocalizedString(string key) => Locales.GetLocalizedString(key);
 

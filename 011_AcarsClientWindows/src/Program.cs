@@ -199,7 +199,7 @@ internal class Program
                 // are being configured, before any API client is created.
                 GarmevexRequestHandler.AppVersion = AppVersions.Version.ToFullString();
 
-                svc.Configure<Config>(ctx.Configuration.GetSection(nameof(Config)));
+                svc.Configure<Acars.Configuration.App.Config>(ctx.Configuration.GetSection(nameof(Acars.Configuration.App.Config)));
 
                 svc.AddNavigationViewPageProvider();
                 svc.AddSingleton<INavigationService, NavigationService>();
@@ -275,7 +275,7 @@ internal class Program
             container.RegisterDelegate(
                 r => new Replane.ReplaneClient(new Replane.ReplaneClientOptions
                 {
-                    BaseUrl = "https://config.remote.example",
+                    BaseUrl = ctx.Configuration["Replane:BaseUrl"] ?? "https://config.remote.example",
                     SdkKey = ReplaneKeys.SdkKey,
                     Context = r.Resolve<IReplaneContext>().BuildBootstrapContext()
                 }),
@@ -325,7 +325,7 @@ internal class Program
             container.Register<ISessionManager, SessionManager>(DryIoc.Reuse.Singleton);
             container.Register<IAppManager, AppManager>(DryIoc.Reuse.Singleton);
             container.Register<IUIStateService, UIStateService>(DryIoc.Reuse.Singleton);
-            container.Register<IRealtimeManager, RealtimeManager>(DryIoc.Reuse.Singleton);
+            container.Register<IRealtimeManager, Managers.RealtimeManager>(DryIoc.Reuse.Singleton);
             // Transient views and view models get a new instance, and run their initializers
             // again, on every resolve. Singleton views keep their state across navigation.
             container.Register<MainWindowViewModel>(DryIoc.Reuse.Transient);

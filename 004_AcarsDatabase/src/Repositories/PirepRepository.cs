@@ -1,6 +1,7 @@
 using Acars.Database.Context;
 using Acars.Configuration;
 using Acars.Models.Client;
+using Acars.Models.Client.Enums;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Data.Sqlite;
 using Serilog;

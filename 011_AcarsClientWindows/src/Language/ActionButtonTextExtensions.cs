@@ -10,9 +10,9 @@ public static class ActionButtonTextExtensions
         // text.
         return button switch
         {
-            ActionButton.Start => Locales.GetLocalizedString("Action_StartFlight"),
-            ActionButton.Cancel => Locales.GetLocalizedString("Action_CancelFlight"),
-            ActionButton.End => Locales.GetLocalizedString("Action_EndFlight"),
+            ActionButton.StartFlight => Locales.GetLocalizedString("Action_StartFlight"),
+            ActionButton.CancelFlight => Locales.GetLocalizedString("Action_CancelFlight"),
+            ActionButton.EndFlight => Locales.GetLocalizedString("Action_EndFlight"),
             ActionButton.File => Locales.GetLocalizedString("Action_FileFlight"),
             _ => ""
         };

@@ -37,7 +37,7 @@ public partial class UIStateService : ObservableObject, IUIStateService
     [ObservableProperty] private bool _cancelButtonVisible = false;
     [ObservableProperty] private int _actionButtonIcon;
 
-    [ObservableProperty] private ActionButton _currentActionButton = ActionButton.Start;
+    [ObservableProperty] private ActionButton _currentActionButton = ActionButton.StartFlight;
 
     [ObservableProperty] private SelectedTab _currentTab;
     [ObservableProperty] private string _progressBarText = "";
@@ -147,8 +147,8 @@ public partial class UIStateService : ObservableObject, IUIStateService
             instance.Navigate(
                 tab switch
                 {
-                    SelectedTab.AcarsForm => typeof(AcarsForm),
-                    SelectedTab.Live => typeof(LiveFlight),
+                    SelectedTab.FlightForm => typeof(AcarsForm),
+                    SelectedTab.Map => typeof(LiveFlight),
                     SelectedTab.Search => typeof(FlightSearch),
                     SelectedTab.Briefing => typeof(Briefing),
                     SelectedTab.Summary => typeof(Summary),
@@ -162,8 +162,8 @@ public partial class UIStateService : ObservableObject, IUIStateService
             // Tabs not listed here, such as Messages, keep the current bottom bar state.
             BottomBarVisible = tab switch
             {
-                SelectedTab.AcarsForm => true,
-                SelectedTab.Live => false,
+                SelectedTab.FlightForm => true,
+                SelectedTab.Map => false,
                 SelectedTab.Search => false,
                 SelectedTab.Briefing => true,
                 SelectedTab.Summary => true,
@@ -180,9 +180,9 @@ public partial class UIStateService : ObservableObject, IUIStateService
         {
             ActionButtonText = action switch
             {
-                ActionButton.Start => Locales.GetLocalizedString("Action_StartFlight"),
-                ActionButton.End => Locales.GetLocalizedString("Action_EndFlight"),
-                ActionButton.Cancel => Locales.GetLocalizedString("Action_CancelFlight"),
+                ActionButton.StartFlight => Locales.GetLocalizedString("Action_StartFlight"),
+                ActionButton.EndFlight => Locales.GetLocalizedString("Action_EndFlight"),
+                ActionButton.CancelFlight => Locales.GetLocalizedString("Action_CancelFlight"),
                 ActionButton.File => Locales.GetLocalizedString("Action_FileFlight"),
                 _ => Locales.GetLocalizedString("Action_StartFlight")
             };
@@ -190,9 +190,9 @@ public partial class UIStateService : ObservableObject, IUIStateService
             // Code points of the icon glyphs; any other value gives 0.
             ActionButtonIcon = action switch
             {
-                ActionButton.Start => 61715,
-                ActionButton.End => 57583,
-                ActionButton.Cancel => 58173,
+                ActionButton.StartFlight => 61715,
+                ActionButton.EndFlight => 57583,
+                ActionButton.CancelFlight => 58173,
                 ActionButton.File => 63131,
                 _ => 0
             };
@@ -201,7 +201,7 @@ public partial class UIStateService : ObservableObject, IUIStateService
             // cancel button for the state already stored.
             CancelButtonVisible = CurrentActionButton switch
             {
-                ActionButton.End or ActionButton.File => true,
+                ActionButton.EndFlight or ActionButton.File => true,
                 _ => false
             };
         });

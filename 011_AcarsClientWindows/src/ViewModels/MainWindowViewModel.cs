@@ -219,7 +219,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .SelectMany(async tab =>
             {
-                if (tab == SelectedTab.Action)
+                if (tab == SelectedTab.ActionButton)
                 {
                     await ActionButtonPressed();
                 }
@@ -325,7 +325,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
                 // The sound plays on any collection change while unread messages exist, not only
                 // when a new unread message arrives.
                 if (_appConfig.Settings.AudioNotifications)
-                    _audioService.PlayAppNotification(NotificationAudioFiles.Message);
+                    _audioService.PlayAppNotification(NotificationAudioFiles.Notification_Chime);
             }
 
             // The Messages item exists only with a premium licence, so it may be absent and the
@@ -371,8 +371,8 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
                     Symbol = SymbolRegular.ClipboardAirplaneBeta20
                 },
                 TargetPageType = typeof(AcarsForm),
-                Tag = SelectedTab.Flightsheet.ToStringFast(),
-                Uid = SelectedTab.Flightsheet.ToStringFast()
+                Tag = SelectedTab.FlightForm.ToStringFast(),
+                Uid = SelectedTab.FlightForm.ToStringFast()
             },
 
             new NavigationViewItem
@@ -441,11 +441,11 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
             ToolTip = UiStateService.ActionButtonText,
             Icon = new SymbolIcon
             {
-                Symbol = UiStateService.ActionButtonIcon
+                Symbol = (SymbolRegular)UiStateService.ActionButtonIcon
             },
             Command = ActionButtonPressedCommand,
-            Tag = SelectedTab.Action.ToStringFast(),
-            Uid = SelectedTab.Action.ToStringFast(),
+            Tag = SelectedTab.ActionButton.ToStringFast(),
+            Uid = SelectedTab.ActionButton.ToStringFast(),
             IsEnabled = true
         });
 
@@ -471,8 +471,8 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
                 Symbol = SymbolRegular.Stop20
             },
             Command = CancelFlightEventCommand,
-            Tag = SelectedTab.Action.ToStringFast(),
-            Uid = SelectedTab.Action.ToStringFast(),
+            Tag = SelectedTab.ActionButton.ToStringFast(),
+            Uid = SelectedTab.ActionButton.ToStringFast(),
             IsEnabled = true
         };
     }
@@ -538,7 +538,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
         // The separator is enabled only while no action button is shown.
         var separatorItem = NavigationItems.FirstOrDefault(i => i.Name == "ActionButtonSeparator");
         if (separatorItem != null)
-            separatorItem.IsEnabled = UiStateService.CurrentActionButton == ActionButton.Nothing;
+            separatorItem.IsEnabled = UiStateService.CurrentActionButton == ActionButton.None;
 
         if (NavigationItems.FirstOrDefault(i => i.Name == "ActionButton") is not NavigationViewItem actionButton)
             return;
@@ -546,13 +546,13 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
         actionButton.ToolTip = UiStateService.ActionButtonText;
         actionButton.Icon = new SymbolIcon
         {
-            Symbol = UiStateService.ActionButtonIcon
+            Symbol = (SymbolRegular)UiStateService.ActionButtonIcon
         };
         // Hidden rather than Collapsed, so the button keeps its space in the navigation list.
-        actionButton.Visibility = UiStateService.CurrentActionButton == ActionButton.Nothing
+        actionButton.Visibility = UiStateService.CurrentActionButton == ActionButton.None
             ? Visibility.Hidden
             : Visibility.Visible;
-        actionButton.IsEnabled = UiStateService.CurrentActionButton != ActionButton.Nothing;
+        actionButton.IsEnabled = UiStateService.CurrentActionButton != ActionButton.None;
     }
 
     /// <summary>
@@ -635,7 +635,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
         }
         else if (item.TargetPageType == typeof(AcarsForm))
         {
-            newTab = SelectedTab.Flightsheet;
+            newTab = SelectedTab.FlightForm;
         }
         else if (item.TargetPageType == typeof(FlightSearch))
         {
@@ -673,11 +673,11 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
     {
         // Accepted is ignored entirely, so the buttons and settings state from the previous stage
         // stay as they were.
-        if (phase == PirepState.Accepted) return;
+        if (phase == PirepState.Filed) return;
 
         // Settings is only clickable before a flight starts; every other state handled here
         // disables it.
-        SetSettingsNavEnabled(phase == PirepState.PreFlight);
+        SetSettingsNavEnabled(phase == PirepState.NotRunning);
         var summaryButton = (NavigationViewItem?)NavigationItems
             .FirstOrDefault(i => i != null && i.Name == "Summary");
         var cancelFlightButton = (NavigationViewItem?)NavigationItems
@@ -692,7 +692,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
         var index = NavigationItems.IndexOf(actionButtonSeparator); // Location to insert new items above
         switch (phase)
         {
-            case PirepState.PreFlight:
+            case PirepState.NotRunning:
                 CancelFlightButtonEnabled = false;
                 UiStateService.CurrentActionButton = ActionButton.StartFlight;
                 try
@@ -719,14 +719,12 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
                 
                 break;
 
-            case PirepState.InitPrefile:
-            case PirepState.Prefile:
+            case PirepState.Initialized:
             case PirepState.Boarding:
             case PirepState.Pushback:
             case PirepState.TaxiOut:
-            case PirepState.TakeoffRoll:
             case PirepState.Takeoff:
-            case PirepState.Climb:
+            case PirepState.InitialClimb:
                 if (summaryButton != null && NavigationItems.Contains(summaryButton))
                     try
                     {
@@ -752,11 +750,11 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
                     }
 
                 CancelFlightButtonEnabled = false;
-                UiStateService.CurrentActionButton = ActionButton.StopFlight;
+                UiStateService.CurrentActionButton = ActionButton.CancelFlight;
                 break;
-            case PirepState.Cruise:
-            case PirepState.Descent:
-            case PirepState.HoldingPoint:
+            case PirepState.Enroute:
+            case PirepState.Approach:
+            case PirepState.Final:
                 CancelFlightButtonEnabled = true;
                 UiStateService.CurrentActionButton = ActionButton.EndFlight;
                 if (summaryButton == null)
@@ -795,7 +793,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
                 // Arrived switches to the summary tab before the action button becomes
                 // SubmitReport, so the summary page is showing when the submit option appears.
                 UiStateService.NavigateToTab(SelectedTab.Summary);
-                UiStateService.CurrentActionButton = ActionButton.SubmitReport;
+                UiStateService.CurrentActionButton = ActionButton.File;
 
                 break;
         }
@@ -822,7 +820,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
                 var acarsFormVm = _serviceProvider.GetRequiredService<AcarsFormViewModel>();
                 await acarsFormVm.StartPirep();
                 break;
-            case ActionButton.StopFlight:
+            case ActionButton.CancelFlight:
                 await CancelFlightEvent();
                 break;
 
@@ -840,9 +838,9 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
 
                 // Finish goes through the session state machine; the resulting state change event
                 // resets the action button via ClearFlight.
-                _appManager.Session.StateMachine.Fire(Triggers.Finish);
+                _appManager.Session.StateMachine.Fire(Triggers.StartArrived);
                 break;
-            case ActionButton.SubmitReport:
+            case ActionButton.File:
                 // Unlike EndFlight this does not null-check Pirep itself, only its AcarsData.
                 if (_appManager.Session.Pirep.AcarsData == null) return;
                 await _sessionManager.FileReport(_appManager.Session);

@@ -110,6 +110,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
         navigationService.SetNavigationControl(AppNavigation);
         ThemeManagerProxy.Current.SetWindow(this);
         contentDialogService.SetDialogHost(ContentPresenter);
+        if (uiStateService is Services.UIStateService uiState) uiState.ContentPresenter = ContentPresenter;
         _dialogSvc = contentDialogService;
 
         DataContext = viewModel;
@@ -191,13 +192,13 @@ public partial class MainWindow : INavigationWindow, IDisposable
 
             switch (error.Recovery)
             {
-                case StartupRecovery.FailAndOpenSettings:
+                case StartupRecovery.NavigateToSettings:
                     _uiStateService.NavigateToTab(SelectedTab.Settings);
                     await CheckForUpdate(true);
                     break;
-                case StartupRecovery.FailAndOpenLogin:
-                case StartupRecovery.FailAndOpenFlights:
-                case StartupRecovery.RetryOnPageLoad:
+                case StartupRecovery.ContactAdmin:
+                case StartupRecovery.CheckForUpdate:
+                case StartupRecovery.RetryStartup:
                     _uiStateService.NavigateToTab(SelectedTab.Settings);
                     break;
             }
@@ -275,7 +276,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
 
         switch (appArgs.Action)
         {
-            case AppArgs.AppAction.Login:
+            case AppArgs.AppAction.LogIn:
             {
                 Log.Information("Got login arg, logging in");
                 var profile = new Profile { Url = appArgs.Domain, ApiKey = appArgs.ApiKey };
@@ -289,25 +290,25 @@ public partial class MainWindow : INavigationWindow, IDisposable
                     {
                         // A failure of kind None is not shown to the user, but still leads to the
                         // Settings tab.
-                        if (fail.Error.Kind != StartupErrorKind.None)
+                        if (fail.Error.Kind != StartupErrorKind.NoProfile)
                             _uiStateService.ShowSnackbarError("Error loading", fail.Error.Message);
 
                         _uiStateService.NavigateToTab(SelectedTab.Settings);
                     });
                 return true;
             }
-            case AppArgs.AppAction.Bid:
+            case AppArgs.AppAction.LoadBid:
             {
                 Log.Information("Got bid id arg {bidId}, loading bid", appArgs.BidId);
                 await LoadBid(appArgs.BidId, true);
-                _uiStateService.NavigateToTab(SelectedTab.Flights);
+                _uiStateService.NavigateToTab(SelectedTab.FlightForm);
                 return true;
             }
-            case AppArgs.AppAction.Flight:
+            case AppArgs.AppAction.LoadFlight:
             {
                 Log.Information("Got flight id arg of {flightId}, loading flight", appArgs.FlightId);
                 await LoadFlight(appArgs.FlightId, true);
-                _uiStateService.NavigateToTab(SelectedTab.Flights);
+                _uiStateService.NavigateToTab(SelectedTab.FlightForm);
                 return true;
             }
             case AppArgs.AppAction.None:
@@ -315,6 +316,9 @@ public partial class MainWindow : INavigationWindow, IDisposable
                 return false;
         }
     }
+
+    private void AppNavigation_OnSelectionChanged(NavigationView sender, RoutedEventArgs args) =>
+        _viewModel.TabChangedCommand.Execute(sender.SelectedItem);
 
     private void WindowLoadedEvent(object sender, RoutedEventArgs e)
     {
@@ -328,7 +332,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
             {
                 // A failure of kind None only sets the startup tab to Settings; no error message
                 // is kept for the render step and listeners are not registered.
-                if (fail.Error.Kind == StartupErrorKind.None)
+                if (fail.Error.Kind == StartupErrorKind.NoProfile)
                 {
                     _appManager.StartupTab = SelectedTab.Settings;
                     return;
@@ -363,7 +367,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
     private async Task SubscribeToPresence()
     {
         if (_appConfig.Profile == null) return;
-        _ = _appManager.User;
+        if (_appManager.User is { } user) await _realtimeManager.Subscribe(user, _appConfig.Profile);
     }
 
     private async Task LoadBid(string bidId, bool changeToForm = false)
@@ -443,7 +447,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
 
         // Only EnRoute or OnGround reports on the server can be resumed; any other remote status
         // means the flight has ended there, so the local copy is deleted.
-        if (remotePirep.PirepStatus is not PirepStatus.EnRoute and not PirepStatus.OnGround)
+        if (remotePirep.PirepStatus is not PirepStatus.InProgress and not PirepStatus.Paused)
         {
             Log.Information("Remote PIREP state={state}, removing locally", remotePirep.PirepStatus);
             await _pirepService.Delete(lastPirep);
@@ -456,7 +460,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
             Log.Information("PIREP not marked as cancelled, prompting resume");
             _uiStateService.NavigateToTab(SelectedTab.Dashboard);
             if (_appConfig.Settings.AudioNotifications)
-                _audioService.PlayAppNotification(NotificationAudioFiles.Start);
+                _audioService.PlayAppNotification(NotificationAudioFiles.Notification_HiLowChime);
             BringToForeground();
 
             if (await PromptForResumePirep(lastPirep))

@@ -1,11 +1,12 @@
 using System.Collections.Concurrent;
 using Acars.Models.Enums;
 using Acars.Services.Interfaces;
+using Acars.Client.Windows.Services.Audio;
 using NAudio.Extras;
 using NAudio.Wave;
 using Nuke.Common.IO;
 
-namespace Acars.Client.Windows.Services.Audio;
+namespace Acars.Client.Windows.Services;
 
 /// <summary>
 /// Plays sounds on the chosen DirectSound output device; each file is decoded once and kept.

@@ -40,7 +40,7 @@ using Acars.Models;
 using Serilog;
 using BRILEVIO.Utilities;
 using Wpf.Ui.Controls;
-using static Locales.LocHelper;
+using static Acars.Client.Windows.Locales;
 
 namespace Acars.Client.Windows.ViewModels.Controls;
 

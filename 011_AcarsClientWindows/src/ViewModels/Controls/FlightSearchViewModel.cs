@@ -114,7 +114,7 @@ public partial class FlightSearchViewModel : ObservableRecipient, IActivatableVi
 
         // The tab switch happens only after LoadFlight is set, so the main flight tab sees the
         // chosen flight.
-        _uiStateService.NavigateToTab(SelectedTab.MainFlight);
+        _uiStateService.NavigateToTab(SelectedTab.FlightForm);
     }
 
 

@@ -133,7 +133,7 @@ public sealed partial class LiveMapViewModel : ObservableRecipient, IActivatable
     }
 
     [ObservableProperty]
-    public partial string FlightState { get; set; } = PirepState.Unknown.ToStringFast();
+    public partial string FlightState { get; set; } = PirepState.NotRunning.ToStringFast();
 
     [ObservableProperty]
     public partial string FlightTime { get; set; } = "0:00 / 0 nm";
@@ -264,7 +264,7 @@ public sealed partial class LiveMapViewModel : ObservableRecipient, IActivatable
             .Do(theme =>
             {
                 // Handle "Auto" theme by detecting system theme and updating settings
-                if (theme == UserTheme.Auto)
+                if (theme == UserTheme.System)
                 {
                     theme = ThemeManagerProxy.Current.ApplicationTheme == Wpf.Ui.Appearance.ApplicationTheme.Light
                         ? UserTheme.Light
@@ -508,7 +508,7 @@ public sealed partial class LiveMapViewModel : ObservableRecipient, IActivatable
     {
         if (pirep is null)
         {
-            UpdateFlightProgress("0:00", Length.Zero, PirepState.Unknown);
+            UpdateFlightProgress("0:00", Length.Zero, PirepState.NotRunning);
             return;
         }
 

@@ -42,6 +42,7 @@ using Acars.Services.Interfaces;
 using Acars.Models.Enums;
 using Acars.Startup;
 using MessageBox = System.Windows.Forms.MessageBox;
+using Scenery = BRILEVIO.Scenery.Scenery;
 
 /// <summary>
 /// Represents the view model for the settings page
@@ -77,12 +78,12 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
     [ObservableProperty] private bool _discordStatusUpdate;
 
     [NotifyDataErrorInfo]
-    [SimPathValidation(SimType.FS9)]
+    [SimPathValidation(SimType.Fs9)]
     [ObservableProperty]
     private string _fs9Path;
 
     [NotifyDataErrorInfo]
-    [SimPathValidation(SimType.FSX)]
+    [SimPathValidation(SimType.Fsx)]
     [ObservableProperty]
     private string _fsxPath;
 
@@ -95,7 +96,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
     [ObservableProperty] private Scenery.MsFsScanMode _msFsScanMode;
 
     [NotifyDataErrorInfo]
-    [SimPathValidation(SimType.P3D)]
+    [SimPathValidation(SimType.Prepar3D)]
     [ObservableProperty]
     private string _prepar3dPath;
 
@@ -114,7 +115,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
     [ObservableProperty] private string _xPlaneConnectionAddress;
 
     [NotifyDataErrorInfo]
-    [SimPathValidation(SimType.XPLANE11)]
+    [SimPathValidation(SimType.Xplane)]
     [ObservableProperty]
     private string _xPlanePath;
 
@@ -202,6 +203,37 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
     {
         get;
         set;
+    }
+
+    public SettingsViewModel(IAirportRepository airportRepository, IAppConfig appConfig, IAppManager appManager,
+        IConfigService configSvc, IContentDialogService dialogSvc, IStringLocalizer localizer,
+        MainWindowViewModel mainWindowViewModel, IMediatorBackground mediator, ISnackbarService snackbarService,
+        IStartupPipeline startupPipeline, IUIStateService uiStateService, IAudioService audioService)
+    {
+        _airportRepository = airportRepository;
+        _appConfig = appConfig;
+        _appManager = appManager;
+        _configSvc = configSvc;
+        _dialogSvc = dialogSvc;
+        _localizer = localizer;
+        _mainWindowViewModel = mainWindowViewModel;
+        _mediator = mediator;
+        _snackbarService = snackbarService;
+        _startupPipeline = startupPipeline;
+        _uiStateService = uiStateService;
+        _audioService = audioService;
+
+        Activator = new ViewModelActivator();
+        ProfileList = [];
+        // FlightSimulator is the older name of FlightSimulator2020; it is listed once.
+        Simulators = Enum.GetValues<SimType>().Where(s => s != SimType.FlightSimulator).ToDictionary(s => s.ToStringFast(), s => s);
+        UserThemes = Enum.GetValues<UserTheme>().ToDictionary(t => t.ToString(), t => t);
+        MsFsScanModes = Enum.GetValues<Scenery.MsFsScanMode>().ToDictionary(m => m.ToString(), m => m);
+        AudioDevices = [];
+        Cultures = Locales.Cultures;
+
+        LoadAudioDevices();
+        this.WhenActivated(RegisterListeners);
     }
 
     public ViewModelActivator Activator { get; }
@@ -430,7 +462,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
         this
             .ObservableForProperty(x => x.SimType)
             .Value()
-            .Where(simType => !_profileSwitching && Profile != null && simType != SimType.AUTO)
+            .Where(simType => !_profileSwitching && Profile != null && simType != SimType.None)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .SelectMany(async simType =>
             {
@@ -522,7 +554,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
 
             // Clearing sets the simulator to AUTO and drops the active profile, without running
             // the startup pipeline or showing the progress box.
-            SimType = SimType.AUTO;
+            SimType = SimType.None;
             _appConfig.Profile = null;
             _profileSwitching = false;
             return;
@@ -632,7 +664,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
     [RelayCommand]
     private Task TestAudio()
     {
-        _audioService.PlayAppNotification(NotificationAudioFiles.NEW);
+        _audioService.PlayAppNotification(NotificationAudioFiles.Notification_Chime);
         return Task.CompletedTask;
     }
 
@@ -655,28 +687,28 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
         // property's change listener, not here.
         switch (simType)
         {
-            case SimType.XPLANE11:
+            case SimType.Xplane:
                 XPlanePath = selectedPath;
                 if (Settings != null)
                     Settings.XPlanePath = XPlanePath;
                 break;
-            case SimType.P3D:
+            case SimType.Prepar3D:
                 Prepar3dPath = selectedPath;
                 if (Settings != null)
                     Settings.Prepar3dPath = Prepar3dPath;
                 break;
-            case SimType.FSX:
+            case SimType.Fsx:
                 FsxPath = selectedPath;
                 if (Settings != null)
                     Settings.FsxPath = FsxPath;
                 break;
-            case SimType.FS9:
+            case SimType.Fs9:
                 Fs9Path = selectedPath;
                 if (Settings != null)
                     Settings.Fs9Path = Fs9Path;
                 break;
             // Browsing requires a concrete simulator. AUTO and unknown values throw.
-            case SimType.AUTO:
+            case SimType.None:
                 throw new ArgumentOutOfRangeException(nameof(simType), "No simulator selected");
             default:
                 throw new ArgumentOutOfRangeException(nameof(simType), "Invalid simulator selected!", null);
@@ -1075,7 +1107,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
 
         // AUTO means the chosen simulator has not been saved to the profile yet, so there is
         // nothing to scan.
-        if (Profile.SimType == SimType.AUTO)
+        if (Profile.SimType == SimType.None)
         {
             _snackbarService.ShowError("Error syncing", "Save your profile changes");
             return;
@@ -1127,7 +1159,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
                 // not found:" prefix.
                 error = Profile.SimType switch
                 {
-                    SimType.MSFS2020 or SimType.MSFS2024 => error1.Message,
+                    SimType.FlightSimulator2020 or SimType.FlightSimulator2024 => error1.Message,
                     _ => "File not found: " + error1.Message
                 };
             }

@@ -91,7 +91,7 @@ public partial class SummaryViewModel : ObservableObject, IActivatableViewModel
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Subscribe((pirep) =>
             {
-                if (pirep.State == PirepState.Completed)
+                if (pirep.State == PirepState.Arrived)
                 {
                     FlightComplete();
                 }

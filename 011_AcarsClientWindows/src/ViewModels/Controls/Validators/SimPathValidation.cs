@@ -26,7 +26,7 @@ public sealed class SimPathValidation: ValidationAttribute
         
         // Paths are checked only for the sim selected in settings; SimConnect sims and unset
         // selections always pass.
-        if (simType == SimType.NONE || simType != SimType || simType.IsSimConnect())
+        if (simType == SimType.None || simType != SimType || simType.IsSimConnect())
         {
             // This only applies to the current sim in our settings
             return ValidationResult.Success;
@@ -36,8 +36,8 @@ public sealed class SimPathValidation: ValidationAttribute
 
         ValidationResult result = simType switch
         {
-            SimType.XP11 => ValidateXPlanePath(text),
-            SimType.FS2020 or SimType.FS2024 or SimType.P3D4 => ValidateRunwaysXml(text),
+            SimType.Xplane => ValidateXPlanePath(text),
+            SimType.FlightSimulator2020 or SimType.FlightSimulator2024 or SimType.Prepar3D => ValidateRunwaysXml(text),
             _ => new ValidationResult("The current value is smaller than the other one")
         };
 

@@ -1,7 +1,0 @@
-namespace Acars.Tests;
-
-public class SmokeTests
-{
-    [Fact]
-    public void TestProjectRuns() => Assert.True(true);
-}
