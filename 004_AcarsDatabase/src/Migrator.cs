@@ -59,7 +59,7 @@ public class Migrator
 
             ctx.Database.ExecuteSql($"VACUUM INTO '{tempPath.Name}'");
 
-            tempPath.Copy(destination, ExistsPolicy.FileOverwrite);
+            FileSystemTasks.CopyFile(tempPath, destination, FileExistsPolicy.Overwrite);
             tempPath.DeleteFile();
 
             Log.Information("Backup made to {path}", destination);

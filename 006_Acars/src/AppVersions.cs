@@ -1,5 +1,6 @@
 using System.Reflection;
 using Acars.Configuration;
+using Acars.Configuration.Release;
 using Nuke.Common.IO;
 using NuGet.Versioning;
 using Serilog;

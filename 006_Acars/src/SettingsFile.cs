@@ -69,7 +69,7 @@ internal sealed class SettingsFile
             XPlanePath = settings.XPlanePath,
             AudioDevice = settings.AudioDevice,
             LastSynced = settings.LastSynced,
-            ReleaseChannel = settings.ReleaseChannel is Acars.Configuration.ReleaseChannel.Beta ? "Beta" : "Stable"
+            ReleaseChannel = settings.ReleaseChannel is Acars.Configuration.Release.ReleaseChannel.Beta ? "Beta" : "Stable"
         };
     }
 

@@ -44,7 +44,7 @@ public static class StandInServers
         app.MapReplane();
 
         // ---- Stand-ins of other parts, wired by the coordinator: endpoints go here. ----
-        // app.MapNakama();
+        app.MapNakama();
         // app.MapKeygen();
 
         return app;

@@ -51,6 +51,7 @@ public class BaseContext : DbContext
         // Converters for the generated value-object types are added last, after the explicit ones
         // above.
         VogenEfCoreConverters__Ext.RegisterAllInVogenEfCoreConverters(configurationBuilder);
+        Acars.Models.Keys.VogenEfCoreConverters__Ext.RegisterAllInVogenEfCoreConverters(configurationBuilder);
     }
 
     /// <summary>

@@ -73,7 +73,7 @@ public class PirepRepository : Interfaces.IPirepRepository
     {
         await using var ctx = await _contextFactory.CreateDbContextAsync();
 
-        var pirepId = await ctx.Pireps.Where(p => p.State is not PirepState.Finished and not PirepState.Cancelled)
+        var pirepId = await ctx.Pireps.Where(p => p.State != PirepState.Filed && p.State != PirepState.Cancelled)
             .OrderByDescending(x => x.CreatedOn)
             .Select(x => x.Id)
             .FirstOrDefaultAsync();

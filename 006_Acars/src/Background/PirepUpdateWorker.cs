@@ -3,7 +3,6 @@ using Acars.Database.Interfaces;
 using Acars.Models.Client;
 using Acars.Models.Client.Enums;
 using Acars.Models.Database;
-using Acars.Ui.Core.ViewModels.AcarsPage;
 using Microsoft.Extensions.Hosting;
 using Serilog;
 using System.Text.Json;

@@ -5,7 +5,6 @@ using Acars.Database.Context;
 using Acars.Database.Interfaces;
 using Acars.Handlers;
 using Acars.Handlers.Events;
-using Acars.ApiClient.Interfaces;
 using Acars.Managers.Interfaces;
 using Acars.Models.Client;
 using Acars.Models.Enums;

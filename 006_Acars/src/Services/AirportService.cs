@@ -15,6 +15,7 @@ using Acars.Services.Interfaces;
 using UnitsNet;
 using BRILEVIO.Utilities;
 using BRILEVIO.Utilities.Extensions;
+using GeoUtils = BRILEVIO.Utilities.GeoUtils;
 using Airport = Acars.Models.SimObjects.Airport;
 
 namespace Acars.Services;

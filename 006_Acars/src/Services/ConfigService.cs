@@ -1,6 +1,7 @@
 using Acars.ApiClient.Clients;
 using Acars.ApiClient.Extensions;
 using Acars.Configuration;
+using Acars.Configuration.Release;
 using Acars.Configuration.Interfaces;
 using Acars.Errors;
 using Acars.Managers.Interfaces;

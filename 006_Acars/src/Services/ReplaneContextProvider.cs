@@ -1,4 +1,4 @@
-using Acars.Configuration;
+using Acars.Configuration.Release;
 using Acars.Configuration.Interfaces;
 using Acars.Services.Interfaces;
 using Replane;

@@ -41,9 +41,9 @@ public record FlightPlanDto
 
     public int pointCount { get; init; }
 
-    public RoutePointDto currentPoint { get; init; }
+    public RoutePointDto? currentPoint { get; init; }
 
-    public RoutePointDto nextPoint { get; init; }
+    public RoutePointDto? nextPoint { get; init; }
 
     public List<RoutePointDto> points { get; init; } = new();
 

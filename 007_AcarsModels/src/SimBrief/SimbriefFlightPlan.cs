@@ -28,14 +28,14 @@ public class SimBriefFlightPlan
     /// </summary>
     [XmlElement(ElementName = "takeoff_altn")]
     [JsonConverter(typeof(SingleLocationFromArrayConverter))]
-    public Location TakeoffAltn { get; set; }
+    public Location? TakeoffAltn { get; set; }
 
     /// <summary>
     /// Like TakeoffAltn, this stays null when absent.
     /// </summary>
     [XmlElement(ElementName = "enroute_altn")]
     [JsonConverter(typeof(SingleLocationFromArrayConverter))]
-    public Location EnrouteAltn { get; set; }
+    public Location? EnrouteAltn { get; set; }
 
     [XmlElement(ElementName = "alternate")]
     [JsonConverter(typeof(SingleLocationFromArrayConverter))]

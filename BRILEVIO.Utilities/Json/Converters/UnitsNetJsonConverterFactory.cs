@@ -31,21 +31,6 @@ public class UnitsNetJsonConverterFactory : JsonConverterFactory
     }
 }
 
-/// <summary>
-/// JSON converter for one quantity type; bare numbers are in the quantity's base unit,
-/// objects and strings are read as by <see cref="UnitsNetJsonConverterFactory"/>.
-/// </summary>
-public class UnitConverter<TQuantity, TUnit> : JsonConverter<TQuantity> where TQuantity : IQuantity where TUnit : struct, Enum
-{
-    public override bool HandleNull => true;
-
-    public override TQuantity Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) =>
-        (TQuantity)UnitsNetJson.Read(ref reader, typeof(TQuantity), null);
-
-    public override void Write(Utf8JsonWriter writer, TQuantity value, JsonSerializerOptions options) =>
-        UnitsNetJson.Write(writer, value);
-}
-
 internal static class UnitsNetJson
 {
     public static QuantityInfo Info(Type quantityType) =>

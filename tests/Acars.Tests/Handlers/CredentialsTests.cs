@@ -17,7 +17,7 @@ public class CredentialsTests
     {
         await using var servers = StandInServers.Build(["--FreePorts=true"]);
         await servers.StartAsync();
-        GarmevexRequestHandler.AppVersion = "2.0.0";
+        GarmevexRequestHandler.AppVersion = "2.2.100"; // the version the ApiClient tests set too
         var builder = Host.CreateApplicationBuilder();
         builder.Services.AddMediators();
         using var host = builder.Build();

@@ -1,5 +1,4 @@
 using Acars.Models.Client;
-using Acars.Models.Client.Eddp;
 
 namespace Acars.Services.Interfaces;
 

@@ -2,7 +2,6 @@ using Acars.ApiClient.Clients;
 using Acars.Configuration.Interfaces;
 using Acars.Managers.Interfaces;
 using Acars.Models.Client;
-using Acars.Models.Client.ClientEventArgs;
 using Microsoft.Extensions.Options;
 using OneOf;
 using BRILEVIO.Utilities;

@@ -1,4 +1,5 @@
 using Acars.Configuration;
+using Acars.Configuration.Release;
 using Acars.Configuration.Interfaces;
 using Acars.Errors;
 using Acars.Managers.Interfaces;

@@ -1,5 +1,4 @@
 using Acars.Configuration;
-using Acars.Configuration.Exceptions;
 using Acars.Configuration.Replane;
 using Acars.Services.Interfaces;
 using Replane;

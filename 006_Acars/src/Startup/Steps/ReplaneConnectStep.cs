@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using Acars.Configuration.Applications;
 using Acars.Services.Interfaces;
 using Replane;
 using BRILEVIO.Utilities;

@@ -86,6 +86,8 @@ public partial class PirepMapper : BaseMapper
     private partial bool[] MapToBooleanArray(bool?[] source);
 
     [MapProperty(nameof(SimBriefFlightPlan.Params), nameof(SimBriefFlightPlanDto.meta))]
+    [MapProperty(nameof(SimBriefFlightPlan.TakeoffAltn) + "." + nameof(Location.IcaoCode), nameof(SimBriefFlightPlanDto.takeoffAltn))]
+    [MapProperty(nameof(SimBriefFlightPlan.EnrouteAltn) + "." + nameof(Location.IcaoCode), nameof(SimBriefFlightPlanDto.enrouteAltn))]
     private partial SimBriefFlightPlanDto MapToSimBriefFlightPlanDto(SimBriefFlightPlan source);
 
     private partial FieldDto MapToFieldDto(Field source);

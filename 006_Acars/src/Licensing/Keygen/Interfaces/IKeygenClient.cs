@@ -1,5 +1,3 @@
-using Acars.Licensing.Keygen.Client;
-using Acars.Licensing.Keygen.Models;
 using BRILEVIO.Utilities;
 
 namespace Acars.Licensing.Keygen.Interfaces;

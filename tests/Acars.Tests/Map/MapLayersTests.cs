@@ -1,0 +1,116 @@
+using Acars.Map;
+using Acars.Models.Client;
+using Acars.Models.Client.Enums;
+using Acars.Models.Events;
+using Acars.Models.Remote;
+using Acars.Models.SimClient;
+using Acars.Models.SimObjects;
+using BRILEVIO.Utilities.GeoUtils;
+using Mapsui;
+using Mapsui.Layers;
+using Mapsui.Nts;
+using NetTopologySuite.Geometries;
+using UnitsNet;
+
+namespace Acars.Tests.Map;
+
+public class MapLayersTests
+{
+    private static WritableLayer Layer(Mapsui.Map map, string name) => map.Layers.OfType<WritableLayer>().Single(l => l.Name == name);
+
+    private static TelemetryEvent Position(double lat, double lon) =>
+        new() { LogType = AcarsLogType.Telemetry, Data = new AcarsDataRequest { Latitude = lat, Longitude = lon, Heading = 90 } };
+
+    [Fact]
+    public void PlayerLayers_draws_the_flown_track_from_telemetry_positions()
+    {
+        var map = new Mapsui.Map();
+        var player = new PlayerLayers(map, map.Navigator);
+
+        player.Telemetry_OnPositionUpdate(Position(51.47, -0.45));
+        player.Telemetry_OnPositionUpdate(Position(0, 0)); // no fix: ignored
+        player.Telemetry_OnPositionUpdate(Position(51.60, 0.10));
+        player.Telemetry_OnPositionUpdate(Position(51.80, 1.00));
+
+        var track = (GeometryFeature)Layer(map, "playerPositionLayer").GetFeatures().Single();
+        // The line is rebuilt before the newest fix is added, so it holds the two earlier fixes.
+        Assert.Equal(2, track.Geometry!.NumPoints);
+        Assert.Equal(new LatLonPoint(51.47, -0.45).ToMPoint().X, track.Geometry.Coordinates[0].X, 3);
+        Assert.NotNull(player.FlownRouteBoundingBox);
+    }
+
+    [Fact]
+    public void PlayerLayers_loads_a_flight_plan_across_the_antimeridian_with_airport_and_waypoint_markers()
+    {
+        var map = new Mapsui.Map();
+        var player = new PlayerLayers(map, map.Navigator);
+        var plan = new FlightPlan
+        {
+            DepartureAirport = new Airport("RJAA", 35.76, 140.39),
+            ArrivalAirport = new Airport("KSFO", 37.62, -122.38),
+            DepartureAirportICAO = "RJAA",
+            ArrivalAirportICAO = "KSFO",
+            Points = [new RoutePoint(45, 170) { Name = "WPT1" }, new RoutePoint(0, 0) { Name = "NOPOS" }]
+        };
+
+        player.LoadFlightPlan(plan);
+
+        var line = (GeometryFeature)Layer(map, "FlightPlanLine").GetFeatures().Single();
+        Assert.IsType<MultiLineString>(line.Geometry);
+        // Departure, both route points (the 0,0 one is still marked) and arrival.
+        Assert.Equal(4, Layer(map, "FlightPlanPoints").GetFeatures().Count());
+        Assert.NotNull(player.FlightPlanBoundingBox);
+    }
+
+    [Fact]
+    public void RemoteMapLayers_plots_only_flights_with_an_aircraft()
+    {
+        var map = new Mapsui.Map();
+        var remote = new RemoteMapLayers(map, map.Navigator);
+        RemotePirep Flight(Aircraft? aircraft) => new()
+        {
+            Aircraft = aircraft,
+            Airline = new Airline { ICAO = "BAW" },
+            User = new User { Name = "Pilot" },
+            Position = new RemoteAcars { Latitude = 51, Longitude = 0, Heading = 90 }
+        };
+
+        remote.UpdateRemoteFlights([Flight(new Aircraft { Name = "A320" }), Flight(null)]);
+
+        Assert.Single(Layer(map, "RemoteFlights").GetFeatures());
+        Assert.NotNull(remote.RemoteFlightsBoundingBox);
+    }
+
+    [Fact]
+    public void SceneryLayers_projects_every_runway_gate_and_outline_of_a_saved_airport()
+    {
+        var map = new Mapsui.Map();
+        var scenery = new SceneryLayers(map, map.Navigator);
+        var factory = NTSGeoService.Factory;
+        var airport = new Airport("EGLL", 51.47, -0.45)
+        {
+            Bounds = factory.CreatePolygon([new(-0.50, 51.45), new(-0.40, 51.45), new(-0.40, 51.49), new(-0.50, 51.49), new(-0.50, 51.45)])
+        };
+        var small = new Runway { Width = Length.FromMeters(50), Length = Length.FromMeters(3900), HeadingMagnetic = 270, StartLocation = new LatLonPoint(51.4775, -0.4330) };
+        small.Bounds = factory.CreatePolygon([new(-0.43, 51.47), new(-0.42, 51.47), new(-0.42, 51.48), new(-0.43, 51.47)]);
+        // A stored runway polygon larger than 1 deg² takes the as-stored branch.
+        var large = new Runway { Width = Length.FromMeters(50), Length = Length.FromMeters(3900), StartLocation = new LatLonPoint(51.46, -0.49) };
+        large.Bounds = factory.CreatePolygon([new(-2, 50), new(1, 50), new(1, 53), new(-2, 50)]);
+        airport.Runways.Add(small);
+        airport.Runways.Add(large);
+        var gate = new Gate { Name = "G1", Radius = Length.FromMeters(0.0002) };
+        gate.SetLocation(51.471, -0.46);
+        gate.CreateBounds();
+        airport.Gates.Add(gate);
+
+        scenery.DrawAirportFeatures(airport);
+
+        // Projected to spherical mercator, every vertex lies far outside the degree range.
+        foreach (var name in new[] { "Runways", "Parking", "Airports" })
+        {
+            var shapes = Layer(map, name).GetFeatures().OfType<GeometryFeature>().ToList();
+            Assert.NotEmpty(shapes);
+            Assert.All(shapes.SelectMany(s => s.Geometry!.Coordinates), c => Assert.True(Math.Abs(c.Y) > 1000, $"{name} vertex {c} not projected"));
+        }
+    }
+}

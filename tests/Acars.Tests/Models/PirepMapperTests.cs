@@ -1,0 +1,49 @@
+using Acars.Models.Client;
+using Acars.Models.Client.Enums;
+using Acars.Models.Client.Mappers;
+using Acars.Models.Keys;
+using Acars.Models.SimBrief;
+using Acars.Models.SimClient;
+using Acars.Models.SimObjects;
+using Aircraft = Acars.Models.Client.Aircraft;
+
+namespace Acars.Tests.Models;
+
+/// <summary>
+/// PirepMapper.PirepToDto, which hands the PIREP to the scripts.
+/// </summary>
+public class PirepMapperTests
+{
+    [Fact]
+    public void PirepToDto_maps_ids_generated_properties_and_the_simbrief_plan()
+    {
+        var plan = new FlightPlan(new Airport("EDDF", 50.03, 8.57), new Airport("KJFK", 40.64, -73.78));
+        plan.SetSimbriefFlightPlan(new SimBriefFlightPlan
+        {
+            Params = new Params { Airac = "2401", Units = "kgs" },
+            General = new General { FlightNumber = "400" },
+            Origin = new Location { IcaoCode = "EDDF" },
+            Fuel = new Fuel { Extra = 1200 },
+            Navlog = new Navlog { Fix = [new Fix { Ident = "TOBAK", Latitude = 50.2, Longitude = 7.9, Stage = "CLB" }] },
+        });
+        var pirep = new Pirep
+        {
+            RemoteId = PirepId.From("p-17"),
+            Flight = new Flight { Id = 42 },
+            Aircraft = new Aircraft { Icao = "A320", Ident = "D-AIPA" },
+            State = PirepState.Enroute,
+            FlightType = "J",
+            Features = new AcarsStartRequest(),
+            FlightPlan = plan,
+        };
+
+        var dto = new PirepMapper().PirepToDto(pirep);
+
+        Assert.Equal(("p-17", "42"), (dto.id, dto.flightId));
+        Assert.Equal(("A320", "D-AIPA"), (dto.aircraft.icao, dto.aircraft.ident));
+        Assert.Equal(PirepState.Enroute, dto.state);
+        var ofp = dto.flightPlan!.simBriefFlightPlan;
+        Assert.Equal(("2401", "kgs", "EDDF", 1200), (ofp.meta.airac, ofp.meta.units, ofp.origin.icaoCode, ofp.fuel.extra));
+        Assert.Equal(("TOBAK", 50.2, "CLB"), (ofp.navlog.fix[0].ident, ofp.navlog.fix[0].latitude, ofp.navlog.fix[0].stage));
+    }
+}
