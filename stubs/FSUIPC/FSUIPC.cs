@@ -6,11 +6,11 @@ using System.Collections;
 
 namespace FSUIPC;
 
-public enum FlightSim { Any, FS98, FS2K, CFS2, CFS1, FLY, FS2K2, FS2K4, FSX, ESP, P3D, FSX64, P3D64, MSFS }
+public enum FlightSim { Any, FS2K4, FSX, P3D, P3D64 }
 
-public enum FsControl { PAUSE_ON = 65794, PAUSE_OFF = 65795, PAUSE_TOGGLE = 65561 }
+public enum FsControl { PAUSE_ON = 65794 }
 
-public enum LOGLEVEL { DISABLE_LOG, LOG_LEVEL_INFO, LOG_LEVEL_BUFFER, LOG_LEVEL_DEBUG, LOG_LEVEL_TRACE, INFO = LOG_LEVEL_INFO }
+public enum LOGLEVEL { INFO = 1 }
 
 public class FSUIPCException(string message) : Exception(message);
 
@@ -119,13 +119,13 @@ public static class FSUIPCConnection
     public static void Close() => IsOpen = false;
 }
 
-public enum AirportComponents { None = 0, Runways = 1, Helipads = 2, Gates = 4, Taxiways = 8, All = 15 }
+public enum AirportComponents { All = 15 }
 
-public enum FSRunwayDesignator { FsRunwayDesignatorNone, FsRunwayDesignatorLeft, FsRunwayDesignatorRight, FsRunwayDesignatorCentre, FsRunwayDesignatorWater }
+public enum FSRunwayDesignator { FsRunwayDesignatorNone, FsRunwayDesignatorLeft, FsRunwayDesignatorRight }
 
 public enum FsGateType { FsGenericUnk, FsGenericUnk1, FsGenericUnk2, FsNorthAmerican, FsNorthAmericanCargo, FsEasternAsiaPacific, FsEasternAsiaPacificCargo, FsGeneralAviation, FsGeneralAviation1, FsMilitary, FsGeneralAviation2, FsHelicopter, FsMilitary1, FsMilitaryCargo }
 
-public enum FsHelipadType { FsHelipadTypeNone, FsHelipadTypeH, FsHelipadTypeSquare, FsHelipadTypeCircle, FsHelipadTypeLetter, FsHelipadTypeNumber, FsHelipadTypeUnknown }
+public enum FsHelipadType { FsHelipadTypeNone, FsHelipadTypeH, FsHelipadTypeLetter, FsHelipadTypeNumber, FsHelipadTypeUnknown }
 
 public enum FsSurface { FsConcrete, FsGrass, FsWater, FsGrassBumpy, FsAsphalt, FsShortGrass, FsLongGrass, FsHardTurf, FsSnow, FsIce, FsUrban, FsForest, FsDirt, FsCoral, FsGravel, FsOilTreated, FsSteelMats, FsBituminus, FsBrick, FsMacadam, FsPlanks, FsSand, FsShale, FsTarmac, FsUnknown }
 
@@ -272,11 +272,10 @@ public class LogEventArgs(string logEntry) : EventArgs
 
 public class FsLVar
 {
-    public string Name { get; set; } = "";
     public double Value { get; set; }
 }
 
-public class FsLVarList : IEnumerable<FsLVar>
+public class FsLVarList
 {
     private readonly Dictionary<string, FsLVar> _items = [];
 
@@ -285,10 +284,6 @@ public class FsLVarList : IEnumerable<FsLVar>
     public FsLVar this[string name] => _items[name];
 
     public bool Exists(string name) => _items.ContainsKey(name);
-
-    public IEnumerator<FsLVar> GetEnumerator() => _items.Values.GetEnumerator();
-
-    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 }
 
 /// <summary>LVar access through the FSUIPC WASM module inside MSFS; it needs a running simulator, so it never starts.</summary>

@@ -124,14 +124,17 @@ public struct VTable4
     public static void Create<TInputBuffer>(TInputBuffer buffer, int offset, out VTable4 item) where TInputBuffer : IInputBuffer
     {
         int vt = VTableReader.Locate(buffer, offset, out int count);
-        item = new VTable4
-        {
-            _o0 = VTableReader.Entry(buffer, vt, count, 0),
-            _o1 = VTableReader.Entry(buffer, vt, count, 1),
-            _o2 = VTableReader.Entry(buffer, vt, count, 2),
-            _o3 = VTableReader.Entry(buffer, vt, count, 3),
-        };
+        item = FromEntries(buffer, vt, count, 0);
     }
+
+    /// <summary>The four vtable entries from index first on.</summary>
+    internal static VTable4 FromEntries<TInputBuffer>(TInputBuffer buffer, int vtableOffset, int count, int first) where TInputBuffer : IInputBuffer => new()
+    {
+        _o0 = VTableReader.Entry(buffer, vtableOffset, count, first),
+        _o1 = VTableReader.Entry(buffer, vtableOffset, count, first + 1),
+        _o2 = VTableReader.Entry(buffer, vtableOffset, count, first + 2),
+        _o3 = VTableReader.Entry(buffer, vtableOffset, count, first + 3),
+    };
 
     public readonly int OffsetOf<TInputBuffer>(TInputBuffer buffer, int index) where TInputBuffer : IInputBuffer => index switch
     {
@@ -145,22 +148,23 @@ public struct VTable4
 
 public struct VTable8
 {
+    private VTable4 _low;
+    private VTable4 _high;
+
     public static void Create<TInputBuffer>(TInputBuffer buffer, int offset, out VTable8 item) where TInputBuffer : IInputBuffer
     {
         int vt = VTableReader.Locate(buffer, offset, out int count);
-        var entries = new ushort[8];
-        for (int i = 0; i < 8; i++)
-        {
-            entries[i] = VTableReader.Entry(buffer, vt, count, i);
-        }
-
-        item = new VTable8 { _entries = entries };
+        item = default;
+        item._low = VTable4.FromEntries(buffer, vt, count, 0);
+        item._high = VTable4.FromEntries(buffer, vt, count, 4);
     }
 
-    private ushort[]? _entries;
-
-    public readonly int OffsetOf<TInputBuffer>(TInputBuffer buffer, int index) where TInputBuffer : IInputBuffer
-        => _entries is not null && index >= 0 && index < 8 ? _entries[index] : 0;
+    public readonly int OffsetOf<TInputBuffer>(TInputBuffer buffer, int index) where TInputBuffer : IInputBuffer => index switch
+    {
+        >= 0 and < 4 => _low.OffsetOf(buffer, index),
+        >= 4 and < 8 => _high.OffsetOf(buffer, index - 4),
+        _ => 0,
+    };
 }
 
 public struct VTableGeneric

@@ -150,15 +150,15 @@ public interface ISerializer
     Type RootType { get; }
     FlatBufferDeserializationOption DeserializationOption { get; }
     int GetMaxSize(object item);
-    int Write(Span<byte> destination, object item);
-    object Parse(ReadOnlyMemory<byte> data);
+    int Write<TSpanWriter>(TSpanWriter writer, Span<byte> destination, object item) where TSpanWriter : ISpanWriter;
+    object Parse<TInputBuffer>(TInputBuffer buffer, FlatBufferDeserializationOption? option = null) where TInputBuffer : IInputBuffer;
 }
 
 public interface ISerializer<T> : ISerializer where T : class
 {
     int GetMaxSize(T item);
     int Write<TSpanWriter>(TSpanWriter writer, Span<byte> destination, T item) where TSpanWriter : ISpanWriter;
-    T Parse<TInputBuffer>(TInputBuffer buffer, FlatBufferDeserializationOption? option = null) where TInputBuffer : IInputBuffer;
+    new T Parse<TInputBuffer>(TInputBuffer buffer, FlatBufferDeserializationOption? option = null) where TInputBuffer : IInputBuffer;
     ISerializer<T> WithSettings(FlatBufferDeserializationOption option);
 }
 
@@ -230,6 +230,6 @@ internal sealed class GeneratedSerializerWrapper<T>(IGeneratedSerializer<T> inne
     public ISerializer<T> WithSettings(FlatBufferDeserializationOption newOption) => new GeneratedSerializerWrapper<T>(inner, newOption);
 
     int ISerializer.GetMaxSize(object item) => GetMaxSize((T)item);
-    int ISerializer.Write(Span<byte> destination, object item) => Write(default(SpanWriter), destination, (T)item);
-    object ISerializer.Parse(ReadOnlyMemory<byte> data) => Parse(new ReadOnlyMemoryInputBuffer(data));
+    int ISerializer.Write<TSpanWriter>(TSpanWriter writer, Span<byte> destination, object item) => Write(writer, destination, (T)item);
+    object ISerializer.Parse<TInputBuffer>(TInputBuffer buffer, FlatBufferDeserializationOption? parseOption) => Parse(buffer, parseOption);
 }

@@ -125,8 +125,6 @@ namespace MessagePipe
     {
         private static IServiceProvider? _provider;
 
-        public static bool IsInitialized => _provider != null;
-
         public static void SetProvider(IServiceProvider provider) => _provider = provider;
     }
 }
@@ -137,8 +135,6 @@ namespace Microsoft.Extensions.DependencyInjection
 
     public static class ServiceCollectionExtensions
     {
-        public static IServiceCollection AddMessagePipe(this IServiceCollection services) => AddMessagePipe(services, _ => { });
-
         public static IServiceCollection AddMessagePipe(this IServiceCollection services, Action<MessagePipeOptions> configure)
         {
             var options = new MessagePipeOptions();

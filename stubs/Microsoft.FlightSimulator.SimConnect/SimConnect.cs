@@ -5,39 +5,39 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.FlightSimulator.SimConnect;
 
-public enum SIMCONNECT_DATATYPE { INVALID, INT32, INT64, FLOAT32, FLOAT64, STRING8, STRING32, STRING64, STRING128, STRING256, STRING260, STRINGV, INITPOSITION, MARKERSTATE, WAYPOINT, LATLONALT, XYZ }
+public enum SIMCONNECT_DATATYPE { INT32 = 1, FLOAT32 = 3, FLOAT64 = 4, STRING256 = 9, STRINGV = 11, LATLONALT = 15, XYZ = 16 }
 
-public enum SIMCONNECT_SIMOBJECT_TYPE { USER, ALL, AIRCRAFT, HELICOPTER, BOAT, GROUND }
+public enum SIMCONNECT_SIMOBJECT_TYPE { USER }
 
-public enum SIMCONNECT_PERIOD { NEVER, ONCE, VISUAL_FRAME, SIM_FRAME, SECOND }
-
-[Flags]
-public enum SIMCONNECT_DATA_REQUEST_FLAG { DEFAULT = 0, CHANGED = 1, TAGGED = 2 }
+public enum SIMCONNECT_PERIOD { ONCE = 1, SIM_FRAME = 3 }
 
 [Flags]
-public enum SIMCONNECT_EVENT_FLAG { DEFAULT = 0, FAST_REPEAT_TIMER = 1, SLOW_REPEAT_TIMER = 2, GROUPID_IS_PRIORITY = 16 }
+public enum SIMCONNECT_DATA_REQUEST_FLAG { DEFAULT = 0, CHANGED = 1 }
 
-public enum SIMCONNECT_FACILITY_LIST_TYPE { AIRPORT, WAYPOINT, NDB, VOR, COUNT }
+[Flags]
+public enum SIMCONNECT_EVENT_FLAG { DEFAULT = 0 }
 
-public enum SIMCONNECT_FACILITY_DATA_TYPE { AIRPORT, RUNWAY, START, FREQUENCY, HELIPAD, APPROACH, APPROACH_TRANSITION, APPROACH_LEG, FINAL_APPROACH_LEG, MISSED_APPROACH_LEG, DEPARTURE, ARRIVAL, RUNWAY_TRANSITION, ENROUTE_TRANSITION, TAXI_POINT, TAXI_PARKING, TAXI_PATH, TAXI_NAME, JETWAY, VOR, NDB, WAYPOINT, ROUTE, PAVEMENT, APPROACHLIGHTS, VASI }
+public enum SIMCONNECT_FACILITY_LIST_TYPE { AIRPORT }
 
-public enum SIMCONNECT_EXCEPTION { NONE, ERROR, SIZE_MISMATCH, UNRECOGNIZED_ID, UNOPENED, VERSION_MISMATCH, TOO_MANY_GROUPS, NAME_UNRECOGNIZED, TOO_MANY_EVENT_NAMES, EVENT_ID_DUPLICATE, TOO_MANY_MAPS, TOO_MANY_OBJECTS, TOO_MANY_REQUESTS }
+public enum SIMCONNECT_FACILITY_DATA_TYPE { AIRPORT = 0, RUNWAY = 1, TAXI_PARKING = 15, PAVEMENT = 23 }
 
-public class SIMCONNECT_RECV { public uint dwSize; public uint dwVersion; public uint dwID; }
+public enum SIMCONNECT_EXCEPTION { NONE, ERROR, SIZE_MISMATCH, UNRECOGNIZED_ID, UNOPENED, VERSION_MISMATCH }
+
+public class SIMCONNECT_RECV { public uint dwID; }
 
 public class SIMCONNECT_RECV_OPEN : SIMCONNECT_RECV { public string szApplicationName = ""; }
 
-public class SIMCONNECT_RECV_EXCEPTION : SIMCONNECT_RECV { public uint dwException; public uint dwSendID; public uint dwIndex; }
+public class SIMCONNECT_RECV_EXCEPTION : SIMCONNECT_RECV { public uint dwException; }
 
-public class SIMCONNECT_RECV_EVENT : SIMCONNECT_RECV { public uint uGroupID; public uint uEventID; public uint dwData; }
+public class SIMCONNECT_RECV_EVENT : SIMCONNECT_RECV { public uint uEventID; public uint dwData; }
 
-public class SIMCONNECT_RECV_SYSTEM_STATE : SIMCONNECT_RECV { public uint dwRequestID; public uint dwInteger; public float fFloat; public string szString = ""; }
+public class SIMCONNECT_RECV_SYSTEM_STATE : SIMCONNECT_RECV { public uint dwRequestID; public string szString = ""; }
 
-public class SIMCONNECT_RECV_SIMOBJECT_DATA : SIMCONNECT_RECV { public uint dwRequestID; public uint dwObjectID; public uint dwDefineID; public object[] dwData = []; }
+public class SIMCONNECT_RECV_SIMOBJECT_DATA : SIMCONNECT_RECV { public uint dwRequestID; public object[] dwData = []; }
 
 public class SIMCONNECT_RECV_SIMOBJECT_DATA_BYTYPE : SIMCONNECT_RECV_SIMOBJECT_DATA { }
 
-public class SIMCONNECT_RECV_AIRPORT_LIST : SIMCONNECT_RECV { public uint dwRequestID; public object[] rgData = []; }
+public class SIMCONNECT_RECV_AIRPORT_LIST : SIMCONNECT_RECV { public object[] rgData = []; }
 
 public class SIMCONNECT_RECV_FACILITY_DATA : SIMCONNECT_RECV { public uint UserRequestId; public object[] Data = []; }
 
@@ -47,7 +47,6 @@ public class SIMCONNECT_RECV_FACILITY_DATA_END : SIMCONNECT_RECV { public uint R
 public struct SIMCONNECT_DATA_FACILITY_AIRPORT
 {
     [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 9)] public string Ident;
-    [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 3)] public string Region;
     public double Latitude;
     public double Longitude;
     public double Altitude;

@@ -1,7 +1,7 @@
-// Stand-in for the Keygen licence server (api.keygen.sh v1): answers the three calls the core's KeygenClient makes,
-// and ALWAYS refuses. No key is ever valid: validate-key reports the key as not found, entitlements and machine
-// registration are refused as unauthorised.
-namespace Servers;
+// Stand-in for the Keygen licence server (v1 API at the host root): answers the three calls the core's
+// KeygenClient makes, and ALWAYS refuses. No key is ever valid: validate-key reports the key as not found,
+// entitlements and machine registration are refused as unauthorised.
+namespace StandIns;
 
 public static class KeygenStandIn
 {
@@ -9,12 +9,11 @@ public static class KeygenStandIn
 
     public static void MapKeygen(this WebApplication app)
     {
-        app.MapPost("/v1/licenses/actions/validate-key", () => Results.Content(
+        var keygen = app.StandIn("Keygen");
+        keygen.MapPost("/v1/licenses/actions/validate-key", () => Results.Content(
             """{"data":null,"meta":{"valid":false,"detail":"does not exist","code":"NOT_FOUND"}}""", JsonApi));
-
-        app.MapGet("/v1/licenses/{id}/entitlements", (string id) => Refusal());
-
-        app.MapPost("/v1/machines", () => Refusal());
+        keygen.MapGet("/v1/licenses/{id}/entitlements", (string id) => Refusal());
+        keygen.MapPost("/v1/machines", () => Refusal());
     }
 
     private static IResult Refusal() => Results.Content(

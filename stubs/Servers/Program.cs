@@ -34,7 +34,7 @@ public static class StandInServers
         builder.WebHost.UseUrls(urls.ToArray());
 
         // ---- Stand-ins of other parts, wired by the coordinator: hosted services go here. ----
-        // builder.Services.AddHostedService<XPlanePluginStandIn>();
+        builder.Services.AddHostedService<XPlanePluginStandIn>();
 
         var app = builder.Build();
         app.MapAirlineApi();

@@ -15,14 +15,18 @@ namespace Wpf.Ui
         bool Navigate(Type pageType);
     }
 
-    public class NavigationService : INavigationService
+    public class NavigationService(INavigationViewPageProvider pageProvider) : INavigationService
     {
         private INavigationView? _navigation;
 
-        public void SetNavigationControl(INavigationView navigation) => _navigation = navigation;
+        public void SetNavigationControl(INavigationView navigation)
+        {
+            _navigation = navigation;
+            _navigation.SetPageProviderService(pageProvider);
+        }
 
         public INavigationView GetNavigationControl() =>
-            _navigation ?? throw new InvalidOperationException("The navigation control is not set");
+            _navigation ?? throw new ArgumentNullException(nameof(_navigation), "The navigation control is not set");
 
         public bool Navigate(Type pageType) => GetNavigationControl().Navigate(pageType);
     }

@@ -119,5 +119,15 @@ public class BaseContext : DbContext
         modelBuilder.Entity<Helipad>()
             .Property(a => a.Bounds)
             .HasSrid(4326);
+
+        // The stored schema (migrations and snapshots) keeps these columns nullable.
+        foreach (var name in new[] { nameof(Airport.City), nameof(Airport.Country), nameof(Airport.FaaCode), nameof(Airport.SceneryFilePath), nameof(Airport.SceneryName), nameof(Airport.State) })
+            modelBuilder.Entity<Airport>().Property(name).IsRequired(false);
+        modelBuilder.Entity<Gate>().Property(a => a.Point).IsRequired(false);
+        modelBuilder.Entity<Gate>().Property(a => a.Bounds).IsRequired(false);
+        modelBuilder.Entity<Runway>().Property(a => a.Point).IsRequired(false);
+        modelBuilder.Entity<Runway>().Property(a => a.Bounds).IsRequired(false);
+        modelBuilder.Entity<Helipad>().Property(a => a.Point).IsRequired(false);
+        modelBuilder.Entity<Helipad>().Property(a => a.Bounds).IsRequired(false);
     }
 }

@@ -261,6 +261,19 @@ public sealed class MainDbContext : BaseContext
                     : new()
             );
 
+        // The stored schema (migrations and snapshot) keeps these columns nullable, and flight_type NOT NULL.
+        modelBuilder.Entity<AcarsTelemetryPoint>().Property(e => e.Log).IsRequired(false);
+        modelBuilder.Entity<Violation>().Property(e => e.RemoteId).IsRequired(false);
+        modelBuilder.Entity<Violation>().Property(e => e.ViolationDetails).IsRequired(false);
+        modelBuilder.Entity<Pirep>().Property(e => e.Route).IsRequired(false);
+        modelBuilder.Entity<Pirep>().Property(e => e.RouteCode).IsRequired(false);
+        modelBuilder.Entity<Pirep>().Property(e => e.RemoteFlightId).IsRequired(false);
+        modelBuilder.Entity<Pirep>().Property(e => e.FlightType).IsRequired();
+        foreach (var name in new[] { nameof(Flight.Route), nameof(Flight.Distance), nameof(Flight.DepartureTime), nameof(Flight.ArrivalTime), nameof(Flight.AltICAO) })
+            modelBuilder.Entity<Flight>().Property(name).IsRequired(false);
+        modelBuilder.Entity<FlightPlan>().Property(e => e.FlightId).IsRequired(false);
+        modelBuilder.Entity<FlightPlan>().Property(e => e.AltICAO).IsRequired(false);
+
         modelBuilder.Entity<FlightPlan>()
             .Property(e => e.SimBriefFlightPlan)
             .HasConversion(

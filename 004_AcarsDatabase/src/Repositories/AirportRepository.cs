@@ -189,7 +189,7 @@ public class AirportRepository : IAirportRepository
         try
         {
             await using var ctx = new SceneryDbContext(DatabasePath);
-            var apt = await ctx.Airports.Where(x => x.ICAO == icao)
+            var apt = await ctx.Airports.Where(x => x.ICAO == icao.Value)
                 .Include(x => x.Runways)
                 .Include(x => x.Gates)
                 .AsSplitQuery()

@@ -1,3 +1,6 @@
+using Acars.ApiClient.Clients;
+using Acars.ApiClient.Dto;
+
 using System.Text.Json;
 using System.Text.Json.Nodes;
 

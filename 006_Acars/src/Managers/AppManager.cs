@@ -29,6 +29,8 @@ using BRILEVIO.Utilities.Extensions;
 
 namespace Acars.Managers;
 
+using ReactiveUI.Primitives;
+
 public partial class AppManager : ObservableRecipient, IActivatableViewModel, IAppManager
 {
     /// <summary>
@@ -214,7 +216,7 @@ public partial class AppManager : ObservableRecipient, IActivatableViewModel, IA
         _appConfig.DirectoryManifest.Generate(directory,
             replaceExisting);
 
-    private void RegisterListeners(CompositeDisposable disposable)
+    private void RegisterListeners(ReactiveUI.Primitives.Disposables.MultipleDisposable disposable)
     {
         // Each non-null profile change runs load, migrate, then scenery in that order; the scenery
         // step reads the profile's sim type only after the logbook is in place.

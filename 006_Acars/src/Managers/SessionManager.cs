@@ -9,6 +9,7 @@ using Acars.StateMachine;
 using Acars.Errors;
 using Acars.SimClient.AircraftConfig;
 using CommunityToolkit.Mvvm.ComponentModel;
+using MessagePipe;
 using Refit;
 using Serilog;
 using Serilog.Events;

@@ -3,6 +3,7 @@ using Acars.Models.Client.Enums;
 using Serilog;
 using Acars.Configuration;
 using Acars.ApiClient.Clients;
+using Acars.ApiClient.Extensions;
 using Acars.Domain.Flightplans;
 using Acars.Domain.Flightplans.Parsers;
 using Acars.Services.Interfaces;

@@ -616,10 +616,11 @@ public partial class Pirep : Model
     {
         get
         {
-            // Inactive before the flight starts (up to Initialized) and once it has ended (Arrived
-            // to Filed); otherwise active only while sim data exists and is not marked inactive.
+            // Inactive before the flight starts (up to Initialized), once it has ended (Arrived to
+            // Filed) and in an emergency; otherwise active only while sim data exists and is not
+            // marked inactive.
             if (State is <= PirepState.Initialized ||
-                State is >= PirepState.Arrived and <= PirepState.Filed)
+                State is >= PirepState.Arrived and <= PirepState.Filed or PirepState.EmergencyDescend or PirepState.EmergencyDiversion)
             {
                 return false;
             }

@@ -96,7 +96,7 @@ public class Runway
 	
 	public Mapsui.MPoint ToMPoint()
 	{
-		return SphericalMercator.FromLonLat(Bounds.Centroid.Y, Bounds.Centroid.X).ToMPoint();
+		return SphericalMercator.FromLonLat(Bounds.Centroid.X, Bounds.Centroid.Y).ToMPoint();
 	}
 
 	public void CreateBounds()

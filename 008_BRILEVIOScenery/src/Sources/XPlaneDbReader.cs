@@ -64,8 +64,8 @@ public class XPlaneDbReader : ISceneryReader
 			}
 		}
 
-		// X-Plane 12 keeps the default airports in Global Scenery, X-Plane 11 under Resources.
-		foreach (var pack in new[] { RootPath / "Global Scenery" / "Global Airports", RootPath / "Resources" / "default scenery" / "default apt dat" })
+		// X-Plane 12 keeps the default airports in Global Scenery, X-Plane 11 in Custom Scenery and under Resources.
+		foreach (var pack in new[] { RootPath / "Global Scenery" / "Global Airports", custom / "Global Airports", RootPath / "Resources" / "default scenery" / "default apt dat" })
 		{
 			if ((pack / AptDat).FileExists())
 				yield return (pack / AptDat, pack.Name, false);

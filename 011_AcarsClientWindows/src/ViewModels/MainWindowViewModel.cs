@@ -94,55 +94,55 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
 
     public IUIStateService UiStateService { get; }
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private Color? _appThemeColor;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private Brush _titleBarForegroundColor = new SolidColorBrush(Colors.White);
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private bool _actionButtonEnabled = true;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private SymbolRegular _actionButtonIcon;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private bool _alwaysOnTop;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private string _applicationTitle = "vmsACARS";
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private int _contentPadding;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private bool _cancelFlightButtonEnabled;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private InfoBadge? _messageBadge;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private SymbolIcon _messageIcon = new(SymbolRegular.Mail28);
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private ObservableCollection<Control> _navigationFooter = new();
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private ObservableCollection<Control> _navigationItems = new();
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private string _tabTitle;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private ObservableCollection<MenuItem> _trayMenuItems = new();
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private int _unreadMessagesCount;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private bool _validLicense = true;
 
-     [ObservableProperty] [property: ExcludeFromCodeCoverage()]
+     [ObservableProperty]
      private bool _navigationEnabled = true;
     
     #endregion

@@ -19,8 +19,6 @@ public class SqliteGeometryMethodTranslator(ISqlExpressionFactory sqlExpressionF
     {
         [nameof(Geometry.Contains)] = "Contains",
         [nameof(Geometry.Distance)] = "Distance",
-        [nameof(Geometry.Intersects)] = "Intersects",
-        [nameof(Geometry.Within)] = "Within",
     };
 
     public SqlExpression? Translate(

@@ -69,7 +69,7 @@ public class DatabaseTests : IDisposable
     public async Task A_pirep_is_saved_updated_and_loaded()
     {
         var repo = new PirepRepository(await MainDatabase());
-        var pirep = new Pirep { DepartureIcao = "EGLL", ArrivalIcao = "LFPG", FlightNumber = 123, RemoteId = PirepId.From("remote-1") };
+        var pirep = new Pirep { DepartureIcao = "EGLL", ArrivalIcao = "LFPG", FlightNumber = 123, FlightType = "J", RemoteId = PirepId.From("remote-1") };
 
         await repo.Save(pirep, CancellationToken.None);
         Assert.True(pirep.Id > 0);

@@ -42,6 +42,8 @@ public class PirepMapperTests
         Assert.Equal(("p-17", "42"), (dto.id, dto.flightId));
         Assert.Equal(("A320", "D-AIPA"), (dto.aircraft.icao, dto.aircraft.ident));
         Assert.Equal(PirepState.Enroute, dto.state);
+        // The plan's only fix is the current one, so there is no next point.
+        Assert.Null(dto.flightPlan!.nextPoint);
         var ofp = dto.flightPlan!.simBriefFlightPlan;
         Assert.Equal(("2401", "kgs", "EDDF", 1200), (ofp.meta.airac, ofp.meta.units, ofp.origin.icaoCode, ofp.fuel.extra));
         Assert.Equal(("TOBAK", 50.2, "CLB"), (ofp.navlog.fix[0].ident, ofp.navlog.fix[0].latitude, ofp.navlog.fix[0].stage));

@@ -44,6 +44,7 @@ public sealed class XPlaneRuntimeTests : IDisposable
             "sim/flightmodel/failures/onground_any": 1, "sim/cockpit2/controls/parking_brake_ratio": 1.0,
             "sim/flightmodel/position/indicated_airspeed": 0, "sim/flightmodel/weight/m_total": 62000,
             "sim/flightmodel/weight/m_fuel_total": 9000, "sim/flightmodel/engine/ENGN_N2_": [61.5, 60.5, 0, 0],
+            "sim/cockpit2/engine/indicators/fuel_flow_kg_sec": [0.12, 0.12, 0, 0],
             "sim/cockpit/radios/transponder_code": 2000, "{{Beacon}}": 1,
             "sim/time/local_date_days": 164, "sim/time/local_time_sec": 36000, "sim/time/zulu_time_sec": 32400,
             "sim/cockpit2/gauges/indicators/wind_heading_deg_mag": 250, "sim/cockpit2/gauges/indicators/wind_speed_kts": 12,

@@ -14,13 +14,11 @@ public class FlightPlanReader
             LoadedFromFile = true
         };
 
-        // SIMBRIEF_JSON is routed to the XML SimbriefParser here, so a JSON body under that type
-        // fails at XElement.Load. Unknown types throw.
+        // Unknown types throw.
         AbstractFlightPlanParser parser = type switch
         {
             FlightPlanType.SimBrief => new SimbriefParser(),
             FlightPlanType.Prepar3d => new P3DParser(),
-            FlightPlanType.SIMBRIEF_JSON => new SimbriefParser(),
             FlightPlanType.MsFs => new P3DParser(),
             FlightPlanType.Xplane => new XPlaneParser(),
             _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)

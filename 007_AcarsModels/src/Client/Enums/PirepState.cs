@@ -46,4 +46,8 @@ public enum PirepState {
     /// </summary>
     [Description("Climb Out")]
     InitialClimb = 16,
+    [Description("Emergency Descent")]
+    EmergencyDescend = 17,
+    [Description("Emergency Diversion")]
+    EmergencyDiversion = 18,
 }

@@ -13,7 +13,7 @@ public static class PirepStateExtensions
 	/// <summary>
 	/// Gets the number of members in <see cref = "global::Acars.Models.Client.Enums.PirepState" />.
 	/// </summary>
-	public const int Length = 17;
+	public const int Length = 19;
 	/// <summary>
 	/// Returns the string representation of the value of the specified
 	/// instance of <see cref = "global::Acars.Models.Client.Enums.PirepState" />.
@@ -43,6 +43,8 @@ public static class PirepStateExtensions
 		 PirepState.Paused => "Paused",
 		 PirepState.OnBlock => "On Block",
 		 PirepState.InitialClimb => "Climb Out",
+		 PirepState.EmergencyDescend => "Emergency Descent",
+		 PirepState.EmergencyDiversion => "Emergency Diversion",
 		 _ => value.ToString(),
 		};
 	
@@ -74,6 +76,8 @@ public static class PirepStateExtensions
 		 PirepState.Paused => true,
 		 PirepState.OnBlock => true,
 		 PirepState.InitialClimb => true,
+		 PirepState.EmergencyDescend => true,
+		 PirepState.EmergencyDiversion => true,
 		 _ => false,
 		};
 
@@ -1257,7 +1261,7 @@ public static class PirepStateExtensions
 		// order follows the switches above and has 17 entries, matching Length.
 		return new PirepState[]
 		{
-  PirepState.NotRunning, PirepState.Initialized, PirepState.Boarding, PirepState.Pushback, PirepState.TaxiOut, PirepState.Takeoff, PirepState.Enroute, PirepState.Approach, PirepState.Final, PirepState.Landed, PirepState.TaxiIn, PirepState.Arrived, PirepState.Cancelled, PirepState.Filed, PirepState.Paused, PirepState.OnBlock, PirepState.InitialClimb,
+  PirepState.NotRunning, PirepState.Initialized, PirepState.Boarding, PirepState.Pushback, PirepState.TaxiOut, PirepState.Takeoff, PirepState.Enroute, PirepState.Approach, PirepState.Final, PirepState.Landed, PirepState.TaxiIn, PirepState.Arrived, PirepState.Cancelled, PirepState.Filed, PirepState.Paused, PirepState.OnBlock, PirepState.InitialClimb, PirepState.EmergencyDescend, PirepState.EmergencyDiversion,
  };
 	}
 	/// <summary>
@@ -1271,7 +1275,7 @@ public static class PirepStateExtensions
 		// Member names, not display labels: "InitialClimb" appears here though ToStringFast
 		// returns "Climb Out". The order matches GetValues index for index.
 		return new string[]{
-    "NotRunning", "Initialized", "Boarding", "Pushback", "TaxiOut", "Takeoff", "Enroute", "Approach", "Final", "Landed", "TaxiIn", "Arrived", "Cancelled", "Filed", "Paused", "OnBlock", "InitialClimb",
+    "NotRunning", "Initialized", "Boarding", "Pushback", "TaxiOut", "Takeoff", "Enroute", "Approach", "Final", "Landed", "TaxiIn", "Arrived", "Cancelled", "Filed", "Paused", "OnBlock", "InitialClimb", "EmergencyDescend", "EmergencyDiversion",
  };
 	}
 }

@@ -5,7 +5,7 @@ namespace Acars.Models.SimBrief.JsonConverters;
 
 /// <summary>
 /// An alternate comes as one object, or as an array when several are planned; the first one is
-/// kept. An empty array reads as null.
+/// kept. An empty array reads as an empty Location, as when the element is missing.
 /// </summary>
 public class SingleLocationFromArrayConverter : JsonConverter<Location>
 {
@@ -15,7 +15,7 @@ public class SingleLocationFromArrayConverter : JsonConverter<Location>
             return JsonSerializer.Deserialize<Location>(ref reader, options);
 
         var locations = JsonSerializer.Deserialize<List<Location>>(ref reader, options);
-        return locations?.FirstOrDefault();
+        return locations?.FirstOrDefault() ?? new Location();
     }
 
     public override void Write(Utf8JsonWriter writer, Location value, JsonSerializerOptions options)

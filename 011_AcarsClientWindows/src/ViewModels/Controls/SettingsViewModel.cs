@@ -43,6 +43,7 @@ using Acars.Models.Enums;
 using Acars.Startup;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Scenery = BRILEVIO.Scenery.Scenery;
+using Settings = Acars.Configuration.Settings;
 
 /// <summary>
 /// Represents the view model for the settings page

@@ -101,6 +101,9 @@ public class XPlaneClientBase : SimClientBase, IRuntimeConnectionAddressClient
     private string _address = "";
     private TcpClient? _tcpClient;
 
+    // An explicit static constructor fills the groups before the first instance exists, not at first field use.
+    static XPlaneClientBase() { }
+
     public XPlaneClientBase(CancellationToken token) : base(token) { }
 
     private static DRef Add(string group, DRef dref)

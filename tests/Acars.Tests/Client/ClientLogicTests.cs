@@ -1,0 +1,79 @@
+using System.Collections.ObjectModel;
+using System.ComponentModel.DataAnnotations;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.Json;
+using Acars.Client.Windows;
+using Acars.Client.Windows.ViewModels.Controls;
+using Acars.Client.Windows.ViewModels.Controls.Validators;
+using Acars.Models.Client;
+
+namespace Acars.Tests.Client;
+
+public class ClientLogicTests
+{
+    [Fact]
+    public void ProfileListReconciler_keeps_the_bound_collection_and_its_order()
+    {
+        var a = new ProfileListItem("a", "Airline A");
+        var b = new ProfileListItem("b", "Airline B");
+        var current = new ObservableCollection<ProfileListItem> { a, b };
+
+        ProfileListReconciler.Reconcile(current, [new ProfileListItem("c", "Airline C"), new ProfileListItem("a", "Renamed A")]);
+
+        // b is gone, c is appended, a is matched by id and keeps its old entry.
+        Assert.Equal([a, new ProfileListItem("c", "Airline C")], current);
+    }
+
+    [Fact]
+    public void CreatePirepSummary_renders_the_embedded_template_with_the_formatter()
+    {
+        var pirep = new Pirep
+        {
+            DepartureIcao = "EGLL",
+            ArrivalIcao = "LFPG",
+            Notes = "smooth",
+            BlocksOffTime = new DateTimeOffset(2024, 3, 5, 14, 7, 0, TimeSpan.Zero),
+            BlocksOnTime = new DateTimeOffset(2024, 3, 5, 16, 2, 0, TimeSpan.FromHours(1))
+        };
+
+        var summary = SummaryViewModel.CreatePirepSummary(pirep);
+
+        Assert.Contains("EGLL - LFPG", summary);
+        Assert.Contains("05MAR2024", summary);
+        Assert.Contains("1407Z", summary);
+        Assert.Contains("1502Z", summary); // blocks on given at +01:00 is shown in UTC
+        Assert.Contains("smooth", summary);
+    }
+
+    [Fact]
+    public void Form_validators_report_lookup_errors_by_name_and_require_an_absolute_url()
+    {
+        var context = new ValidationContext(new object()) { MemberName = "DepartureIcao" };
+        var flag = new CheckHasInvalidFlag();
+
+        CheckHasInvalidFlag.SetError("DepartureIcao", "Airport not found");
+        var failed = flag.GetValidationResult("XXXX", context);
+        CheckHasInvalidFlag.ClearError("DepartureIcao");
+
+        Assert.Equal("Airport not found", failed?.ErrorMessage);
+        Assert.Equal(["DepartureIcao"], failed!.MemberNames);
+        Assert.Equal(ValidationResult.Success, flag.GetValidationResult("EGLL", context));
+
+        var url = new UriValidation();
+        Assert.Equal(ValidationResult.Success, url.GetValidationResult("https://va.example", context));
+        Assert.NotEqual(ValidationResult.Success, url.GetValidationResult("va.example", context));
+    }
+
+    [Fact]
+    public async Task A_second_launch_hands_its_link_arguments_to_the_running_instance()
+    {
+        // The running instance listens on loopback:11023 for a JSON string array.
+        using var running = new UdpClient(new IPEndPoint(IPAddress.Loopback, 11023));
+
+        new UriHandler().GetHandler(["acars.exe", "vmsacars:bid/42"]);
+
+        var received = await running.ReceiveAsync().WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.Equal(["vmsacars:bid/42"], JsonSerializer.Deserialize<string[]>(received.Buffer));
+    }
+}
