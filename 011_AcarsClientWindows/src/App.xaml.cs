@@ -102,7 +102,7 @@ public sealed partial class App : Application, IDisposable
             // Reapply chosen language
             Locales.ChangeLocale(appConfig.Settings?.CurrentCulture ?? "en-US");
 
-            GeoUtils.NTSGeoService.ConfigureServiceInstance();
+            NTSGeoService.ConfigureServiceInstance();
 
             var splash = _serviceProvider.GetRequiredService<SplashWindow>();
             splash.SetBannerImage();

@@ -6,8 +6,10 @@ using Acars.ApiClient.Clients.Handlers;
 using Acars.Background;
 using Acars.Configuration;
 using Acars.Configuration.App;
+using Acars.Configuration.Release;
 using Acars.Configuration.Interfaces;
 using Acars.Database;
+using Acars.Domain.Scripting;
 using Acars.Domain.Scripting.Interfaces;
 using Acars.Handlers;
 using Acars.Interfaces;
@@ -347,7 +349,7 @@ internal class Program
             container.Register<LiveFlight>(DryIoc.Reuse.Singleton);
             container.Register<LiveMap>(DryIoc.Reuse.Singleton);
             container.Register<Messages>(DryIoc.Reuse.Singleton);
-            container.Register<Settings>(DryIoc.Reuse.Singleton);
+            container.Register<Views.Controls.Settings>(DryIoc.Reuse.Singleton);
             container.Register<Summary>(DryIoc.Reuse.Singleton);
             container.Register<DataWindow>(DryIoc.Reuse.Transient);
 

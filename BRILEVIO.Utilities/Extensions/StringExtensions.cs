@@ -31,6 +31,9 @@ public static partial class StringExtensions
         double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0;
 
     /// <summary>The path as an <see cref="AbsolutePath"/>; a relative path is taken from the working directory.</summary>
+    /// <summary>The text cut to at most <paramref name="maxLength"/> characters.</summary>
+    public static string Truncate(this string text, int maxLength) => text.Length <= maxLength ? text : text[..maxLength];
+
     public static AbsolutePath ToAbsolutePath(this string path) => AbsolutePath.Create(Path.GetFullPath(path));
 
     [GeneratedRegex("-{2,}")]

@@ -29,6 +29,9 @@ public sealed class Rules
 public interface IResolver
 {
     object? Resolve(Type serviceType);
+
+    TService Resolve<TService>() =>
+        (TService)(Resolve(typeof(TService)) ?? throw new InvalidOperationException($"Unable to resolve {typeof(TService)}"));
 }
 
 public interface IResolverContext : IResolver, IDisposable
@@ -37,36 +40,16 @@ public interface IResolverContext : IResolver, IDisposable
 
 public interface IRegistrator
 {
-    void Register(Type serviceType, Type implementationType, IReuse? reuse = null);
-    void RegisterDelegate(Type serviceType, Func<IResolverContext, object> factory, IReuse? reuse = null);
-    void RegisterInitializer(Type targetType, Action<object, IResolverContext> initialize);
+    void RegisterType(Type serviceType, Type implementationType, IReuse? reuse = null);
+    void RegisterFactory(Type serviceType, Func<IResolverContext, object> factory, IReuse? reuse = null);
+    void AddInitializer(Type targetType, Action<object, IResolverContext> initialize);
+
+    void RegisterInitializer<TTarget>(Action<TTarget, IResolverContext> initialize) =>
+        AddInitializer(typeof(TTarget), (o, r) => initialize((TTarget)o, r));
 }
 
 public interface IContainer : IRegistrator, IResolverContext
 {
-}
-
-public static class RegistratorExtensions
-{
-    public static void Register<TService, TImplementation>(this IRegistrator registrator, IReuse? reuse = null)
-        where TImplementation : TService =>
-        registrator.Register(typeof(TService), typeof(TImplementation), reuse);
-
-    public static void Register<TService>(this IRegistrator registrator, IReuse? reuse = null) =>
-        registrator.Register(typeof(TService), typeof(TService), reuse);
-
-    public static void RegisterDelegate<TService>(this IRegistrator registrator, Func<IResolverContext, TService> factory, IReuse? reuse = null) =>
-        registrator.RegisterDelegate(typeof(TService), r => factory(r)!, reuse);
-
-    /// <summary> The service resolves to whatever TRegisteredService resolves to. </summary>
-    public static void RegisterMapping<TService, TRegisteredService>(this IRegistrator registrator) =>
-        registrator.RegisterDelegate(typeof(TService), r => r.Resolve(typeof(TRegisteredService))!, Reuse.Transient);
-
-    public static void RegisterInitializer<TTarget>(this IRegistrator registrator, Action<TTarget, IResolverContext> initialize) =>
-        registrator.RegisterInitializer(typeof(TTarget), (o, r) => initialize((TTarget)o, r));
-
-    public static TService Resolve<TService>(this IResolver resolver) =>
-        (TService)(resolver.Resolve(typeof(TService)) ?? throw new InvalidOperationException($"Unable to resolve {typeof(TService)}"));
 }
 
 public class Container : IContainer
@@ -83,14 +66,26 @@ public class Container : IContainer
     /// <summary> The registrations, in order; for one service the last one wins a single resolve. </summary>
     public IServiceCollection Services { get; } = new ServiceCollection();
 
-    public void Register(Type serviceType, Type implementationType, IReuse? reuse = null) =>
+    public void RegisterType(Type serviceType, Type implementationType, IReuse? reuse = null) =>
         Services.Add(new ServiceDescriptor(serviceType, sp => Create(sp, implementationType), Lifetime(reuse)));
 
-    public void RegisterDelegate(Type serviceType, Func<IResolverContext, object> factory, IReuse? reuse = null) =>
+    public void RegisterFactory(Type serviceType, Func<IResolverContext, object> factory, IReuse? reuse = null) =>
         Services.Add(new ServiceDescriptor(serviceType, _ => Initialize(factory(this)), Lifetime(reuse)));
 
-    public void RegisterInitializer(Type targetType, Action<object, IResolverContext> initialize) =>
+    public void AddInitializer(Type targetType, Action<object, IResolverContext> initialize) =>
         _initializers.Add((targetType, initialize));
+
+    public void Register<TService, TImplementation>(IReuse? reuse = null) where TImplementation : TService =>
+        RegisterType(typeof(TService), typeof(TImplementation), reuse);
+
+    public void Register<TService>(IReuse? reuse = null) => RegisterType(typeof(TService), typeof(TService), reuse);
+
+    public void RegisterDelegate<TService>(Func<IResolverContext, TService> factory, IReuse? reuse = null) =>
+        RegisterFactory(typeof(TService), r => factory(r)!, reuse);
+
+    /// <summary> The service resolves to whatever TRegisteredService resolves to. </summary>
+    public void RegisterMapping<TService, TRegisteredService>() =>
+        RegisterFactory(typeof(TService), r => r.Resolve(typeof(TRegisteredService))!, Reuse.Transient);
 
     /// <summary> Builds the provider from the registrations (once); later registrations are not seen. </summary>
     public IServiceProvider BuildServiceProvider()

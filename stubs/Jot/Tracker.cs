@@ -1,6 +1,7 @@
 // Stand-in for Jot (Jot.Tracker, Jot.Configuration.TrackingConfiguration, Jot.Storage.JsonFileStore):
 // the tracked properties of an object are applied from its stored values when tracking starts and
 // written back when one of the configured events fires (or on Persist/PersistAll).
+using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -12,8 +13,8 @@ namespace Jot.Storage
 {
     public interface IStore
     {
-        IDictionary<string, object?> GetData(string id);
-        void SetData(string id, IDictionary<string, object?> values);
+        IDictionary<string, string?> GetData(string id);
+        void SetData(string id, IDictionary<string, string?> values);
     }
 
     /// <summary> One JSON file per tracked id in the given folder. </summary>
@@ -25,16 +26,15 @@ namespace Jot.Storage
 
         private string PathOf(string id) => Path.Combine(FolderPath, string.Concat(id.Split(Path.GetInvalidFileNameChars())) + ".json");
 
-        public IDictionary<string, object?> GetData(string id)
+        public IDictionary<string, string?> GetData(string id)
         {
             var path = PathOf(id);
             if (!File.Exists(path))
-                return new Dictionary<string, object?>();
-            var values = JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(path)) ?? [];
-            return values.ToDictionary(kv => kv.Key, kv => (object?)kv.Value);
+                return new Dictionary<string, string?>();
+            return JsonSerializer.Deserialize<Dictionary<string, string?>>(File.ReadAllText(path)) ?? [];
         }
 
-        public void SetData(string id, IDictionary<string, object?> values)
+        public void SetData(string id, IDictionary<string, string?> values)
         {
             Directory.CreateDirectory(FolderPath);
             File.WriteAllText(PathOf(id), JsonSerializer.Serialize(values));
@@ -164,11 +164,11 @@ namespace Jot
             foreach (var name in configurations.SelectMany(c => c.Getters.Keys).Distinct())
             {
                 var prop = target.GetType().GetProperty(name);
-                if (prop is { CanWrite: true } && stored.TryGetValue(name, out var value) && value is JsonElement json)
+                if (prop is { CanWrite: true } && stored.TryGetValue(name, out var value) && value != null)
                 {
                     try
                     {
-                        prop.SetValue(target, json.Deserialize(prop.PropertyType));
+                        prop.SetValue(target, TypeDescriptor.GetConverter(prop.PropertyType).ConvertFromInvariantString(value));
                     }
                     catch (Exception)
                     {
@@ -187,9 +187,13 @@ namespace Jot
         public void Persist(object target)
         {
             var configurations = ConfigurationsFor(target);
-            var values = new Dictionary<string, object?>();
+            // Values are kept as invariant text through each type's converter (double, enum, GridLength, ...).
+            var values = new Dictionary<string, string?>();
             foreach (var getter in configurations.SelectMany(c => c.Getters))
-                values[getter.Key] = getter.Value(target);
+            {
+                var value = getter.Value(target);
+                values[getter.Key] = value == null ? null : TypeDescriptor.GetConverter(value.GetType()).ConvertToInvariantString(value);
+            }
             _store.SetData(IdOf(target, configurations), values);
         }
 

@@ -517,7 +517,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
             {
                 Symbol = SymbolRegular.Settings20
             },
-            TargetPageType = typeof(Settings),
+            TargetPageType = typeof(Views.Controls.Settings),
             Uid = SelectedTab.Settings.ToStringFast(),
             Tag = SelectedTab.Settings.ToStringFast()
         });
@@ -649,7 +649,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
         {
             newTab = SelectedTab.Messages;
         }
-        else if (item.TargetPageType == typeof(Settings))
+        else if (item.TargetPageType == typeof(Views.Controls.Settings))
         {
             newTab = SelectedTab.Settings;
         }

@@ -14,6 +14,7 @@ using Acars.ApiClient.Extensions;
 using Acars.Background;
 using Acars.Configuration;
 using Acars.Configuration.Interfaces;
+using Acars.Configuration.Release;
 using Acars.Configuration.Replane;
 using Acars.Configuration.Resources;
 using Acars.Database.Interfaces;

@@ -21,6 +21,11 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Nuke.Common.IO;
+using Acars.Models.Events;
+using Acars.SimClient.Events;
+using Acars.SimClient.Factories;
+using Acars.SimClient.Interfaces;
+using Acars.SimClient.Windows;
 using StandIns;
 
 namespace Acars.Tests.Core;
@@ -45,6 +50,8 @@ public sealed class CoreStandIns : IAsyncLifetime
     {
         CopyDirectory((AbsolutePath)AppContext.BaseDirectory / "StandInServers" / "data", DataDir);
         WriteDefaultScripts(DataDir / "cdn" / "scripts" / "stable");
+        AddAirportData(DataDir / "airports.json");
+        WriteOfp(DataDir / "simbrief" / "pilot-eddf" / "2026-12-13_ofp-200.json");
 
         Servers = StandInServers.Build(["--FreePorts=true"], DataDir);
         // Until Program.cs maps the Keygen stand-in itself, the tests map it.
@@ -55,10 +62,14 @@ public sealed class CoreStandIns : IAsyncLifetime
 
         UseDataFolders(Root / "client");
         Services = BuildServices();
+        foreach (var worker in Services.GetServices<IHostedService>())
+            await worker.StartAsync(CancellationToken.None);
     }
 
     public async Task DisposeAsync()
     {
+        foreach (var worker in Services.GetServices<IHostedService>())
+            await worker.StopAsync(CancellationToken.None);
         await Services.DisposeAsync();
         await Servers.StopAsync();
         await Servers.DisposeAsync();
@@ -72,7 +83,39 @@ public sealed class CoreStandIns : IAsyncLifetime
         SimType = Acars.Models.SimClient.Enums.SimType.Xplane,
     };
 
-    /// <summary>The default scripts package the CDN hands out: its manifest, one rule, one callback script.</summary>
+    /// <summary>The airport data stand-in also knows the flight's arrival airport (EDDM, which the X-Plane stand-in has).</summary>
+    private static void AddAirportData(AbsolutePath file)
+    {
+        var airports = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(file))!.AsArray();
+        airports.Add(System.Text.Json.Nodes.JsonNode.Parse(
+            """{"icao":"EDDM","iata":"MUC","name":"Munich Airport","city":"Munich","country":"DE","region":"DE-BY","tz":"Europe/Berlin","elevation":1487.0,"lat":48.353783,"lon":11.786086}"""));
+        File.WriteAllText(file, airports.ToJsonString());
+    }
+
+    /// <summary>The latest SimBrief OFP of the user "pilot-eddf": EDDF to EDDM.</summary>
+    private static void WriteOfp(AbsolutePath file)
+    {
+        file.Parent.CreateDirectory();
+        File.WriteAllText(file, """
+            {
+              "fetch": { "userid": "pilot-eddf", "status": "Success" },
+              "params": { "request_id": "ofp-200", "user_id": "2", "time_generated": "1796119200", "units": "kgs", "airac": "2512" },
+              "general": { "icao_airline": "SVA", "flight_number": "100", "passengers": "150", "route": "DCT", "initial_altitude": "11000" },
+              "origin": { "icao_code": "EDDF", "iata_code": "FRA", "name": "Frankfurt Main", "pos_lat": "50.0333", "pos_long": "8.5706", "elevation": "364" },
+              "destination": { "icao_code": "EDDM", "iata_code": "MUC", "name": "Munich", "pos_lat": "48.3538", "pos_long": "11.7861", "elevation": "1487" },
+              "alternate": { "icao_code": "EDDN", "iata_code": "NUE", "name": "Nuremberg", "pos_lat": "49.4987", "pos_long": "11.0781", "elevation": "1046" },
+              "navlog": { "fix": [
+                { "ident": "EDDF", "name": "FRANKFURT", "type": "apt", "pos_lat": "50.0333", "pos_long": "8.5706", "altitude_feet": "364" },
+                { "ident": "EDDM", "name": "MUNICH", "type": "apt", "pos_lat": "48.3538", "pos_long": "11.7861", "altitude_feet": "1487" }
+              ] },
+              "fuel": { "plan_ramp": "9000", "extra": "500" },
+              "weights": { "cargo": "2000", "pax_count": "150" },
+              "text": { "plan_html": "<pre>EDDF DCT EDDM</pre>" }
+            }
+            """);
+    }
+
+    /// <summary>The default scripts package the CDN hands out: its manifest, an aircraft config map, one rule, one callback script.</summary>
     private static void WriteDefaultScripts(AbsolutePath dir)
     {
         (dir / "rules").CreateDirectory();
@@ -80,12 +123,20 @@ public sealed class CoreStandIns : IAsyncLifetime
         (dir / "aircraft").CreateDirectory();
         File.WriteAllText(dir / "package.json",
             """{"name":"default","config":{"aircraft":{"path":"aircraft"},"rules":{"path":"rules"},"scripts":{"path":"scripts"},"sounds":{"path":"sounds"}}}""");
+        File.WriteAllText(dir / "aircraft" / "b738.js",
+            """
+            export default class B738 {
+              meta = { id: 'b738', name: 'Boeing 737-800', sim: 1, priority: 1, features: { 7: true } };
+              match(title, icao, config) { return icao === 'b738'; }
+              flaps(value) { return Math.round(value * 100) + '%'; }
+            }
+            """);
         File.WriteAllText(dir / "rules" / "overspeed.js",
             """
             export default class Overspeed {
               meta = { id: 'overspeed', name: 'Overspeed', enabled: true, message: 'Overspeed', points: -10,
                        repeatable: false, cooldown: 60, max_count: 1, states: [] };
-              violated(pirep, data, previousData) { return data.ias > 250 && data.altitude < 10000; }
+              violated(pirep, data, previousData) { return data.indicatedAirspeed.Knots > 250 && data.planeAltitude.Feet < 10000; }
               completed(points, count, pirep, data) { }
             }
             """);
@@ -175,6 +226,14 @@ public sealed class CoreStandIns : IAsyncLifetime
         svc.AddSingleton<IPirepService, PirepService>();
         svc.AddSingleton<ISimBriefService, SimBriefService>();
         svc.AddSingleton<IAppManager, AppManager>();
+        svc.AddSingleton<ISimRuntimeFactory>(r => new SimRuntimeFactory(
+            r.GetRequiredService<IAppConfig>(),
+            r.GetRequiredService<IAsyncPublisher<TelemetryStartupEvent>>(),
+            r.GetRequiredService<IAsyncPublisher<TelemetryEvent>>(),
+            new SimClientFactory().Create));
+        svc.AddSingleton<ISessionManager, SessionManager>();
+        svc.AddSingleton<IUIStateService, RecordingUiState>();
+        svc.AddSingleton<IAudioService, SilentAudio>();
         var provider = svc.BuildServiceProvider();
         GlobalMessagePipe.SetProvider(provider);
         return provider;

@@ -45,7 +45,9 @@ public class LicenceTests(CoreStandIns standIns)
 
         var configService = standIns.Services.GetRequiredService<IConfigService>();
 
-        await Assert.ThrowsAsync<InvalidLicenseException>(() => configService.LoadLicense("127.0.0.1", Key));
+        // neither the edited answer (valid) nor the original (SUSPENDED) is used: the stand-in's refusal comes back
+        var e = await Assert.ThrowsAsync<InvalidLicenseException>(() => configService.LoadLicense("127.0.0.1", Key));
+        Assert.Contains("NOT_FOUND", e.Message);
     }
 
     private static SignedResponse Proof(string method, string path, string host, string body) => new()

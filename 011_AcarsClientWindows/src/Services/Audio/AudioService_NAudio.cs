@@ -4,6 +4,7 @@ using Acars.Services.Interfaces;
 using Acars.Client.Windows.Services.Audio;
 using NAudio.Extras;
 using NAudio.Wave;
+using NAudio.Wave.SampleProviders;
 using Nuke.Common.IO;
 
 namespace Acars.Client.Windows.Services;

@@ -37,6 +37,7 @@ using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using ReactiveUI;
 using Acars.Models;
+using MessagePipe;
 using Serilog;
 using BRILEVIO.Utilities;
 using Wpf.Ui.Controls;

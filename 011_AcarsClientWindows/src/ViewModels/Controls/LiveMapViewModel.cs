@@ -241,8 +241,8 @@ public sealed partial class LiveMapViewModel : ObservableRecipient, IActivatable
         // Reacts to both the session and the map becoming ready. HandlePirepChangeLogic ignores
         // changes until MapLoaded is true, so a session that starts before the view attaches is
         // still loaded once SetMapControl finishes.
-        this.WhenAnyValue(x => x._appManager.Session, x => x.MapLoaded)
-            .SelectMany(HandlePirepChangeLogic)
+        this.WhenAnyValue(x => x._appManager.Session, x => x.MapLoaded, (session, mapLoaded) => (session, mapLoaded))
+            .SelectMany(value => HandlePirepChangeLogic(value))
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Subscribe()
             .DisposeWith(disposable);

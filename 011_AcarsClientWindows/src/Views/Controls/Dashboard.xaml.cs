@@ -70,7 +70,7 @@ namespace Acars.Client.Windows.Views.Controls
         {
             // Banner
             this.WhenAnyValue(x => x._appConfig.Profile, x => x._appConfig.Settings.UserTheme,
-                    (profile, theme) => new { profile, theme })
+                    (profile, theme) => (profile, theme))
                 .Where(x => x.profile != null)
                 .Do(_ => SetBannerImage())
                 .Subscribe()

@@ -1,0 +1,182 @@
+using System.Text.Json.Nodes;
+using Acars.Configuration.Interfaces;
+using Acars.Managers.Interfaces;
+using Acars.Models.Client;
+using Acars.Models.Client.Enums;
+using Acars.Models.Enums;
+using Acars.Models.Keys;
+using Acars.Models.Remote.Enums;
+using Acars.Services.Interfaces;
+using Acars.Startup;
+using Acars.Startup.Steps;
+using Microsoft.Extensions.DependencyInjection;
+using StandIns;
+
+namespace Acars.Tests.Core;
+
+[Collection(CoreCollection.Name)]
+public class FlightTests(CoreStandIns standIns) : IDisposable
+{
+    private XPlanePluginStandIn? _xplane;
+
+    private T Get<T>() where T : notnull => standIns.Services.GetRequiredService<T>();
+
+    public void Dispose() => _xplane?.Dispose();
+
+    [Fact]
+    public async Task A_started_pirep_is_prefiled_and_a_cancel_clears_it_everywhere()
+    {
+        var session = await StartFlightAsync(Frames((0, new JsonObject())));
+        var remoteId = session.Pirep.RemoteId;
+        Assert.Equal(PirepStatus.InProgress, (await Get<IPirepService>().GetPirepFromApi(remoteId))!.PirepStatus);
+
+        await Get<ISessionManager>().CancelSession(session);
+
+        Assert.Equal(PirepStatus.Cancelled, (await Get<IPirepService>().GetPirepFromApi(remoteId))!.PirepStatus);
+        Assert.Null(session.StateMachine);
+        Assert.Null(Get<IAppManager>().Session);
+    }
+
+    [Fact]
+    public async Task A_short_flight_goes_through_its_phases_and_is_filed_with_its_rule_violation()
+    {
+        var session = await StartFlightAsync(ShortFlight());
+        var phases = new List<PirepState>();
+        session.Pirep.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(Pirep.State) && (phases.Count == 0 || phases[^1] != session.Pirep.State))
+                phases.Add(session.Pirep.State);
+        };
+
+        await WaitFor(() => session.Pirep.State == PirepState.OnBlock, TimeSpan.FromSeconds(150));
+        session.StateMachine!.Fire(Triggers.StartArrived); // the End Flight button
+        await WaitFor(() => session.StateMachine is null, TimeSpan.FromSeconds(30));
+        await Get<ISessionManager>().FileReport(session);
+
+        Assert.Equal([PirepState.Pushback, PirepState.TaxiOut, PirepState.Takeoff, PirepState.InitialClimb, PirepState.Enroute,
+            PirepState.Approach, PirepState.Final, PirepState.Landed, PirepState.TaxiIn, PirepState.OnBlock, PirepState.Arrived],
+            phases.SkipWhile(p => p != PirepState.Pushback).Distinct());
+        Assert.Contains(session.Pirep.RuleViolations, v => v.Name == "Overspeed");
+        var remote = await Get<IPirepService>().GetPirepFromApi(session.Pirep.RemoteId);
+        Assert.Equal(PirepStatus.Pending, remote!.PirepStatus);
+        Assert.Null(Get<IAppManager>().Session);
+    }
+
+    /// <summary>
+    /// On the ground at EDDF, engines off and parking brake set; pushback, taxi, takeoff at 260 kt below
+    /// 10,000 ft (the overspeed rule), a minute level at 11,500 ft, descent, landing, taxi in, engines off.
+    /// </summary>
+    private static JsonObject ShortFlight() => Frames(
+        (0, new JsonObject()),
+        (8, new JsonObject
+        {
+            ["sim/cockpit2/controls/parking_brake_ratio"] = 0.0, ["sim/flightmodel/position/groundspeed"] = 1.5,
+            ["sim/flightmodel/engine/ENGN_N2_"] = Engines(61), ["sim/cockpit2/engine/indicators/fuel_flow_kg_sec"] = Engines(0.12),
+            ["sim/cockpit/electrical/beacon_lights_on"] = 1,
+        }),
+        (12, new JsonObject { ["sim/flightmodel/position/groundspeed"] = 8.0 }),
+        (16, new JsonObject
+        {
+            ["sim/flightmodel/position/groundspeed"] = 50.0, ["sim/flightmodel/position/indicated_airspeed"] = 100.0,
+            ["sim/cockpit2/controls/flap_ratio"] = 0.25,
+        }),
+        (19, new JsonObject
+        {
+            ["sim/flightmodel/failures/onground_any"] = 0, ["sim/flightmodel/position/elevation"] = 411.0,
+            ["sim/flightmodel/position/y_agl"] = 300.0, ["sim/flightmodel/position/indicated_airspeed"] = 260.0,
+            ["sim/flightmodel/position/groundspeed"] = 140.0, ["sim/flightmodel/position/vh_ind_fpm"] = 2500.0,
+            ["sim/cockpit/switches/gear_handle_status"] = 0, ["sim/cockpit2/controls/flap_ratio"] = 0.0,
+        }),
+        (26, new JsonObject
+        {
+            ["sim/flightmodel/position/elevation"] = 3500.0, ["sim/flightmodel/position/y_agl"] = 3390.0,
+            ["sim/flightmodel/position/indicated_airspeed"] = 280.0, ["sim/flightmodel/position/vh_ind_fpm"] = 0.0,
+        }),
+        (95, new JsonObject
+        {
+            ["sim/flightmodel/position/elevation"] = 2500.0, ["sim/flightmodel/position/y_agl"] = 2390.0,
+            ["sim/flightmodel/position/indicated_airspeed"] = 240.0, ["sim/flightmodel/position/vh_ind_fpm"] = -1500.0,
+        }),
+        (101, new JsonObject
+        {
+            ["sim/flightmodel/position/elevation"] = 800.0, ["sim/flightmodel/position/y_agl"] = 690.0,
+            ["sim/flightmodel/position/indicated_airspeed"] = 150.0, ["sim/cockpit/switches/gear_handle_status"] = 1,
+            ["sim/cockpit2/controls/flap_ratio"] = 0.5,
+        }),
+        (107, new JsonObject
+        {
+            ["sim/flightmodel/failures/onground_any"] = 1, ["sim/flightmodel/position/elevation"] = 111.0,
+            ["sim/flightmodel/position/y_agl"] = 0.0, ["sim/flightmodel/position/groundspeed"] = 60.0,
+            ["sim/flightmodel/position/indicated_airspeed"] = 120.0, ["sim/flightmodel/position/vh_ind_fpm"] = -200.0,
+        }),
+        (113, new JsonObject
+        {
+            ["sim/flightmodel/position/groundspeed"] = 8.0, ["sim/flightmodel/position/indicated_airspeed"] = 15.0,
+            ["sim/flightmodel/position/vh_ind_fpm"] = 0.0, ["sim/cockpit2/controls/flap_ratio"] = 0.0,
+        }),
+        (119, new JsonObject
+        {
+            ["sim/flightmodel/position/groundspeed"] = 0.0, ["sim/flightmodel/position/indicated_airspeed"] = 0.0,
+            ["sim/cockpit2/controls/parking_brake_ratio"] = 1.0, ["sim/flightmodel/engine/ENGN_N2_"] = Engines(0),
+            ["sim/cockpit2/engine/indicators/fuel_flow_kg_sec"] = Engines(0),
+        }));
+
+    private static JsonArray Engines(double value) => [value, value, 0, 0, 0, 0, 0, 0];
+
+    /// <summary>A flight profile for the X-Plane stand-in: the first frame of its own profile, then the given changes.</summary>
+    private static JsonObject Frames(params (int At, JsonObject Values)[] frames)
+    {
+        var first = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "StandInServers", "data", "xplane", "profile.json")))!
+            ["frames"]![0]!["values"]!.AsObject();
+        foreach (var (key, value) in frames[0].Values.ToList())
+            first[key] = value?.DeepClone();
+        var list = new JsonArray(new JsonObject { ["at"] = 0, ["values"] = first.DeepClone() });
+        foreach (var (at, values) in frames.Skip(1))
+            list.Add(new JsonObject { ["at"] = at, ["values"] = values.DeepClone() });
+        return new JsonObject { ["version"] = "2.0.0", ["frames"] = list };
+    }
+
+    /// <summary>
+    /// The form's job: the user's latest SimBrief plan (EDDF to EDDM) and a PIREP for the user's airline and aircraft,
+    /// started on an X-Plane stand-in playing the profile.
+    /// </summary>
+    private async Task<Session> StartFlightAsync(JsonObject profile)
+    {
+        var appConfig = Get<IAppConfig>();
+        var appManager = Get<IAppManager>();
+        await appConfig.Init();
+        await Get<IStartupPipeline>().RunAsync(standIns.NewProfile());
+        await Get<LoadAllAirlineDataStep>().ExecuteAsync();
+
+        var profilePath = standIns.Root / $"flight-{Guid.NewGuid():N}.json";
+        File.WriteAllText(profilePath, profile.ToJsonString());
+        _xplane = new XPlanePluginStandIn(0, profilePath, standIns.DataDir / "xplane" / "airports.json");
+        _xplane.Start();
+        appConfig.Settings.XPlaneConnectionAddress = $"127.0.0.1:{_xplane.Port}";
+
+        var plan = await Get<IFlightService>().LoadFromSimbrief("pilot-eddf");
+        var pirep = new Pirep
+        {
+            Airline = appManager.User!.Airline,
+            Aircraft = appManager.User.Aircraft.First(),
+            DepartureIcao = "EDDF",
+            ArrivalIcao = "EDDM",
+            FlightNumber = 100,
+            FlightType = "J",
+            FlightPlan = plan,
+        };
+
+        await Get<ISessionManager>().StartPirep(pirep);
+        var ui = (RecordingUiState)Get<IUIStateService>();
+        await WaitFor(() => appManager.Session?.StateMachine is not null || ui.Errors.Count > 0, TimeSpan.FromSeconds(30));
+        Assert.Empty(ui.Errors);
+        return appManager.Session!;
+    }
+
+    private static async Task WaitFor(Func<bool> condition, TimeSpan timeout)
+    {
+        var until = DateTime.UtcNow + timeout;
+        while (!condition() && DateTime.UtcNow < until)
+            await Task.Delay(100);
+    }
+}
