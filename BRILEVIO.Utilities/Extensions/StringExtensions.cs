@@ -85,6 +85,9 @@ public static class TimeExtensions
         return $"{sign}{time.Seconds}s";
     }
 
+    /// <summary>"x minutes ago" style text, as <see cref="DateTimeUtils.GetPrettyDate"/> gives it.</summary>
+    public static string AsTimeAgo(this DateTimeOffset date) => DateTimeUtils.GetPrettyDate(date);
+
     /// <summary>UTC ISO 8601 with seconds, e.g. 2024-05-01T13:45:09Z.</summary>
     public static string ToIso8601(this DateTimeOffset date) =>
         date.UtcDateTime.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'", CultureInfo.InvariantCulture);

@@ -27,12 +27,14 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
     public async Task A_started_pirep_is_prefiled_and_a_cancel_clears_it_everywhere()
     {
         var session = await StartFlightAsync(Frames((0, new JsonObject())));
+        await WaitFor(() => session.Pirep.State == PirepState.Boarding, TimeSpan.FromSeconds(30));
         var remoteId = session.Pirep.RemoteId;
         Assert.Equal(PirepStatus.InProgress, (await Get<IPirepService>().GetPirepFromApi(remoteId))!.PirepStatus);
 
         await Get<ISessionManager>().CancelSession(session);
 
         Assert.Equal(PirepStatus.Cancelled, (await Get<IPirepService>().GetPirepFromApi(remoteId))!.PirepStatus);
+        Assert.Null(await Get<IPirepService>().LoadLastPirep());
         Assert.Null(session.StateMachine);
         Assert.Null(Get<IAppManager>().Session);
     }
@@ -54,9 +56,14 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
         await Get<ISessionManager>().FileReport(session);
 
         Assert.Equal([PirepState.Pushback, PirepState.TaxiOut, PirepState.Takeoff, PirepState.InitialClimb, PirepState.Enroute,
-            PirepState.Approach, PirepState.Final, PirepState.Landed, PirepState.TaxiIn, PirepState.OnBlock, PirepState.Arrived],
+            PirepState.Approach, PirepState.Final, PirepState.Landed, PirepState.TaxiIn, PirepState.OnBlock, PirepState.Arrived, PirepState.Filed],
             phases.SkipWhile(p => p != PirepState.Pushback).Distinct());
-        Assert.Contains(session.Pirep.RuleViolations, v => v.Name == "Overspeed");
+        // the overspeed after takeoff is a violation on the PIREP, and its log went to the website with the positions
+        Assert.Single(session.Pirep.RuleViolations, v => v.ViolationDetails == "Overspeed");
+        var points = session.Pirep.Acars.Snapshot();
+        Assert.Contains(points, p => p is { LogType: AcarsLogType.Telemetry, ShouldExport: true });
+        Assert.Contains(points, p => p.LogType == AcarsLogType.DisplayLog && p.Log.Contains("Overspeed"));
+        Assert.All(points.Where(p => p.ShouldExport), p => Assert.True(p.Exported, $"{p.LogType} {p.Log} not exported"));
         var remote = await Get<IPirepService>().GetPirepFromApi(session.Pirep.RemoteId);
         Assert.Equal(PirepStatus.Pending, remote!.PirepStatus);
         Assert.Null(Get<IAppManager>().Session);

@@ -4,7 +4,7 @@ using Acars.Services.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using Nuke.Common.IO;
 
-namespace Acars.Tests.Flight;
+namespace Acars.Tests.Flights;
 
 [Collection(FlightCollection.Name)]
 public class FlightPlanTests(FlightStandIns standIns)
@@ -58,7 +58,7 @@ public class FlightPlanTests(FlightStandIns standIns)
     [Fact]
     public async Task Flight_plans_load_from_SimBrief_xml_pln_and_fms_files_and_SimBrief_json_from_the_website_and_SimBrief()
     {
-        using var host = await standIns.StartClientAsync();
+        using var host = await standIns.StartClientAsync("plans");
         var flights = host.Services.GetRequiredService<IFlightService>();
         var dir = standIns.Root / "plans";
         dir.CreateDirectory();

@@ -34,7 +34,7 @@ using Microsoft.Extensions.Hosting;
 using Nuke.Common.IO;
 using StandIns;
 
-namespace Acars.Tests.Flight;
+namespace Acars.Tests.Flights;
 
 /// <summary>
 /// The stand-in servers on free loopback ports (with a copy of their data: fast position reports, Egelsbach in the
@@ -81,7 +81,6 @@ public sealed class FlightStandIns : IAsyncLifetime
             await next(ctx);
         });
         await Servers.StartAsync();
-        UseDataFolders(Root / "client");
     }
 
     public async Task DisposeAsync()
@@ -150,9 +149,11 @@ public sealed class FlightStandIns : IAsyncLifetime
     /// <summary>
     /// Starts the client as the program does (App: IAppConfig.Init; the startup steps up to the airline config, the
     /// ones a flight reads from; the licence step after them refuses, and nothing on the flight path reads the licence).
+    /// Each client name has its own data folders (settings, database, scripts), kept across restarts.
     /// </summary>
-    public async Task<IHost> StartClientAsync()
+    public async Task<IHost> StartClientAsync(string client)
     {
+        UseDataFolders(Root / client);
         var host = CreateHost();
         GlobalMessagePipe.SetProvider(host.Services);
         await host.StartAsync();

@@ -15,7 +15,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using StandIns;
 
-namespace Acars.Tests.Flight;
+namespace Acars.Tests.Flights;
 
 /// <summary>
 /// Flights through the client's session manager, state machine, background workers, database and export queue, on a
@@ -57,7 +57,7 @@ public class FlightTests(FlightStandIns standIns)
     [Fact]
     public async Task Short_flight_from_the_form_runs_its_phases_reports_positions_logs_and_a_rule_violation_and_is_filed()
     {
-        using var host = await standIns.StartClientAsync();
+        using var host = await standIns.StartClientAsync("flight");
         using var plugin = StartPlugin(host, ShortFlight);
         var sessions = host.Services.GetRequiredService<ISessionManager>();
         var pirep = await FormPirep(host);
@@ -75,8 +75,9 @@ public class FlightTests(FlightStandIns standIns)
         Assert.Equal(PirepStatus.Pending, (await host.Services.GetRequiredService<IPirepService>().GetPirepFromApi(pirep.RemoteId))!.PirepStatus);
         // the callback script logged each phase to the website, in order
         var logs = Received(id, "acars/logs").SelectMany(b => b!["logs"]!.AsArray()).Select(l => l!.ToJsonString()).ToList();
-        var phases = logs.Select(l => Regex.Match(l, @"Phase (\w+)")).Where(m => m.Success).Select(m => m.Groups[1].Value).ToList();
-        Assert.Equal(Phases.Select(p => p.ToString()), phases.Take(Phases.Length));
+        var phases = logs.Select(l => Regex.Match(l, @"Phase (\w+)")).Where(m => m.Success)
+            .Select(m => int.TryParse(m.Groups[1].Value, out var n) ? (PirepState)n : Enum.Parse<PirepState>(m.Groups[1].Value));
+        Assert.Equal(Phases, phases.Take(Phases.Length));
         // the rule violation reached the PIREP and its log
         Assert.Equal("beacon", Assert.Single(pirep.RuleViolations).Name);
         Assert.Contains(logs, l => l.Contains("Beacon off with engines running"));
@@ -90,7 +91,7 @@ public class FlightTests(FlightStandIns standIns)
     [Fact]
     public async Task Cancelled_flight_is_cancelled_at_the_website_and_removed_locally_and_the_next_flight_starts_and_reports()
     {
-        using var host = await standIns.StartClientAsync();
+        using var host = await standIns.StartClientAsync("cancel");
         using var plugin = StartPlugin(host, []);
         var sessions = host.Services.GetRequiredService<ISessionManager>();
         var pireps = host.Services.GetRequiredService<IPirepService>();
@@ -102,11 +103,14 @@ public class FlightTests(FlightStandIns standIns)
 
         Assert.Equal(PirepStatus.Cancelled, (await pireps.GetPirepFromApi(first.RemoteId))!.PirepStatus);
         Assert.Null(await pireps.LoadLastPirep());
+        var cancelledPositions = Received(first.RemoteId.Value, "acars/positions").Count();
         var second = await FormPirep(host);
         await sessions.StartPirep(second);
         await Until(() => second.State == PirepState.Boarding, 30);
         Assert.NotEqual(first.RemoteId, second.RemoteId);
         await Until(() => Received(second.RemoteId.Value, "acars/positions").Any(), 30);
+        // the cancelled flight's state machine no longer takes telemetry
+        Assert.Equal(cancelledPositions, Received(first.RemoteId.Value, "acars/positions").Count());
         await sessions.CancelSession(host.Services.GetRequiredService<IAppManager>().Session!);
     }
 
@@ -115,7 +119,7 @@ public class FlightTests(FlightStandIns standIns)
     {
         Pirep pirep;
         int prefiles;
-        using (var host = await standIns.StartClientAsync())
+        using (var host = await standIns.StartClientAsync("resume"))
         {
             using var plugin = StartPlugin(host, ShortFlight[..3]);
             pirep = await FormPirep(host);
@@ -127,7 +131,7 @@ public class FlightTests(FlightStandIns standIns)
             await host.StopAsync();
         }
 
-        using var restarted = await standIns.StartClientAsync();
+        using var restarted = await standIns.StartClientAsync("resume");
         var resumed = (await restarted.Services.GetRequiredService<IPirepService>().LoadLastPirep())!;
         Assert.Equal((pirep.RemoteId, PirepState.TaxiOut), (resumed.RemoteId, resumed.State));
         using var plugin2 = StartPlugin(restarted,
@@ -136,8 +140,9 @@ public class FlightTests(FlightStandIns standIns)
         await Until(() => resumed.State == PirepState.InitialClimb, 30);
 
         Assert.Equal(prefiles, standIns.Received.Count(r => r.Path == "/api/pireps/prefile"));
-        Assert.Contains(Received(pirep.RemoteId.Value, "acars/positions").SelectMany(b => b!["positions"]!.AsArray()),
-            p => (double)p!["altitude_agl"]! > 500);
+        // the resumed flight's positions reach the same website PIREP (the export worker sends every 10 s)
+        await Until(() => Received(pirep.RemoteId.Value, "acars/positions").SelectMany(b => b!["positions"]!.AsArray())
+            .Any(p => (double)p!["altitude_agl"]! > 500), 30);
         await restarted.Services.GetRequiredService<ISessionManager>().CancelSession(restarted.Services.GetRequiredService<IAppManager>().Session!);
     }
 
