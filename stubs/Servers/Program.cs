@@ -33,7 +33,7 @@ public static class StandInServers
         }
         builder.WebHost.UseUrls(urls.ToArray());
 
-        // ---- Stand-ins of other parts, wired by the coordinator: hosted services go here. ----
+        // The X-Plane plugin speaks TCP, not HTTP.
         builder.Services.AddHostedService<XPlanePluginStandIn>();
 
         var app = builder.Build();
@@ -42,10 +42,8 @@ public static class StandInServers
         app.MapSimBrief();
         app.MapCdn();
         app.MapReplane();
-
-        // ---- Stand-ins of other parts, wired by the coordinator: endpoints go here. ----
         app.MapNakama();
-        // app.MapKeygen();
+        app.MapKeygen();
 
         return app;
     }

@@ -6,7 +6,7 @@ using Acars.Configuration;
 using Acars.Configuration.Release;
 using Acars.Database.Context;
 using Acars.Errors;
-using Acars.Events;
+using Acars.Handlers.Events;
 using Acars.Managers.Interfaces;
 using Acars.Models;
 using Acars.Models.Client;

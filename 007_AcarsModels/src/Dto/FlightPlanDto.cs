@@ -31,7 +31,7 @@ public record FlightPlanDto
 
     public CoordsDto tod { get; init; }
 
-    public SimBriefFlightPlanDto simBriefFlightPlan { get; init; }
+    public SimBriefFlightPlanDto? simBriefFlightPlan { get; init; }
 
     public List<FieldDto> flightPlanFields { get; init; } = new();
 

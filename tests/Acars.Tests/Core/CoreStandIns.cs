@@ -16,7 +16,6 @@ using Acars.Startup;
 using Acars.Startup.Steps;
 using MessagePipe;
 using Microsoft.AspNetCore.Builder;
-using Microsoft.AspNetCore.Routing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
@@ -54,10 +53,6 @@ public sealed class CoreStandIns : IAsyncLifetime
         WriteOfp(DataDir / "simbrief" / "pilot-eddf" / "2026-12-13_ofp-200.json");
 
         Servers = StandInServers.Build(["--FreePorts=true"], DataDir);
-        // Until Program.cs maps the Keygen stand-in itself, the tests map it.
-        if (!((IEndpointRouteBuilder)Servers).DataSources.SelectMany(d => d.Endpoints).OfType<RouteEndpoint>()
-                .Any(e => e.RoutePattern.RawText?.Contains("validate-key") == true))
-            Servers.MapKeygen();
         await Servers.StartAsync();
 
         UseDataFolders(Root / "client");
