@@ -22,7 +22,6 @@ public class CircularBuffer<T> : IEnumerable<T>
     public int Capacity => _buffer.Length;
     public int Size { get { lock (_lock) return _size; } }
     public bool IsEmpty => Size == 0;
-    public bool IsFull => Size == Capacity;
 
     public T this[int index]
     {

@@ -2,10 +2,7 @@
 namespace FastCloner.Code
 {
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)]
-    public sealed class FastClonerIgnoreAttribute(bool ignored = true) : Attribute
-    {
-        public bool Ignored { get; } = ignored;
-    }
+    public sealed class FastClonerIgnoreAttribute(bool ignored = true) : Attribute;
 }
 
 namespace FastCloner.SourceGenerator.Shared

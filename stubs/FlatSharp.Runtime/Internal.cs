@@ -96,12 +96,7 @@ public interface IFlatBufferDeserializedVector
     object ItemAt(int index);
 }
 
-public sealed class TableFieldContext(string fullName, bool sharedString, bool writeThrough)
-{
-    public string FullName { get; } = fullName;
-    public bool SharedString { get; } = sharedString;
-    public bool WriteThrough { get; } = writeThrough;
-}
+public sealed class TableFieldContext(string fullName, bool sharedString, bool writeThrough);
 
 /// <summary>Reads a vtable: a ushort byte size, a ushort table size, then one ushort offset per field (0 = absent).</summary>
 internal static class VTableReader

@@ -82,7 +82,6 @@ public interface IInputBuffer
     byte ReadByte(int offset) => GetReadOnlySpan()[offset];
     sbyte ReadSByte(int offset) => (sbyte)GetReadOnlySpan()[offset];
     ushort ReadUShort(int offset) => BinaryPrimitives.ReadUInt16LittleEndian(GetReadOnlySpan().Slice(offset));
-    short ReadShort(int offset) => BinaryPrimitives.ReadInt16LittleEndian(GetReadOnlySpan().Slice(offset));
     int ReadInt(int offset) => BinaryPrimitives.ReadInt32LittleEndian(GetReadOnlySpan().Slice(offset));
     uint ReadUInt(int offset) => BinaryPrimitives.ReadUInt32LittleEndian(GetReadOnlySpan().Slice(offset));
     float ReadFloat(int offset) => BinaryPrimitives.ReadSingleLittleEndian(GetReadOnlySpan().Slice(offset));
@@ -123,7 +122,6 @@ public interface ISpanWriter
     void WriteByte(Span<byte> span, byte value, int offset);
     void WriteSByte(Span<byte> span, sbyte value, int offset);
     void WriteUShort(Span<byte> span, ushort value, int offset);
-    void WriteShort(Span<byte> span, short value, int offset);
     void WriteInt(Span<byte> span, int value, int offset);
     void WriteUInt(Span<byte> span, uint value, int offset);
     void WriteFloat(Span<byte> span, float value, int offset);
@@ -138,7 +136,6 @@ public struct SpanWriter : ISpanWriter
     public void WriteByte(Span<byte> span, byte value, int offset) => span[offset] = value;
     public void WriteSByte(Span<byte> span, sbyte value, int offset) => span[offset] = (byte)value;
     public void WriteUShort(Span<byte> span, ushort value, int offset) => BinaryPrimitives.WriteUInt16LittleEndian(span.Slice(offset), value);
-    public void WriteShort(Span<byte> span, short value, int offset) => BinaryPrimitives.WriteInt16LittleEndian(span.Slice(offset), value);
     public void WriteInt(Span<byte> span, int value, int offset) => BinaryPrimitives.WriteInt32LittleEndian(span.Slice(offset), value);
     public void WriteUInt(Span<byte> span, uint value, int offset) => BinaryPrimitives.WriteUInt32LittleEndian(span.Slice(offset), value);
     public void WriteFloat(Span<byte> span, float value, int offset) => BinaryPrimitives.WriteSingleLittleEndian(span.Slice(offset), value);
@@ -147,7 +144,6 @@ public struct SpanWriter : ISpanWriter
 
 public interface ISerializer
 {
-    Type RootType { get; }
     FlatBufferDeserializationOption DeserializationOption { get; }
     int GetMaxSize(object item);
     int Write<TSpanWriter>(TSpanWriter writer, Span<byte> destination, object item) where TSpanWriter : ISpanWriter;
@@ -192,7 +188,6 @@ internal sealed class GeneratedSerializerWrapper<T>(IGeneratedSerializer<T> inne
 {
     private const short DefaultDepthLimit = 1000;
 
-    public Type RootType => typeof(T);
     public FlatBufferDeserializationOption DeserializationOption => option;
 
     public int GetMaxSize(T item)

@@ -38,8 +38,6 @@ namespace Mapsui.Nts.Extensions
 	{
 		public static MPoint ToMPoint(this Coordinate coordinate) => new(coordinate.X, coordinate.Y);
 
-		public static Coordinate ToCoordinate(this MPoint point) => new(point.X, point.Y);
-
 		public static Point ToPoint(this MPoint point) => new(point.X, point.Y);
 	}
 }

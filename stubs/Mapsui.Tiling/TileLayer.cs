@@ -1,5 +1,5 @@
 // Stand-in for Mapsui.Tiling (Mapsui.Tiling.Layers.TileLayer, fetch/render strategies):
-// holds the tile source; renders: plain (no tiles are drawn).
+// takes its name from the tile source; renders: plain (no tiles are drawn).
 using BruTile;
 using Mapsui.Layers;
 using Mapsui.Tiling.Fetcher;
@@ -27,19 +27,8 @@ namespace Mapsui.Tiling.Layers
 			IDataFetchStrategy? dataFetchStrategy = null, IRenderFetchStrategy? renderFetchStrategy = null,
 			int minExtraTiles = -1, int maxExtraTiles = -1)
 		{
-			TileSource = tileSource;
-			MinTiles = minTiles;
-			MaxTiles = maxTiles;
-			MinExtraTiles = minExtraTiles;
-			MaxExtraTiles = maxExtraTiles;
 			Name = tileSource.Name;
 		}
-
-		public ITileSource TileSource { get; }
-		public int MinTiles { get; }
-		public int MaxTiles { get; }
-		public int MinExtraTiles { get; }
-		public int MaxExtraTiles { get; }
 
 		public override IEnumerable<IFeature> GetFeatures(MRect box, double resolution) => [];
 

@@ -70,13 +70,9 @@ public class FetchInfo
 	public FetchInfo(MRect extent, double resolution, string? crs = null)
 	{
 		Extent = extent;
-		Resolution = resolution;
-		CRS = crs;
 	}
 
 	public MRect Extent { get; }
-	public double Resolution { get; }
-	public string? CRS { get; }
 }
 
 public enum MBoxFit

@@ -22,7 +22,6 @@ public class MPoint : IEquatable<MPoint>
 
 	public MRect MRect => new(X, Y, X, Y);
 
-	public (double x, double y) ToTuple() => (X, Y);
 
 	public bool Equals(MPoint? other) => other is not null && X == other.X && Y == other.Y;
 

@@ -14,10 +14,8 @@ public class Map : IDisposable
 
 	public Navigator Navigator { get; } = new();
 
-	/// <summary> Raised when the view should be drawn again. </summary>
-	public event EventHandler? RefreshGraphicsRequest;
-
-	public void RefreshGraphics() => RefreshGraphicsRequest?.Invoke(this, EventArgs.Empty);
+	/// <summary> Asks for the view to be drawn again (nothing is drawn). </summary>
+	public void RefreshGraphics() { }
 
 	public void ClearCache()
 	{

@@ -12,8 +12,6 @@ public class Navigator
 
 	public bool PanLock { get; set; }
 
-	public bool ZoomLock { get; set; }
-
 	public Viewport Viewport { get; private set; } = new(0, 0, 156543.03392804097, 0, 0, 0);
 
 	public void SetSize(double width, double height) => Viewport = Viewport with { Width = width, Height = height };

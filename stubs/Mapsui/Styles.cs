@@ -4,29 +4,18 @@ namespace Mapsui.Styles
 	public interface IStyle
 	{
 		bool Enabled { get; set; }
-		double MinVisible { get; set; }
-		double MaxVisible { get; set; }
-		float Opacity { get; set; }
 	}
 
 	public class Style : IStyle
 	{
 		public bool Enabled { get; set; } = true;
-		public double MinVisible { get; set; }
-		public double MaxVisible { get; set; } = double.MaxValue;
-		public float Opacity { get; set; } = 1f;
 	}
 
 	public readonly record struct Color(int R, int G, int B, int A = 255)
 	{
 		public static Color Black => new(0, 0, 0);
 		public static Color White => new(255, 255, 255);
-		public static Color Gray => new(128, 128, 128);
-		public static Color Red => new(255, 0, 0);
-		public static Color Green => new(0, 128, 0);
-		public static Color Blue => new(0, 0, 255);
 		public static Color Yellow => new(255, 255, 0);
-		public static Color Orange => new(255, 165, 0);
 		public static Color Transparent => new(255, 255, 255, 0);
 	}
 
@@ -66,7 +55,6 @@ namespace Mapsui.Styles
 		public string? FontFamily { get; set; }
 		public double Size { get; set; } = 10;
 		public bool Bold { get; set; }
-		public bool Italic { get; set; }
 	}
 
 	public class Offset
@@ -96,7 +84,6 @@ namespace Mapsui.Styles
 		public string? Image { get; set; }
 		public double SymbolScale { get; set; } = 1;
 		public double SymbolRotation { get; set; }
-		public bool RotateWithMap { get; set; }
 		public Offset Offset { get; set; } = new();
 	}
 
@@ -110,11 +97,8 @@ namespace Mapsui.Styles
 		public LabelStyle(LabelStyle labelStyle)
 		{
 			Enabled = labelStyle.Enabled;
-			MinVisible = labelStyle.MinVisible;
-			MaxVisible = labelStyle.MaxVisible;
-			Opacity = labelStyle.Opacity;
 			Text = labelStyle.Text;
-			Font = new Font { FontFamily = labelStyle.Font.FontFamily, Size = labelStyle.Font.Size, Bold = labelStyle.Font.Bold, Italic = labelStyle.Font.Italic };
+			Font = new Font { FontFamily = labelStyle.Font.FontFamily, Size = labelStyle.Font.Size, Bold = labelStyle.Font.Bold };
 			Offset = new Offset(labelStyle.Offset.X, labelStyle.Offset.Y);
 			HorizontalAlignment = labelStyle.HorizontalAlignment;
 			VerticalAlignment = labelStyle.VerticalAlignment;
@@ -122,7 +106,6 @@ namespace Mapsui.Styles
 			ForeColor = labelStyle.ForeColor;
 			Halo = labelStyle.Halo;
 			BorderColor = labelStyle.BorderColor;
-			BorderThickness = labelStyle.BorderThickness;
 			CornerRounding = labelStyle.CornerRounding;
 		}
 
@@ -135,7 +118,6 @@ namespace Mapsui.Styles
 		public Color ForeColor { get; set; } = Color.Black;
 		public Pen? Halo { get; set; }
 		public Color BorderColor { get; set; } = Color.Transparent;
-		public double BorderThickness { get; set; }
 		public double CornerRounding { get; set; }
 	}
 
@@ -147,20 +129,6 @@ namespace Mapsui.Styles
 
 namespace Mapsui.Styles.Thematics
 {
-	public interface IThemeStyle : IStyle
-	{
-		IStyle? GetStyle(IFeature feature, Viewport viewport);
-	}
-
-	/// <summary> Picks a style per feature with the given method. </summary>
-	public class ThemeStyle : Style, IThemeStyle
-	{
-		private readonly Func<IFeature, Viewport, IStyle?> _method;
-
-		public ThemeStyle(Func<IFeature, IStyle?> method) => _method = (f, _) => method(f);
-
-		public ThemeStyle(Func<IFeature, Viewport, IStyle?> method) => _method = method;
-
-		public IStyle? GetStyle(IFeature feature, Viewport viewport) => _method(feature, viewport);
-	}
+	/// <summary> A style picked per feature by the given method (nothing is drawn, so it is never asked). </summary>
+	public class ThemeStyle(Func<IFeature, IStyle?> method) : Style;
 }

@@ -28,27 +28,11 @@ namespace Mapsui.Widgets.ScaleBar
 {
 	public enum ScaleBarMode { Single, Both }
 
-	public interface IUnitConverter
-	{
-		string UnitLongName { get; }
-		string UnitShortName { get; }
-		double MeterRatio { get; }
-	}
-
-	public class MetricUnitConverter : IUnitConverter
-	{
-		public static MetricUnitConverter Instance { get; } = new();
-		public string UnitLongName => "Meters";
-		public string UnitShortName => "m";
-		public double MeterRatio => 1;
-	}
+	public interface IUnitConverter;
 
 	public class NauticalUnitConverter : IUnitConverter
 	{
 		public static NauticalUnitConverter Instance { get; } = new();
-		public string UnitLongName => "Nautical miles";
-		public string UnitShortName => "NM";
-		public double MeterRatio => 1852;
 	}
 
 	public class ScaleBarWidget : Widget
@@ -64,7 +48,6 @@ namespace Mapsui.Widgets.ScaleBar
 		public double MaxWidth { get; set; } = 100;
 		public double TickLength { get; set; } = 3;
 		public bool ShowEnvelop { get; set; }
-		public IUnitConverter UnitConverter { get; set; } = MetricUnitConverter.Instance;
-		public IUnitConverter? SecondaryUnitConverter { get; set; }
+		public IUnitConverter? UnitConverter { get; set; }
 	}
 }

@@ -2,8 +2,4 @@
 namespace NetEscapades.EnumGenerators;
 
 [AttributeUsage(AttributeTargets.Enum)]
-public sealed class EnumExtensionsAttribute : Attribute
-{
-    public string? ExtensionClassNamespace { get; set; }
-    public string? ExtensionClassName { get; set; }
-}
+public sealed class EnumExtensionsAttribute : Attribute;

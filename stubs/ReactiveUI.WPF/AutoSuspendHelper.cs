@@ -26,8 +26,6 @@ namespace ReactiveUI
                 app.DispatcherUnhandledException += (_, _) => h(RxVoid.Default));
         }
 
-        public TimeSpan IdleTimeout { get; set; } = TimeSpan.FromSeconds(15);
-
         private sealed class EmptyDisposable : IDisposable
         {
             public static readonly EmptyDisposable Instance = new();

@@ -2,10 +2,7 @@
 namespace Reinforced.Typings.Attributes;
 
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Struct | AttributeTargets.Enum)]
-public sealed class TsFileAttribute(string path) : Attribute
-{
-    public string Path { get; } = path;
-}
+public sealed class TsFileAttribute(string path) : Attribute;
 
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Struct)]
 public sealed class TsInterfaceAttribute : Attribute
@@ -44,9 +41,4 @@ public sealed class TsParameterAttribute : Attribute
 public sealed class TsIgnoreAttribute : Attribute;
 
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Struct | AttributeTargets.Enum, AllowMultiple = true)]
-public sealed class TsAddTypeImportAttribute(string importTarget, string importSource, bool isRequire = false) : Attribute
-{
-    public string ImportTarget { get; } = importTarget;
-    public string ImportSource { get; } = importSource;
-    public bool IsRequire { get; } = isRequire;
-}
+public sealed class TsAddTypeImportAttribute(string importTarget, string importSource, bool isRequire = false) : Attribute;

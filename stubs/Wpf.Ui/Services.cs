@@ -53,22 +53,9 @@ namespace Wpf.Ui
         }
     }
 
-    public interface IThemeService
-    {
-        ApplicationTheme GetTheme();
-        bool SetTheme(ApplicationTheme applicationTheme);
-    }
+    public interface IThemeService;
 
-    public class ThemeService : IThemeService
-    {
-        public ApplicationTheme GetTheme() => ApplicationThemeManager.GetAppTheme();
-
-        public bool SetTheme(ApplicationTheme applicationTheme)
-        {
-            ApplicationThemeManager.Apply(applicationTheme);
-            return true;
-        }
-    }
+    public class ThemeService : IThemeService;
 
     public class UiApplication
     {
@@ -134,11 +121,8 @@ namespace Wpf.Ui.Appearance
 
     public static class ApplicationAccentColorManager
     {
-        public static Color SystemAccent { get; private set; } = Colors.SteelBlue;
-
         public static void Apply(Color systemAccent, ApplicationTheme applicationTheme = ApplicationTheme.Light, bool systemGlassColor = false)
         {
-            SystemAccent = systemAccent;
             if (Application.Current != null)
                 Application.Current.Resources["AccentFillColorDefaultBrush"] = new SolidColorBrush(systemAccent);
         }

@@ -784,7 +784,8 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         // after completion.
         await _backgroundTasks.WaitUntilIdleAsync(TimeSpan.FromSeconds(5));
         await ApplyPendingPirepWrites();
-        await _sessionManager.FlightComplete(_session);
+        // Completion stops the sim runtime, whose telemetry loop awaits this handler, so it runs off that loop.
+        _ = Task.Run(() => _sessionManager.FlightComplete(_session));
     }
 
     private Task OnFiled(Transition t)

@@ -21,7 +21,7 @@ public interface IFileWatcher : IDisposable
 /// </summary>
 public class FileWatcher(string name) : IFileWatcher
 {
-    public static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds(500);
+    private static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds(500);
 
     private readonly Subject<FileChange> _changes = new();
     private readonly List<FileSystemWatcher> _watchers = [];

@@ -51,16 +51,7 @@ public class InfinityToZeroConverter : JsonConverter<double>
 }
 
 /// <summary>Reads null, "" or an unreadable value as 0 (and non-finite values as 0, like <see cref="InfinityToZeroConverter"/>).</summary>
-public class NullToDefaultDoubleConverter : JsonConverter<double>
-{
-    public override bool HandleNull => true;
-
-    public override double Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) =>
-        JsonNumbers.ReadDouble(ref reader);
-
-    public override void Write(Utf8JsonWriter writer, double value, JsonSerializerOptions options) =>
-        JsonNumbers.WriteDouble(writer, value);
-}
+public class NullToDefaultDoubleConverter : InfinityToZeroConverter;
 
 /// <summary>Reads null, "" or an unreadable value as 0; numeric strings and decimals are accepted (decimals truncated).</summary>
 public class NullToDefaultIntConverter : JsonConverter<int>

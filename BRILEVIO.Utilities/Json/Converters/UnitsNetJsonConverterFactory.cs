@@ -31,6 +31,21 @@ public class UnitsNetJsonConverterFactory : JsonConverterFactory
     }
 }
 
+/// <summary>
+/// JSON for one UnitsNet quantity type: reads the forms <see cref="UnitsNetJsonConverterFactory"/> reads and writes the
+/// number in the quantity's base unit.
+/// </summary>
+public class UnitConverter<TQuantity, TUnit> : JsonConverter<TQuantity>
+    where TQuantity : IQuantity
+    where TUnit : struct, Enum
+{
+    public override TQuantity Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) =>
+        (TQuantity)UnitsNetJson.Read(ref reader, typeof(TQuantity), null);
+
+    public override void Write(Utf8JsonWriter writer, TQuantity value, JsonSerializerOptions options) =>
+        writer.WriteNumberValue((double)value.ToUnit(UnitsNetJson.Info(typeof(TQuantity)).BaseUnitInfo.Value).Value);
+}
+
 internal static class UnitsNetJson
 {
     public static QuantityInfo Info(Type quantityType) =>

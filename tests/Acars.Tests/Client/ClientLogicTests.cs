@@ -7,6 +7,7 @@ using Acars.Client.Windows;
 using Acars.Client.Windows.ViewModels.Controls;
 using Acars.Client.Windows.ViewModels.Controls.Validators;
 using Acars.Models.Client;
+using Acars.Realtime.Events;
 
 namespace Acars.Tests.Client;
 
@@ -75,5 +76,14 @@ public class ClientLogicTests
 
         var received = await running.ReceiveAsync().WaitAsync(TimeSpan.FromSeconds(5));
         Assert.Equal(["vmsacars:bid/42"], JsonSerializer.Deserialize<string[]>(received.Buffer));
+    }
+
+    [Fact]
+    public void The_messages_panel_follows_the_list_a_realtime_reconnect_sets()
+    {
+        var realtime = new Acars.Client.Windows.Managers.RealtimeManager(null!);
+        var panel = new MessagesViewModel(realtime);
+        realtime.Messages = [new MessageEvent()];
+        Assert.Same(realtime.Messages, panel.Messages);
     }
 }

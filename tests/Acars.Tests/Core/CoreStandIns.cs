@@ -63,11 +63,25 @@ public sealed class CoreStandIns : IAsyncLifetime
 
     public async Task DisposeAsync()
     {
+        await StopClientAsync();
+        await Servers.StopAsync();
+        await Servers.DisposeAsync();
+    }
+
+    /// <summary>Closes the client and starts it again on the same data folders (settings, database, scripts).</summary>
+    public async Task RestartClientAsync()
+    {
+        await StopClientAsync();
+        Services = BuildServices();
+        foreach (var worker in Services.GetServices<IHostedService>())
+            await worker.StartAsync(CancellationToken.None);
+    }
+
+    private async Task StopClientAsync()
+    {
         foreach (var worker in Services.GetServices<IHostedService>())
             await worker.StopAsync(CancellationToken.None);
         await Services.DisposeAsync();
-        await Servers.StopAsync();
-        await Servers.DisposeAsync();
     }
 
     public Profile NewProfile(string? url = null) => new()

@@ -53,6 +53,7 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
         await WaitFor(() => session.Pirep.State == PirepState.OnBlock, TimeSpan.FromSeconds(150));
         session.StateMachine!.Fire(Triggers.StartArrived); // the End Flight button
         await WaitFor(() => session.StateMachine is null, TimeSpan.FromSeconds(30));
+        Assert.Null(session.StateMachine); // FlightComplete ran to its end (it stops the runtime that delivered Arrived)
         await Get<ISessionManager>().FileReport(session);
 
         Assert.Equal([PirepState.Pushback, PirepState.TaxiOut, PirepState.Takeoff, PirepState.InitialClimb, PirepState.Enroute,

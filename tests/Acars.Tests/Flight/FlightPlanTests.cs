@@ -1,13 +1,16 @@
 using Acars.Models.Client;
 using Acars.Models.Client.Enums;
+using Acars.Configuration.Interfaces;
 using Acars.Services.Interfaces;
+using Acars.Startup;
+using Acars.Tests.Core;
 using Microsoft.Extensions.DependencyInjection;
 using Nuke.Common.IO;
 
 namespace Acars.Tests.Flights;
 
-[Collection(FlightCollection.Name)]
-public class FlightPlanTests(FlightStandIns standIns)
+[Collection(CoreCollection.Name)]
+public class FlightPlanTests(CoreStandIns standIns)
 {
     private const string SimBriefXml = """
         <?xml version="1.0" encoding="utf-8"?>
@@ -58,8 +61,9 @@ public class FlightPlanTests(FlightStandIns standIns)
     [Fact]
     public async Task Flight_plans_load_from_SimBrief_xml_pln_and_fms_files_and_SimBrief_json_from_the_website_and_SimBrief()
     {
-        using var host = await standIns.StartClientAsync("plans");
-        var flights = host.Services.GetRequiredService<IFlightService>();
+        await standIns.Services.GetRequiredService<IAppConfig>().Init();
+        await standIns.Services.GetRequiredService<IStartupPipeline>().RunAsync(standIns.NewProfile());
+        var flights = standIns.Services.GetRequiredService<IFlightService>();
         var dir = standIns.Root / "plans";
         dir.CreateDirectory();
         File.WriteAllText(dir / "ofp.xml", SimBriefXml);

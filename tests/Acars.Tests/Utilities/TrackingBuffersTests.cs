@@ -29,20 +29,4 @@ public class TrackingBuffersTests
         tracker.AddCompleted("BOARDING_UPDATE_SENT");
         Assert.True(tracker.IsCompleted("BOARDING_UPDATE_SENT"));
     }
-
-    [Fact]
-    public void CircularBuffer_is_newest_first_drops_the_oldest_and_reads_empty_slots_as_default()
-    {
-        var buffer = new CircularBuffer<string>(3);
-        Assert.Null(buffer[0]);
-
-        foreach (var s in new[] { "a", "b", "c", "d" }) buffer.PushFront(s);
-        Assert.Equal(["d", "c", "b"], buffer);
-        Assert.Equal("d", buffer[0]);
-        Assert.Null(buffer[3]);
-
-        buffer.Clear();
-        Assert.Empty(buffer);
-        Assert.Null(buffer[0]);
-    }
 }

@@ -9,7 +9,7 @@ namespace Acars.Managers.Interfaces;
 /// <summary>
 /// Holds the realtime connection and the messages received over it.
 /// </summary>
-public interface IRealtimeManager
+public interface IRealtimeManager : System.ComponentModel.INotifyPropertyChanged
 {
     ObservableCollection<MessageEvent> Messages { get; set; }
     /// <summary>

@@ -1,4 +1,5 @@
 using System.Text.Json.Serialization;
+using BRILEVIO.Utilities.Json.Converters;
 using UnitsNet;
 using UnitsNet.Units;
 

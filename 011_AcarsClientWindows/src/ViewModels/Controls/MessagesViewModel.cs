@@ -17,12 +17,13 @@ public class MessagesViewModel : ObservableRecipient
     public MessagesViewModel(IRealtimeManager realtimeManager)
     {
         // Shares the manager's collection instance, so the view sees messages as the manager adds
-        // them. A null falls back to an empty collection the manager has no link to.
-        Messages = realtimeManager.Messages ?? [];
+        // them, and follows the new one Subscribe sets on each (re)connect. A null falls back to an
+        // empty collection the manager has no link to.
+        realtimeManager.WhenAnyValue(x => x.Messages).Subscribe(messages => Messages = messages ?? []);
     }
 
     /// <summary>
     /// Gets the collection of message events to display.
     /// </summary>
-    public ObservableCollection<MessageEvent> Messages { get; }
+    public ObservableCollection<MessageEvent> Messages { get; private set => SetProperty(ref field, value); }
 }

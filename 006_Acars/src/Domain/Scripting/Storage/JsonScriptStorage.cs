@@ -6,7 +6,7 @@ using VSE.Storage;
 
 namespace Acars.Domain.Scripting.Storage;
 
-public class JsonScriptStorage : InMemoryScriptStorage
+public class JsonScriptStorage : InMemoryScriptStorage, IScriptStorage
 {
     private readonly Lazy<DataStore> _ds;
 
