@@ -59,7 +59,9 @@ public static class AirlineApiStandIn
         api.MapGet("/flights/{simBriefId}/briefing", (string simBriefId) =>
             SimBriefStandIn.Ofps(app.Configuration).FirstOrDefault(o => Eq(o.Json["params"]?["request_id"], simBriefId)) is { } ofp
                 ? Results.Text(ofp.Text, "application/json")
-                : NotFound("Briefing"));
+                : SimBriefStandIn.XmlOfp(app.Configuration, simBriefId) is { } xml
+                    ? Results.Text(xml, "application/xml")
+                    : NotFound("Briefing"));
         api.MapGet("/acars", () =>
             Data(new JsonArray(pireps.Values.Where(p => p.State == 0 && p.Positions.Count > 0).Select(p => (JsonNode)Remote(p)).ToArray())));
         api.MapGet("/pireps/{id}", (string id) => Found(id) is { } p ? Data(Remote(p)) : NotFound("PIREP"));

@@ -1,7 +1,8 @@
 // Stand-in for SimBrief's OFP fetcher: GET /api/xml.fetcher.php?json=v2&username={user} returns the
 // latest OFP of that user from data/simbrief/{user}/ (the last file by name). The airline API
-// stand-in also hands these OFPs out as briefings, by their params.request_id.
+// stand-in also hands these OFPs out as briefings, by their params.request_id, and the XML OFPs of the folder too.
 using System.Text.Json.Nodes;
+using System.Xml.Linq;
 
 namespace StandIns;
 
@@ -28,4 +29,10 @@ public static class SimBriefStandIn
         Directory.GetFiles(configuration.DataPath("simbrief"), "*.json", SearchOption.AllDirectories)
             .Select(File.ReadAllText)
             .Select(text => new Ofp(text, JsonNode.Parse(text)!));
+
+    /// <summary>The XML OFP whose params/request_id is <paramref name="requestId"/>, if the folder holds one.</summary>
+    public static string? XmlOfp(IConfiguration configuration, string requestId) =>
+        Directory.GetFiles(configuration.DataPath("simbrief"), "*.xml", SearchOption.AllDirectories)
+            .Select(File.ReadAllText)
+            .FirstOrDefault(text => XDocument.Parse(text).Root?.Element("params")?.Element("request_id")?.Value == requestId);
 }

@@ -59,7 +59,7 @@ public class FlightPlanTests(CoreStandIns standIns)
         """;
 
     [Fact]
-    public async Task Flight_plans_load_from_SimBrief_xml_pln_and_fms_files_and_SimBrief_json_from_the_website_and_SimBrief()
+    public async Task Flight_plans_load_from_SimBrief_xml_pln_and_fms_files_and_SimBrief_json_and_xml_from_the_website_and_SimBrief()
     {
         await standIns.Services.GetRequiredService<IAppConfig>().Init();
         await standIns.Services.GetRequiredService<IStartupPipeline>().RunAsync(standIns.NewProfile());
@@ -69,12 +69,15 @@ public class FlightPlanTests(CoreStandIns standIns)
         File.WriteAllText(dir / "ofp.xml", SimBriefXml);
         File.WriteAllText(dir / "plan.pln", MsfsPln);
         File.WriteAllText(dir / "plan.fms", XPlaneFms);
+        (standIns.DataDir / "simbrief" / "briefings").CreateDirectory();
+        File.WriteAllText(standIns.DataDir / "simbrief" / "briefings" / "300.xml", SimBriefXml.Replace("<params>", "<params><request_id>300</request_id>"));
 
         var xml = (await flights.LoadFlightPlanFromFile(dir / "ofp.xml"))!;
         var pln = (await flights.LoadFlightPlanFromFile(dir / "plan.pln"))!;
         var fms = (await flights.LoadFlightPlanFromFile(dir / "plan.fms"))!;
         var latest = (await flights.LoadFromSimbrief("pilot1"))!;
         var briefing = (await flights.LoadFromGarmeVex(new SimBrief { Id = "ofp-100" }))!;
+        var xmlBriefing = (await flights.LoadFromGarmeVex(new SimBrief { Id = "300" }))!;
 
         static object Summary(FlightPlan p) =>
             (p.FlightPlanType, p.DepartureAirportICAO, p.ArrivalAirportICAO, p.CruiseAlt.Feet, string.Join(" ", p.Points.Select(x => x.Name)));
@@ -86,6 +89,7 @@ public class FlightPlanTests(CoreStandIns standIns)
         Assert.Equal((FlightPlanType.SimBrief, "EGLL", "KJFK", 35000.0, "EGLL KJFK"), Summary(latest));
         Assert.Equal((FlightPlanType.SimBrief, "EGLL", "KJFK", 35000.0, "EGLL KJFK"), Summary(briefing));
         Assert.Equal("ofp-100", briefing.SimbriefId);
+        Assert.Equal(Summary(xml), Summary(xmlBriefing));
         // the OFPs as received are kept in the logs folder
         Assert.True(File.Exists(Acars.Configuration.Files.LogsDirectory / "exported-ofp-100.json"));
         // an unknown user gives no plan
