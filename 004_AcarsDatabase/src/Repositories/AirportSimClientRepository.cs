@@ -77,7 +77,7 @@ public class AirportSimClientRepository : Interfaces.IAirportRepository
             // A null result is cached as NotFound, so a lookup that failed once stays null for the
             // life of this instance.
             if (result is not null)
-                _cachedAirports.TryAdd(icao, new AirportOrNotFound.Found(result));
+                _cachedAirports.TryAdd(icao, result);
             else
                 _cachedAirports.TryAdd(icao, new AirportOrNotFound.NotFound());
             return result;

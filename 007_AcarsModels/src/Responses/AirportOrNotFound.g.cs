@@ -5,6 +5,8 @@ public abstract partial record AirportOrNotFound
 {
     private AirportOrNotFound() { }
 
+    public static implicit operator AirportOrNotFound(Acars.Models.SimObjects.Airport airport) => new Found(airport);
+
     public abstract TMatchOutput Match<TMatchOutput>(
         Func<Found, TMatchOutput> found,
         Func<NotFound, TMatchOutput> notFound);
