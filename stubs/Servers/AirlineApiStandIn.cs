@@ -63,7 +63,8 @@ public static class AirlineApiStandIn
                     ? Results.Text(xml, "application/xml")
                     : NotFound("Briefing"));
         api.MapGet("/acars", () =>
-            Data(new JsonArray(pireps.Values.Where(p => p.State == 0 && p.Positions.Count > 0).Select(p => (JsonNode)Remote(p)).ToArray())));
+            Data(new JsonArray(seed["acars"]!.AsArray().Select(f => f!.DeepClone())
+                .Concat(pireps.Values.Where(p => p.State == 0 && p.Positions.Count > 0).Select(p => (JsonNode)Remote(p))).ToArray())));
         api.MapGet("/pireps/{id}", (string id) => Found(id) is { } p ? Data(Remote(p)) : NotFound("PIREP"));
         api.MapPost("/pireps/prefile", (JsonObject body) =>
         {
@@ -125,6 +126,8 @@ public static class AirlineApiStandIn
                     ["arr_airport_id"] = d["arr_airport_id"]?.ToString(),
                     ["distance"] = new JsonObject { ["nmi"] = d["distance"]?.DeepClone() ?? 0 },
                     ["airline"] = seed["airlines"]!.AsArray().FirstOrDefault(a => a!["id"]?.ToString() == d["airline_id"]?.ToString())?.DeepClone(),
+                    ["aircraft"] = seed["user"]!["rank"]!["subfleets"]!.AsArray().SelectMany(s => s!["aircraft"]!.AsArray())
+                        .FirstOrDefault(a => a!["id"]?.ToString() == d["aircraft_id"]?.ToString())?.DeepClone(),
                     ["position"] = last is null ? null : new JsonObject
                     {
                         ["pirep_id"] = (string?)d["id"],

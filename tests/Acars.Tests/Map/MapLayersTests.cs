@@ -1,3 +1,4 @@
+using Acars.ApiClient.Clients;
 using Acars.Map;
 using Acars.Models.Client;
 using Acars.Models.Client.Enums;
@@ -5,6 +6,7 @@ using Acars.Models.Events;
 using Acars.Models.Remote;
 using Acars.Models.SimClient;
 using Acars.Models.SimObjects;
+using Acars.Tests.ApiClient;
 using BRILEVIO.Utilities.GeoUtils;
 using Mapsui;
 using Mapsui.Layers;
@@ -14,7 +16,7 @@ using UnitsNet;
 
 namespace Acars.Tests.Map;
 
-public class MapLayersTests
+public class MapLayersTests(StandInFixture fx) : IClassFixture<StandInFixture>
 {
     private static WritableLayer Layer(Mapsui.Map map, string name) => map.Layers.OfType<WritableLayer>().Single(l => l.Name == name);
 
@@ -63,21 +65,16 @@ public class MapLayersTests
     }
 
     [Fact]
-    public void RemoteMapLayers_plots_only_flights_with_an_aircraft()
+    public async Task RemoteMapLayers_plots_the_websites_live_flights_that_have_an_aircraft()
     {
         var map = new Mapsui.Map();
         var remote = new RemoteMapLayers(map, map.Navigator);
-        RemotePirep Flight(Aircraft? aircraft) => new()
-        {
-            Aircraft = aircraft,
-            Airline = new Airline { ICAO = "BAW" },
-            User = new User { Name = "Pilot" },
-            Position = new RemoteAcars { Latitude = 51, Longitude = 0, Heading = 90 }
-        };
+        // Fetched as the live map fetches them: the website's two other pilots' flights in progress; one with no aircraft is left off.
+        var flights = (await fx.Get<IGarmevexClient>().GetRemoteFlights()).Content!.Data!;
 
-        remote.UpdateRemoteFlights([Flight(new Aircraft { Name = "A320" }), Flight(null)]);
+        remote.UpdateRemoteFlights([.. flights, new RemotePirep { Position = new RemoteAcars { Latitude = 51, Longitude = 0 } }]);
 
-        Assert.Single(Layer(map, "RemoteFlights").GetFeatures());
+        Assert.Equal(2, Layer(map, "RemoteFlights").GetFeatures().Count());
         Assert.NotNull(remote.RemoteFlightsBoundingBox);
     }
 
