@@ -1,3 +1,6 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading.Channels;
 using Acars.Configuration;
@@ -128,6 +131,25 @@ public sealed class XPlaneRuntimeTests : IDisposable
         while (!(await telemetry.Reader.ReadAsync(cts.Token)).Data.Paused) { }
 
         await runtime.StopAsync(CancellationToken.None);
+    }
+
+    [Fact]
+    public async Task XPlane_runtime_with_no_plugin_listening_gives_up_after_five_attempts_with_the_not_connected_error()
+    {
+        var free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        var port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        await using var services = new ServiceCollection().AddMessagePipe(_ => { }).BuildServiceProvider();
+        var runtime = new SimRuntimeFactory(AppConfig($"127.0.0.1:{port}"),
+            services.GetRequiredService<IAsyncPublisher<TelemetryStartupEvent>>(),
+            services.GetRequiredService<IAsyncPublisher<TelemetryEvent>>(),
+            new SimClientFactory().Create).Create(SimType.Xplane);
+        var watch = Stopwatch.StartNew();
+
+        await Assert.ThrowsAsync<SimClientNotConnectedError>(() => runtime.ConnectAsync(CancellationToken.None));
+        // four 10 s pauses between the five attempts
+        Assert.True(watch.Elapsed > TimeSpan.FromSeconds(39), watch.Elapsed.ToString());
     }
 
     [Fact]

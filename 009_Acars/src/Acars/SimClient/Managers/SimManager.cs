@@ -231,7 +231,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
                     {
                         // After a failed attempt the client is torn down and rebuilt, so the next
                         // attempt does not reuse a half-connected client.
-                        await StopAsyncCore(linkedToken);
+                        await DisconnectRuntimeClientAsync(SimClient!, linkedToken);
                         await ConfigureSimAsync();
                         await Task.Delay(TimeSpan.FromSeconds(10), linkedToken);
                     }
