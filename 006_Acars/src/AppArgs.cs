@@ -26,7 +26,8 @@ public class AppArgs
 			// Only the first argument starting with the scheme is parsed; later ones are ignored.
 			if (arg.StartsWith("vmsacars"))
 			{
-				var actualArgs = arg.Replace("vmsacars:", "");
+				// Leading slashes are dropped, so "scheme://bid/42" and "scheme:bid/42" read alike.
+				var actualArgs = arg.Replace("vmsacars:", "").TrimStart('/');
 				// A '?' anywhere selects the query-string form, such as "login?domain=x&apikey=y";
 				// otherwise the link is read as the slash-separated form.
 				if (actualArgs.Contains('?'))
@@ -71,9 +72,6 @@ public class AppArgs
 	protected static AppArgs ParseOldFormatArgs(string args)
 	{
 		var returnVal = new AppArgs();
-		// One leading slash is dropped, so "/bid/42" and "bid/42" both split into "bid" and "42".
-		if (args.StartsWith('/'))
-			args = args[1..];
 		var splitArgs = args.Split('/');
 		switch (splitArgs[0].ToUpperInvariant())
 		{

@@ -36,10 +36,11 @@ public partial class AppConfig : ObservableObject, IAppConfig
     [field: MaybeNull]
     public partial License License { get; set; }
 
-    [ObservableProperty]
+    // Compared by reference, since Profile.Equals matches the Id only: a saved or edited copy of the
+    // active profile replaces it.
     [field: AllowNull]
     [field: MaybeNull]
-    public partial Profile Profile { get; set; }
+    public Profile Profile { get; set => SetProperty(ref field, value, ReferenceEqualityComparer.Instance); }
 
     [ObservableProperty]
     [field: AllowNull]

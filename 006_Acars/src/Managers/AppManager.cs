@@ -225,7 +225,14 @@ public partial class AppManager : ObservableRecipient, IActivatableViewModel, IA
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .SelectMany(async (Profile p) =>
             {
-                await LoadProfile(p);
+                try
+                {
+                    await LoadProfile(p);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error("Error loading profile: {error}", ex);
+                }
                 await MigrateDatabase(p);
                 await LoadSceneryDb(p.SimType);
                 return Unit.Default;

@@ -27,7 +27,7 @@ public class UpdateCheckTests
             // WindowsVelopackLocator, whose constructor throws off Windows, so Velopack's test locator
             // carries the same app id and installed version here.
             var updatesConfig = replane.Get("updates", null, UpdatesConfig.Default) ?? UpdatesConfig.Default;
-            var locator = new TestVelopackLocator("vmsacars", AppVersions.Version!.ToString(),
+            var locator = new TestVelopackLocator(Files.PackId, AppVersions.Version!.ToString(),
                 Directory.CreateTempSubdirectory("acars-packages-").FullName);
             var mgr = new UpdateManager(updatesConfig.OriginUrl, new UpdateOptions
             {

@@ -22,6 +22,11 @@ public class ProfileTests(CoreStandIns standIns)
         Assert.Equal(["first-va.example", "second-va.example"], (await appConfig.GetProfiles()).Select(p => p.Id));
         Assert.Equal("second-va.example", (await appConfig.LoadSettings()).Profile);
         Assert.Same(second, appConfig.Profile);
+        // a login link to the active domain makes its key the active one (MainWindow.ParseArguments)
+        var link = AppArgs.ParseUriArgs([$"{Files.PackId}://login?domain=https://second-va.example&apikey=new-key"]);
+        var linked = new Profile { Url = link.Domain, ApiKey = link.ApiKey };
+        await appConfig.SaveProfile(linked);
+        Assert.Same(linked, appConfig.Profile);
 
         // switching back to the first profile, then deleting the active one falls back to the other
         await appConfig.SaveProfile((await appConfig.LoadProfile("first-va.example"))!);
@@ -31,5 +36,14 @@ public class ProfileTests(CoreStandIns standIns)
         Assert.Null(appConfig.Profile);
         Assert.Equal(["second-va.example"], (await appConfig.GetProfiles()).Select(p => p.Id));
         Assert.Equal("second-va.example", (await appConfig.LoadSettings()).Profile);
+    }
+
+    [Fact]
+    public void Bid_and_flight_links_of_the_registered_scheme_parse()
+    {
+        var bid = AppArgs.ParseUriArgs([$"{Files.PackId}://bid/11"]);
+        var flight = AppArgs.ParseUriArgs([$"{Files.PackId}://flight/flt-300"]);
+        Assert.Equal((AppArgs.AppAction.LoadBid, "11"), (bid.Action, bid.BidId));
+        Assert.Equal((AppArgs.AppAction.LoadFlight, "flt-300"), (flight.Action, flight.FlightId));
     }
 }

@@ -16,6 +16,9 @@ public class StartupPipelineTests(CoreStandIns standIns)
         var appConfig = standIns.Services.GetRequiredService<IAppConfig>();
         var appManager = standIns.Services.GetRequiredService<IAppManager>();
         var profile = standIns.NewProfile();
+        // the active profile is an older copy of it with a wrong key; the run takes the one it is given
+        appConfig.Profile = standIns.NewProfile();
+        appConfig.Profile.ApiKey = "stale-key";
 
         var result = await standIns.Services.GetRequiredService<IStartupPipeline>().RunAsync(profile);
 

@@ -37,7 +37,7 @@ public class ProfileValidationStep : IStartupStep
 
             try
             {
-                profile.Validate();
+                profile.Validate(requireSimType: false);
 
                 // A missing simulator is allowed and only logged.
                 if (profile.SimType == Models.SimClient.Enums.SimType.None)
