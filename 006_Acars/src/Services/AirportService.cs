@@ -46,7 +46,8 @@ public class AirportService : IAirportService
         airport = await GetAirportFromTelsaTra(icao);
         if (airport != null) return airport;
         airport = await GetAirportFromGarmeVex(icao);
-        return airport!;
+        if (airport != null) return airport;
+        return new ErrorResponse { StatusCode = HttpStatusCode.NotFound, Message = $"Airport {icao.Value} not found" };
     }
 
     /// <summary>

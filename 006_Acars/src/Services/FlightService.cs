@@ -45,7 +45,7 @@ public class FlightService : IFlightService
             Log.Error("Copying errant flightplan file to logs/{file}, ex={error}", baseName, e.Message);
             // Overwrites any earlier copy with the same base name, so repeated failures keep only
             // the latest file.
-            File.Copy(fileName, $"logs/{baseName}", true);
+            File.Copy(fileName, Files.LogsDirectory / baseName, true);
         }
 
         return null;

@@ -1,6 +1,7 @@
 using Acars.Models.Client;
 using Acars.Models.Client.Enums;
 using Acars.Configuration.Interfaces;
+using Acars.Models.Keys;
 using Acars.Services.Interfaces;
 using Acars.Startup;
 using Acars.Tests.Core;
@@ -94,5 +95,12 @@ public class FlightPlanTests(CoreStandIns standIns)
         Assert.True(File.Exists(Acars.Configuration.Files.LogsDirectory / "exported-ofp-100.json"));
         // an unknown user gives no plan
         Assert.Null(await flights.LoadFromSimbrief("nobody"));
+        // a damaged file gives no plan and is copied into the logs folder
+        File.WriteAllText(dir / "broken.pln", "<SimBase.Document");
+        Assert.Null(await flights.LoadFlightPlanFromFile(dir / "broken.pln"));
+        Assert.True(File.Exists(Acars.Configuration.Files.LogsDirectory / "broken.pln"));
+        // an airport found nowhere is the not-found error the form shows
+        var unknown = await standIns.Services.GetRequiredService<IAirportService>().GetAirportFromApi(IcaoCode.From("ZZZZ"));
+        Assert.Equal("Airport ZZZZ not found", unknown.AsT1.Message);
     }
 }

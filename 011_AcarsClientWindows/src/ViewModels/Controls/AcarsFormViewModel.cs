@@ -406,8 +406,8 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
 
     private async ValueTask SessionStateChangedHandler(SessionStateChangedEvent args, CancellationToken ct)
     {
-        // Only Completed and Disconnected reset the form; other state changes leave it as it is.
-        if (args.State is SessionStateChange.Completed or SessionStateChange.Disconnected)
+        // Only Filed and Disconnected reset the form; other state changes leave it as it is.
+        if (args.State is SessionStateChange.Filed or SessionStateChange.Disconnected)
         {
             await ResetForm();
         }
@@ -1073,12 +1073,28 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
 
     private async Task ResetForm()
     {
-        // The session is cleared and a fresh form and PIREP are created after a flight completes
+        // The session is cleared and a fresh form and PIREP are created after a flight is filed
         // or disconnects, and the startup pipeline runs again.
+        _appManager.Session = null;
+        ClearForm();
+
+        var result = await _startupPipeline.RunAsync(_appConfig.Profile);
+        result.Match(
+            success => { },
+            fail => { _snackbarService.ShowError(LanguageStrings.Error, fail.Error.Message, ""); });
+
+        LoadFieldsFromConfig();
+    }
+
+    /// <summary>
+    ///     A fresh form and PIREP, without touching the session (the form's Clear button).
+    /// </summary>
+    [RelayCommand]
+    private void ClearForm()
+    {
         Pirep = new Pirep();
         AcarsForm!.Flight = null;
         AcarsForm!.FlightPlan = null;
-        _appManager.Session = null;
         AcarsForm = new AcarsForm(_airportSvc)
         {
             FlightType = "J",
@@ -1093,11 +1109,6 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
             AircraftList!.Clear();
             _appManager.User.Aircraft.ForEach(AircraftList.Add);
         }
-
-        var result = await _startupPipeline.RunAsync(_appConfig.Profile);
-        result.Match(
-            success => { },
-            fail => { _snackbarService.ShowError(LanguageStrings.Error, fail.Error.Message, ""); });
 
         LoadFieldsFromConfig();
     }

@@ -23,9 +23,8 @@ public sealed partial class AcarsForm : IActivatableViewModel
         DataContext = viewModel;
     }
 
-    private void btnClearFlight_Click(object sender, RoutedEventArgs e)
-    {
-    }
+    private void btnClearFlight_Click(object sender, RoutedEventArgs e) =>
+        ((AcarsFormViewModel)DataContext).ClearFormCommand.Execute(null);
 
     private void FareGrid_OnCellEditEnding(object sender, DataGridCellEditEndingEventArgs e) =>
         ((AcarsFormViewModel)DataContext).FareEditedCommand.Execute(null);

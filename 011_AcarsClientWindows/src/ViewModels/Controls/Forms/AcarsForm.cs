@@ -144,6 +144,7 @@ public partial class AcarsForm : Form
                     airport =>
                     {
                         DepartureAirport = airport;
+                        DepIcaoName = airport.Name;
                         // This must run before ValidateProperty below, because CheckHasInvalidFlag
                         // reads the flag during validation. If the order were reversed, the
                         // previous error would still show.
@@ -179,6 +180,7 @@ public partial class AcarsForm : Form
                     airport =>
                     {
                         ArrivalAirport = airport;
+                        ArrIcaoName = airport.Name;
                         Log.Debug("Arrival airport loaded: {airport}", airport);
                         // The flag is cleared before the validation below, for the same reason as
                         // on the departure side.
