@@ -88,7 +88,9 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
     [ObservableProperty]
     private string _fsxPath;
 
-    [ObservableProperty] private bool _isEnabled;
+    [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(IsDisabled))]
+    private bool _isEnabled;
 
     [ObservableProperty] private bool _isReadOnly;
 
@@ -275,7 +277,8 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Subscribe(session =>
             {
-                
+                // Read-only while a flight session runs.
+                IsEnabled = session == null;
             })
             .DisposeWith(disposable);
 
@@ -519,6 +522,9 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
             })
             .Subscribe()
             .DisposeWith(disposable);
+
+        // The saved profiles are listed, with the active one selected, when the page activates.
+        Observable.FromAsync(LoadProfiles).Subscribe().DisposeWith(disposable);
     }
 
     private void LoadAudioDevices()
@@ -909,8 +915,8 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
 
         _uiStateService.ShowProgressBox("Saving profile");
 
-        // A fresh Settings object is built from the bindings. Fields not listed here, such as
-        // culture, audio device and LastSynced, are not carried over.
+        // A fresh Settings object is built from the bindings. The fields the page doesn't bind are
+        // carried over from the current settings.
         var newSettings = new Settings
         {
             AlwaysOnTop = AlwaysOnTop,
@@ -923,7 +929,12 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
             UserTheme = UserTheme,
             XPlanePath = XPlanePath,
             SimBriefUsername = SimBriefUsername,
-            XPlaneConnectionAddress = XPlaneConnectionAddress
+            XPlaneConnectionAddress = XPlaneConnectionAddress,
+            CurrentCulture = Settings?.CurrentCulture ?? "",
+            AudioDevice = Settings?.AudioDevice ?? "",
+            UpdateRingKey = Settings?.UpdateRingKey ?? "",
+            CheckSceneryUpdate = Settings?.CheckSceneryUpdate ?? false,
+            LastSynced = Settings?.LastSynced ?? []
         };
 
         newSettings.Profile = Profile.Id;

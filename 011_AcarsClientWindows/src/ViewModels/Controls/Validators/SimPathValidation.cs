@@ -37,7 +37,7 @@ public sealed class SimPathValidation: ValidationAttribute
         ValidationResult result = simType switch
         {
             SimType.Xplane => ValidateXPlanePath(text),
-            SimType.FlightSimulator2020 or SimType.FlightSimulator2024 or SimType.Prepar3D => ValidateRunwaysXml(text),
+            SimType.FlightSimulator2020 or SimType.FlightSimulator2024 or SimType.Prepar3D or SimType.Fsx or SimType.Fs9 => ValidateRunwaysXml(text),
             _ => new ValidationResult("The current value is smaller than the other one")
         };
 
