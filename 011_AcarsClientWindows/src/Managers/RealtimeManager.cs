@@ -45,7 +45,10 @@ public partial class RealtimeManager : ObservableObject, IRealtimeManager
             AirlineUrl = profile.Domain,
             Domain = _appConfig.Profile.Domain,
             LicenseKey = _appConfig.AirlineConfig.LicenseKey,
-            Key = _appConfig.AppSettings.Realtime.Key
+            Key = _appConfig.AppSettings.Realtime.Key,
+            Scheme = _appConfig.AppSettings.Realtime.Scheme,
+            Host = _appConfig.AppSettings.Realtime.Host,
+            Port = _appConfig.AppSettings.Realtime.Port
         };
 
         Client.User.GlobalId = user.GlobalId;

@@ -6,8 +6,14 @@ using System.Text.Json;
 using Acars.Client.Windows;
 using Acars.Client.Windows.ViewModels.Controls;
 using Acars.Client.Windows.ViewModels.Controls.Validators;
+using Acars.Configuration;
+using Acars.Handlers.Events;
 using Acars.Models.Client;
+using Acars.Models.Client.Enums;
 using Acars.Realtime.Events;
+using Acars.SimClient.Events;
+using MessagePipe;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Acars.Tests.Client;
 
@@ -72,10 +78,24 @@ public class ClientLogicTests
         // The running instance listens on loopback:11023 for a JSON string array.
         using var running = new UdpClient(new IPEndPoint(IPAddress.Loopback, 11023));
 
-        new UriHandler().GetHandler(["acars.exe", "vmsacars:bid/42"]);
+        new UriHandler().GetHandler(["acars.exe", $"{Files.PackId}:bid/42"]);
 
         var received = await running.ReceiveAsync().WaitAsync(TimeSpan.FromSeconds(5));
-        Assert.Equal(["vmsacars:bid/42"], JsonSerializer.Deserialize<string[]>(received.Buffer));
+        Assert.Equal([$"{Files.PackId}:bid/42"], JsonSerializer.Deserialize<string[]>(received.Buffer));
+    }
+
+    [Fact]
+    public void The_live_flight_view_shows_the_phase_its_pirep_reaches()
+    {
+        var pipe = new ServiceCollection().AddMessagePipe(_ => { }).BuildServiceProvider();
+        var liveFlight = new LiveFlightViewModel(null!, pipe.GetRequiredService<IAsyncSubscriber<AddLogEvent>>(),
+            pipe.GetRequiredService<IAsyncSubscriber<SessionStateChangedEvent>>());
+        liveFlight.Activator.Activate();
+        liveFlight.Pirep = new Pirep(); // as the session's PIREP is handed to it
+
+        liveFlight.Pirep.State = PirepState.TaxiOut;
+
+        Assert.Equal("Taxi Out", liveFlight.FlightState);
     }
 
     [Fact]

@@ -1,7 +1,13 @@
+using Acars.Client.Windows.Managers;
+using Acars.Configuration;
+using Acars.Configuration.Interfaces;
+using Acars.Managers.Interfaces;
 using Acars.Models.Remote;
 using Acars.Realtime;
 using Acars.Realtime.Events;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using StandIns;
 using RealtimeSettings = Acars.Configuration.App.RealtimeConfig;
 
@@ -30,6 +36,41 @@ public class RealtimeClientTests : IAsyncLifetime
             User = new User { GlobalId = globalId, Ident = ident, NamePrivate = "Pilot " + ident },
             Domain = "va.example", LicenseKey = "", AirlineId = "1", AirlineUrl = "va.example"
         };
+    }
+
+    [Fact]
+    public async Task Through_RealtimeManager_Subscribe_a_pilot_joins_the_airline_channel_and_receives_another_pilots_messages()
+    {
+        var sender = Pilot("pilot-global-1", "VA001");
+        Assert.True(await sender.Connect());
+        await sender.SendMessageToChannel("Hello from VA001");
+        await sender.SendMessageToChannel("Enroute EGLL");
+
+        // The receiving program, its realtime settings pointed at the stand-in through the host configuration
+        // and its services joined as Program.cs joins them.
+        var configuration = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
+        {
+            ["Config:Realtime:Scheme"] = "http", ["Config:Realtime:Host"] = "127.0.0.1",
+            ["Config:Realtime:Port"] = _servers.Configuration["Ports:Nakama"]
+        }).Build();
+        var services = new ServiceCollection()
+            .Configure<Acars.Configuration.App.Config>(configuration.GetSection(nameof(Acars.Configuration.App.Config)))
+            .AddSingleton<IAppConfig, AppConfig>()
+            .AddSingleton<IRealtimeManager, RealtimeManager>()
+            .BuildServiceProvider();
+        var appConfig = services.GetRequiredService<IAppConfig>();
+        appConfig.AirlineConfig = new AirlineConfig { GlobalUserId = "pilot-global-2", GlobalAirlineId = "1" };
+        appConfig.Profile = new Profile { Domain = "va.example", RootPath = Directory.CreateTempSubdirectory("acars-realtime-").FullName };
+        var realtime = services.GetRequiredService<IRealtimeManager>();
+
+        await realtime.Subscribe(new User { Ident = "VA002", NamePrivate = "Pilot VA002" }, appConfig.Profile);
+
+        Assert.Equal(["Hello from VA001", "Enroute EGLL"], realtime.Messages.Select(m => m.Message));
+        Assert.Equal("VA001;Pilot VA001", realtime.Messages[0].User.DisplayName);
+        Assert.StartsWith("VA001_", realtime.Messages[0].User.Username);
+
+        await realtime.Unsubscribe();
+        await sender.Disconnect();
     }
 
     [Fact]

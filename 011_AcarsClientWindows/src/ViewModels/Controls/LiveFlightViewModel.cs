@@ -56,6 +56,11 @@ public partial class LiveFlightViewModel : ObservableRecipient, IActivatableView
             })
             .DisposeWith(disposable);
 
+        // The phase follows the PIREP's state
+        this.WhenAnyValue(x => x.Pirep!.State)
+            .Subscribe(SetFlightPhase)
+            .DisposeWith(disposable);
+
         // Listen for new Log items from a flow
         _eventLogSubscriber.Subscribe((ev, _) =>
             {

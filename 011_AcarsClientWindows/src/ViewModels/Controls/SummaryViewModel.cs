@@ -100,9 +100,9 @@ public partial class SummaryViewModel : ObservableObject, IActivatableViewModel
         // Sim state
         _stateChangeSubscriber.Subscribe(async (args, ct) =>
         {
-            // IdleEnd and a completed PIREP both rebuild the summary, so it can be rendered twice
-            // for one flight.
-            if (args.State == SessionStateChange.IdleEnd)
+            // Completed (published when an arrived flight is complete) and an arrived PIREP both
+            // rebuild the summary, so it can be rendered twice for one flight.
+            if (args.State == SessionStateChange.Completed)
             {
                 // Flight Complete
                 FlightComplete();
