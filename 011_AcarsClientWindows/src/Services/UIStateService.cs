@@ -211,14 +211,14 @@ public partial class UIStateService : ObservableObject, IUIStateService
     {
         // WhenAnyValue emits the current value at subscription, so the button text and icon are
         // set once during construction.
-        this.WhenAnyValue(x => x.CurrentActionButton)
+        this.WhenAnyValueUnsafe(x => x.CurrentActionButton)
             .Do(SetActionButton)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Subscribe();
 
         // The initial tab value is also navigated at subscription; None returns early in
         // NavigateToTab.
-        this.WhenAnyValue(x => x.CurrentTab)
+        this.WhenAnyValueUnsafe(x => x.CurrentTab)
             .WhereNotNull()
             .Do(NavigateToTab)
             .ObserveOn(RxSchedulers.MainThreadScheduler)

@@ -1,4 +1,6 @@
 using System.Text.Json.Nodes;
+using Acars.Client.Windows;
+using Acars.Client.Windows.ViewModels.Controls;
 using Acars.Configuration.Interfaces;
 using Acars.Managers.Interfaces;
 using Acars.Models.Client;
@@ -9,6 +11,9 @@ using Acars.Models.Remote.Enums;
 using Acars.Services.Interfaces;
 using Acars.Startup;
 using Acars.Startup.Steps;
+using Acars.SimClient.Events;
+using MessagePipe;
+using ReactiveUI.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using StandIns;
 
@@ -24,10 +29,17 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
     public void Dispose() => _xplane?.Dispose();
 
     [Fact]
-    public async Task A_started_pirep_is_prefiled_and_a_cancel_clears_it_everywhere()
+    public async Task A_started_pirep_is_prefiled_takes_the_summary_notes_and_a_cancel_clears_it_everywhere()
     {
         var session = await StartFlightAsync(Frames((0, new JsonObject())));
         await WaitFor(() => session.Pirep.State == PirepState.Boarding, TimeSpan.FromSeconds(30));
+        // the summary page, with ReactiveUI set up as Program.cs sets it up, activates and hands typed notes on
+        RxAppBuilder.CreateReactiveUIBuilder().WithCoreServices().BuildApp();
+        var summary = new SummaryViewModel(Get<IAppManager>(), new Localizer(), Get<IAsyncSubscriber<SessionStateChangedEvent>>());
+        summary.Activator.Activate();
+        summary.PirepNotes = "Smooth ride";
+        await WaitFor(() => session.Pirep.Notes == "Smooth ride", TimeSpan.FromSeconds(5));
+        Assert.Equal("Smooth ride", session.Pirep.Notes);
         var remoteId = session.Pirep.RemoteId;
         Assert.Equal(PirepStatus.InProgress, (await Get<IPirepService>().GetPirepFromApi(remoteId))!.PirepStatus);
 

@@ -249,7 +249,7 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
 
         // Picking an aircraft by hand reloads its fares into the form, replacing any fares already
         // there.
-        this.WhenAnyValue(t => t.AcarsForm!.Aircraft)
+        this.WhenAnyValueUnsafe(t => t.AcarsForm!.Aircraft)
             .WhereNotNull()
             .Where(_ => !_settingAircraftFromFlight)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
@@ -258,7 +258,7 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
 
         // Fires only once both airports are set; each later change to either one recalculates the
         // distance while both stay non-null.
-        this.WhenAnyValue(
+        this.WhenAnyValueUnsafe(
                 d => d.AcarsForm!.DepartureAirport,
                 a => a.AcarsForm!.ArrivalAirport,
                 (a, d) => a is not null && d is not null
@@ -267,7 +267,7 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
             .InvokeCommand(DisplayFlightPathCommand)
             .DisposeWith(disposables);
 
-        this.WhenAnyValue(x => x.AircraftFilterText)
+        this.WhenAnyValueUnsafe(x => x.AircraftFilterText)
             .DistinctUntilChanged()   
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Do(searchTerm => { AircraftCollectionView?.Refresh(); })
@@ -380,7 +380,7 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
         // This SerialDisposable holds nothing; it is only disposed together with the other
         // subscriptions.
         new SerialDisposable().DisposeWith(disposables);
-        this.WhenAnyValue(x => x.AcarsForm!.TodPauseOn)
+        this.WhenAnyValueUnsafe(x => x.AcarsForm!.TodPauseOn)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Subscribe(value =>
             {
@@ -393,7 +393,7 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
             })
             .DisposeWith(disposables);
 
-        this.WhenAnyValue(x => x.AcarsForm!.TodPauseDistance)
+        this.WhenAnyValueUnsafe(x => x.AcarsForm!.TodPauseDistance)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Subscribe(value =>
             {

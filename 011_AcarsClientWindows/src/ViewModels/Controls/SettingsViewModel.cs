@@ -260,7 +260,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
         // command is then re-queried because CanSwitchProfile compares this profile's Id with the
         // active one.
         this
-            .WhenAnyValue(x => x.SelectedProfile)
+            .WhenAnyValueUnsafe(x => x.SelectedProfile)
             .WhereNotNull()
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .SelectMany(async profileListItem =>
@@ -307,7 +307,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
             .DisposeWith(disposable);
 
         this
-            .WhenAnyValue(x => x.AlwaysOnTop)
+            .WhenAnyValueUnsafe(x => x.AlwaysOnTop)
             .Where(_ => !_profileSwitching && Settings != null)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .SelectMany(async value =>
@@ -352,7 +352,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
         // changing language settings
 
         this
-            .WhenAnyValue(x => x.CurrentCulture)
+            .WhenAnyValueUnsafe(x => x.CurrentCulture)
             .Where(value => !_profileSwitching && Settings != null && value != Settings.CurrentCulture)
             .DistinctUntilChanged()
             .ObserveOn(RxSchedulers.MainThreadScheduler)
@@ -511,7 +511,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
             .DisposeWith(disposable);
 
         this
-            .WhenAnyValue(x => x.XPlaneConnectionAddress)
+            .WhenAnyValueUnsafe(x => x.XPlaneConnectionAddress)
             .Where(_ => !_profileSwitching && Settings != null)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .SelectMany(async value =>
@@ -648,6 +648,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
             {
                 Log.Verbose("Selecting profile {id}", profile.Id);
                 Profile = profile;
+                SimType = profile.SimType;
             }
         }
 

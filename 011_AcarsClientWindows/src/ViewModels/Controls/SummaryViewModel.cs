@@ -75,7 +75,7 @@ public partial class SummaryViewModel : ObservableObject, IActivatableViewModel
     private void RegisterListeners(CompositeDisposable disposable)
     {
         // Notes
-        this.WhenAnyValue(x => x.PirepNotes)
+        this.WhenAnyValueUnsafe(x => x.PirepNotes)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Subscribe((notes) =>
             {

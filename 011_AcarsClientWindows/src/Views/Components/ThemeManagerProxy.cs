@@ -42,7 +42,7 @@ public partial class ThemeManagerProxy : ObservableObject
         // Only CurrentTheme triggers a reapply; changing AccentColor alone leaves the window
         // unchanged until the next Apply call. WhenAnyValue also emits the initial value, so the
         // theme is applied once on construction.
-        this.WhenAnyValue(x => x.CurrentTheme)
+        this.WhenAnyValueUnsafe(x => x.CurrentTheme)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Do(_ => Apply())
             .Subscribe();
