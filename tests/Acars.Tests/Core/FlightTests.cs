@@ -31,12 +31,13 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
     [Fact]
     public async Task A_started_pirep_is_prefiled_takes_the_summary_notes_and_a_cancel_clears_it_everywhere()
     {
-        var session = await StartFlightAsync(Frames((0, new JsonObject())));
-        await WaitFor(() => session.Pirep.State == PirepState.Boarding, TimeSpan.FromSeconds(30));
-        // the summary page, with ReactiveUI set up as Program.cs sets it up, activates and hands typed notes on
+        // the summary page, with ReactiveUI set up as Program.cs sets it up, activates before the flight and hands
+        // the notes typed during it on
         RxAppBuilder.CreateReactiveUIBuilder().WithCoreServices().BuildApp();
         var summary = new SummaryViewModel(Get<IAppManager>(), new Localizer(), Get<IAsyncSubscriber<SessionStateChangedEvent>>());
         summary.Activator.Activate();
+        var session = await StartFlightAsync(Frames((0, new JsonObject())));
+        await WaitFor(() => session.Pirep.State == PirepState.Boarding, TimeSpan.FromSeconds(30));
         summary.PirepNotes = "Smooth ride";
         await WaitFor(() => session.Pirep.Notes == "Smooth ride", TimeSpan.FromSeconds(5));
         Assert.Equal("Smooth ride", session.Pirep.Notes);
