@@ -40,15 +40,19 @@ public class QueueThreadedService : BackgroundService {
                 break;
             }            
             Serilog.Log.Debug("Running on thread {id}", Environment.CurrentManagedThreadId);
-            await using var enumerator = TaskQueue.DequeueAsyncEnumerator(stoppingToken).GetAsyncEnumerator();
-            // Drains items until the token is cancelled, then returns to waiting on the signal.
-            while (await enumerator.MoveNextAsync()) {
-                var task = enumerator.Current;
-                try {
-                    await task(stoppingToken);
-                } catch (Exception ex) {
-                    _logger.LogError(ex, $"Error occurred executing task.");
+            try {
+                await using var enumerator = TaskQueue.DequeueAsyncEnumerator(stoppingToken).GetAsyncEnumerator();
+                // Drains items until the token is cancelled, then returns to waiting on the signal.
+                while (await enumerator.MoveNextAsync()) {
+                    var task = enumerator.Current;
+                    try {
+                        await task(stoppingToken);
+                    } catch (Exception ex) {
+                        _logger.LogError(ex, $"Error occurred executing task.");
+                    }
                 }
+            } catch (OperationCanceledException) {
+                break;
             }
         }
     }
