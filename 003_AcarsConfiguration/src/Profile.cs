@@ -218,5 +218,5 @@ public class Profile : IEquatable<Profile>
     }
 
     public override int GetHashCode() => 
-        HashCode.Combine(ApiKey, Domain, LogoPath, Name, (int)SimType, SplashPath, Url, Manifest);
+        HashCode.Combine(Id);
 }
