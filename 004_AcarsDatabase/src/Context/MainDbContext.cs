@@ -244,9 +244,9 @@ public sealed class MainDbContext : BaseContext
                       new Dictionary<string, string>()
                     : new Dictionary<string, string>(),
                 new ValueComparer<Dictionary<string, string>>(
-                    (d1, d2) => d2 != null && d1 != null && d2.Except(d1).ToDictionary(x => x.Key, x => x.Value)
-                        .Count != 0,
-                    dictionary => dictionary.GetHashCode()
+                    (d1, d2) => d1 == d2 || (d2 != null && d1 != null && d1.Count == d2.Count && !d2.Except(d1).Any()),
+                    dictionary => dictionary.GetHashCode(),
+                    dictionary => dictionary == null ? null : new Dictionary<string, string>(dictionary)
                 )
             );
 
