@@ -77,12 +77,13 @@ public class Migrator
         {
             await context.Database.MigrateAsync();
             // Rebuilds the file to reclaim freed space, and is skipped if migration throws. Errors
-            // are logged and swallowed, so callers carry on with the old schema.
+            // are logged and rethrown, so callers do not carry on with the old schema.
             await context.Database.ExecuteSqlAsync($"VACUUM");
         }
         catch (Exception e)
         {
             Log.Error(e, "Error running migrations");
+            throw;
         }
     }
 }
