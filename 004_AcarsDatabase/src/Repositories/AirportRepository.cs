@@ -79,11 +79,11 @@ public class AirportRepository : IAirportRepository
 
     public async Task Load(SimType type)
     {
-        // SimType is set before taking the semaphore, so DatabasePath changes even if a Save is
-        // still running.
-        SimType = type;
+        // SimType is set after taking the semaphore, so DatabasePath does not change while a Save
+        // is still running.
         var stopwatch = new Stopwatch();
         await Semaphore.WaitAsync();
+        SimType = type;
         try
         {
             stopwatch.Start();
@@ -294,9 +294,10 @@ public class AirportRepository : IAirportRepository
         }
         catch (DbUpdateException dbq)
         {
-            // Only DbUpdateException is caught, and it is logged without being rethrown, so the
-            // caller cannot tell that nothing was committed; other exceptions still propagate.
+            // Only DbUpdateException is caught; it is logged and rethrown so the caller can tell
+            // that nothing was committed; other exceptions still propagate.
             Log.Error(dbq, "Error saving to database");
+            throw;
         }
         finally
         {
