@@ -130,8 +130,8 @@ public class AirportSimClientRepository : Interfaces.IAirportRepository
         }
         else
         {
-            // The runway lookup keys on SimIcao while the gate lookup keys on ICAO, so the two can
-            // resolve different cache entries for the same airport.
+            // The runway lookup keys on SimIcao, as the gate lookup does, so both resolve the same
+            // cache entry for an airport.
             targetAirport = await GetAirport(IcaoCode.From(airport.SimIcao), true, cancellationToken);
         }
         
@@ -167,7 +167,7 @@ public class AirportSimClientRepository : Interfaces.IAirportRepository
         }
         else
         {
-            targetAirport = await GetAirport(IcaoCode.From(airport.ICAO), true, cancellationToken);
+            targetAirport = await GetAirport(IcaoCode.From(airport.SimIcao), true, cancellationToken);
         }
         
         if (targetAirport is null)
