@@ -27,11 +27,11 @@ public class PirepRepository : Interfaces.IPirepRepository
     {
         await DatabaseLock.WaitAsync(ct);
 
-        // Context creation sits outside the try, so if it throws the lock is never released.
-        await using var ctx = await _contextFactory.CreateDbContextAsync(ct);
-
         try
         {
+            // Context creation sits inside the try, so the lock is released if it throws.
+            await using var ctx = await _contextFactory.CreateDbContextAsync(ct);
+
             // Clearing the tracker first lets Attach succeed even when an entity with the same key
             // is already tracked.
             ctx.ChangeTracker.Clear();
@@ -105,11 +105,12 @@ public class PirepRepository : Interfaces.IPirepRepository
     public async Task UpdateProperties(Pirep pirep, Action<Pirep> updatePirepFunc, CancellationToken ct)
     {
         await DatabaseLock.WaitAsync(ct);
-        // If creating the context throws, the lock is never released.
-        await using var ctx = await _contextFactory.CreateDbContextAsync(ct);
 
         try
         {
+            // Created inside the try, so the lock is released if this throws.
+            await using var ctx = await _contextFactory.CreateDbContextAsync(ct);
+
             // Attach marks the pirep as unchanged, so only changes made by updatePirepFunc after
             // this point are saved.
             ctx.Pireps.Attach(pirep);
@@ -134,10 +135,10 @@ public class PirepRepository : Interfaces.IPirepRepository
     public async Task UpdateProperties(Pirep pirep, Func<Pirep, Task> updatePirepFunc)
     {
         await DatabaseLock.WaitAsync();
-        await using var ctx = await _contextFactory.CreateDbContextAsync();
 
         try
         {
+            await using var ctx = await _contextFactory.CreateDbContextAsync();
             ctx.Pireps.Attach(pirep);
             await updatePirepFunc.Invoke(pirep);
             try
@@ -159,11 +160,11 @@ public class PirepRepository : Interfaces.IPirepRepository
     public async Task Delete(Pirep pirep, CancellationToken ct)
     {
         await DatabaseLock.WaitAsync(ct);
-        // Disposed by hand in the outer finally because the lock is released in the inner finally,
-        // before disposal.
-        var ctx = await _contextFactory.CreateDbContextAsync(ct);
+        // Disposed by hand in the outer finally, before the lock is released.
+        MainDbContext ctx = null;
         try
         {
+            ctx = await _contextFactory.CreateDbContextAsync(ct);
             ctx.Pireps.Attach(pirep);
 
             await using var transaction = await ctx.Database.BeginTransactionAsync(ct);
@@ -182,14 +183,12 @@ public class PirepRepository : Interfaces.IPirepRepository
                 // tell whether the delete took effect.
                 await transaction.RollbackAsync(ct);
             }
-            finally
-            {
-                DatabaseLock.Release();
-            }
         }
         finally
         {
-            await ctx.DisposeAsync();
+            if (ctx != null)
+                await ctx.DisposeAsync();
+            DatabaseLock.Release();
         }
     }
 }
