@@ -63,7 +63,9 @@ public static class MapConfig
     {
         foreach (var mapLayer in map.Layers)
         {
-            // Every other layer, tile or not, is disabled.
+            if (!TileSources.Any(s => ReferenceEquals(s.Layer, mapLayer)))
+                continue;
+            // Every other tile layer is disabled.
             mapLayer.Enabled = mapLayer.Name == tileType.ToStringFast();
         }
     }
