@@ -264,7 +264,7 @@ public static class MapUtils
 
         // Trailing points equal to the first are stepped over so the first base line has nonzero
         // length. The true last index stays in the keep list.
-        while (Points[firstPoint].Equals(Points[lastPoint]))
+        while (lastPoint > firstPoint && Points[firstPoint].Equals(Points[lastPoint]))
         {
             lastPoint--;
         }
