@@ -100,10 +100,10 @@ public class PlayerLayers : MapLayersBase
 
     public void LoadPirep(Pirep pirep)
     {
-        HasPirep = true;
-        // Clears everything, which also resets HasPirep to false; the line above sets it true, but
-        // that value does not survive this call.
+        // Clears everything, which also resets HasPirep to false; the line below sets it true
+        // after this call.
         ClearAll();
+        HasPirep = true;
         if (pirep.FlightPlan is not null)
         {
             try
@@ -272,9 +272,8 @@ public class PlayerLayers : MapLayersBase
 
     protected IFeature CreateOverlayFeature(MPoint point, string text)
     {
-        // Converts point.X and point.Y from longitude and latitude to map coordinates. The callers
-        // already pass converted map coordinates.
-        PointFeature lookFeature = new(SphericalMercator.FromLonLat(point.X, point.Y).ToMPoint());
+        // The callers already pass converted map coordinates, so the point is used as given.
+        PointFeature lookFeature = new(point);
         lookFeature.Styles.Add(new LabelStyle
         {
             Text = text,
@@ -328,11 +327,11 @@ public class PlayerLayers : MapLayersBase
         _flightPlanLayer[FlightPlanLine].Clear();
         _flightPlanLayer[FlightPlanPoints].Clear();
 
-        // The layer that draws the flown track is not cleared here; the old track stays on screen
-        // until the next position update redraws it.
+        // The layer that draws the flown track is cleared along with its stored vertices.
+        _playerFlownLineLayer.Clear();
         _playerFlownLineFeature = new GeometryFeature();
         _playerFlownVertices.Clear();
-        // FlownRouteBoundingBox is left as it was.
+        FlownRouteBoundingBox = null;
         FlightPlanBoundingBox = null;
         HasPirep = false;
     }
