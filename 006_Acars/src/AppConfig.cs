@@ -224,6 +224,7 @@ public partial class AppConfig : ObservableObject, IAppConfig
         path = string.IsNullOrEmpty(path) ? Files.SettingsFilePath : path;
 
         Settings? settings = null;
+        var loadFailed = false;
         if (File.Exists(path))
         {
             await Semaphore.WaitAsync();
@@ -234,6 +235,7 @@ public partial class AppConfig : ObservableObject, IAppConfig
             catch (Exception e)
             {
                 Log.Fatal(e, "Error loading settings!");
+                loadFailed = true;
             }
             finally
             {
@@ -248,7 +250,7 @@ public partial class AppConfig : ObservableObject, IAppConfig
             Log.Information("Generated update ring key {key}", settings.UpdateRingKey);
             // Only the default settings file is rewritten with the new key; a settings file at any
             // other path is left untouched and gets a fresh key on every load.
-            if ((AbsolutePath)path == Files.SettingsFilePath)
+            if ((AbsolutePath)path == Files.SettingsFilePath && !loadFailed)
                 await SaveSettings(settings);
         }
 
