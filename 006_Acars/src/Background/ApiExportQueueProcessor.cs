@@ -167,7 +167,16 @@ public class ApiExportQueueProcessor : IExportQueueProcessor
         if (merged.Count == 0)
             return new ExportResult.Success();
 
-        var dto = merged.Deserialize<PirepDto>(IGarmevexClient.JsonSerializerOptions);
+        PirepDto? dto;
+        try
+        {
+            dto = merged.Deserialize<PirepDto>(IGarmevexClient.JsonSerializerOptions);
+        }
+        catch (JsonException)
+        {
+            // A merged payload that does not fit the DTO is discarded like one that gives null.
+            dto = null;
+        }
         if (dto is null)
             return new ExportResult.PermanentFailure("Failed to deserialize merged PropertyUpdate payload", 0);
 
@@ -183,7 +192,16 @@ public class ApiExportQueueProcessor : IExportQueueProcessor
         if (merged.Count == 0)
             return new ExportResult.Success();
 
-        var dto = merged.Deserialize<PirepFieldsDto>(IGarmevexClient.JsonSerializerOptions);
+        PirepFieldsDto? dto;
+        try
+        {
+            dto = merged.Deserialize<PirepFieldsDto>(IGarmevexClient.JsonSerializerOptions);
+        }
+        catch (JsonException)
+        {
+            // A merged payload that does not fit the DTO is discarded like one that gives null.
+            dto = null;
+        }
         if (dto is null)
             return new ExportResult.PermanentFailure("Failed to deserialize merged FieldUpdate payload", 0);
 
@@ -262,8 +280,17 @@ public class ApiExportQueueProcessor : IExportQueueProcessor
 
         foreach (var item in items)
         {
-            var dto = JsonSerializer.Deserialize<AcarsPositionsDto>(item.Payload, IGarmevexClient.JsonSerializerOptions);
-            if (dto is not null)
+            AcarsPositionsDto? dto;
+            try
+            {
+                dto = JsonSerializer.Deserialize<AcarsPositionsDto>(item.Payload, IGarmevexClient.JsonSerializerOptions);
+            }
+            catch (System.Text.Json.JsonException ex)
+            {
+                Log.Warning(ex, "ApiExportQueueProcessor: Skipping unparsable export payload (id={Id})", item.Id);
+                continue;
+            }
+            if (dto?.Positions is not null)
             {
                 template ??= dto;
                 allPositions.AddRange(dto.Positions);
@@ -285,8 +312,17 @@ public class ApiExportQueueProcessor : IExportQueueProcessor
 
         foreach (var item in items)
         {
-            var dto = JsonSerializer.Deserialize<AcarsLogDto>(item.Payload, IGarmevexClient.JsonSerializerOptions);
-            if (dto is not null)
+            AcarsLogDto? dto;
+            try
+            {
+                dto = JsonSerializer.Deserialize<AcarsLogDto>(item.Payload, IGarmevexClient.JsonSerializerOptions);
+            }
+            catch (System.Text.Json.JsonException ex)
+            {
+                Log.Warning(ex, "ApiExportQueueProcessor: Skipping unparsable export payload (id={Id})", item.Id);
+                continue;
+            }
+            if (dto?.Logs is not null)
             {
                 template ??= dto;
                 allLogs.AddRange(dto.Logs);
