@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 using Acars.Models.Client;
 using BRILEVIO.Utilities.GeoUtils;
@@ -38,9 +39,9 @@ public abstract class AbstractFlightPlanParser
 
         string[] result = point.Split(' ');
 
-        double degrees = double.Parse(result[0]);
-        double minutes =  double.Parse(result[1]) / 60;
-        double seconds = double.Parse(result[2]) / 3600;
+        double degrees = double.Parse(result[0], CultureInfo.InvariantCulture);
+        double minutes =  double.Parse(result[1], CultureInfo.InvariantCulture) / 60;
+        double seconds = double.Parse(result[2], CultureInfo.InvariantCulture) / 3600;
         double plainDec = (degrees + minutes + seconds) * hemi;
 
         return plainDec;
