@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Xml;
@@ -48,14 +49,14 @@ public class SimbriefParser : AbstractFlightPlanParser
             plan.DepartureAirportICAO = GetNestedValue(ref xrootElement, "origin", "icao_code");
             plan.DepartureCoords =
                 new LatLonPoint(
-                    Convert.ToDouble(GetNestedValue(ref xrootElement, "origin", "pos_lat")),
-                    Convert.ToDouble(GetNestedValue(ref xrootElement, "origin", "pos_long"))
+                    Convert.ToDouble(GetNestedValue(ref xrootElement, "origin", "pos_lat"), CultureInfo.InvariantCulture),
+                    Convert.ToDouble(GetNestedValue(ref xrootElement, "origin", "pos_long"), CultureInfo.InvariantCulture)
                 );
             plan.ArrivalAirportICAO = GetNestedValue(ref xrootElement, "destination", "icao_code");
             plan.ArrivalCoords =
                 new LatLonPoint(
-                    Convert.ToDouble(GetNestedValue(ref xrootElement, "destination", "pos_lat")),
-                    Convert.ToDouble(GetNestedValue(ref xrootElement, "destination", "pos_long"))
+                    Convert.ToDouble(GetNestedValue(ref xrootElement, "destination", "pos_lat"), CultureInfo.InvariantCulture),
+                    Convert.ToDouble(GetNestedValue(ref xrootElement, "destination", "pos_long"), CultureInfo.InvariantCulture)
                 );
             plan.AltICAO = GetNestedValue(ref xrootElement, "alternate", "icao_code");
             plan.Briefing = GetNestedValue(ref xrootElement, "text", "plan_html");
