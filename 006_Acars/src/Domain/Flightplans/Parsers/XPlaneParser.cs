@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace Acars.Domain.Flightplans.Parsers;
@@ -138,13 +139,13 @@ public class XPlaneParser : AbstractFlightPlanParser
                 if (isOrigin)
                 {
                     _plan.DepartureAirportICAO = matches.Groups["id"].Value;
-                    _plan.DepartureCoords = new (Convert.ToDouble(matches.Groups["lat"].Value), Convert.ToDouble(matches.Groups["lon"].Value));
+                    _plan.DepartureCoords = new (Convert.ToDouble(matches.Groups["lat"].Value, CultureInfo.InvariantCulture), Convert.ToDouble(matches.Groups["lon"].Value, CultureInfo.InvariantCulture));
                     isOrigin = false;
                 }
                 else
                 {
                     _plan.ArrivalAirportICAO = matches.Groups["id"].Value;
-                    _plan.ArrivalCoords = new (Convert.ToDouble(matches.Groups["lat"].Value), Convert.ToDouble(matches.Groups["lon"].Value));
+                    _plan.ArrivalCoords = new (Convert.ToDouble(matches.Groups["lat"].Value, CultureInfo.InvariantCulture), Convert.ToDouble(matches.Groups["lon"].Value, CultureInfo.InvariantCulture));
                 }
             }
             else 
@@ -161,7 +162,7 @@ public class XPlaneParser : AbstractFlightPlanParser
                 // The altitude is truncated toward zero, so 35000.9 becomes 35000. Since
                 // highestAlt starts at 0, a route with only negative altitudes gives a cruise
                 // altitude of 0 ft.
-                var point_alt = (int)double.Parse(matches.Groups["alt"].Value);
+                var point_alt = (int)double.Parse(matches.Groups["alt"].Value, CultureInfo.InvariantCulture);
                 if (point_alt > highestAlt)
                     highestAlt = point_alt;
                 
@@ -214,13 +215,13 @@ public class XPlaneParser : AbstractFlightPlanParser
                     case "ADEP":
                         var origin = matches.Groups["id"].Value;
                         _plan.DepartureAirportICAO = origin;
-                        _plan.DepartureCoords = new (Convert.ToDouble(matches.Groups["lat"].Value), Convert.ToDouble(matches.Groups["lon"].Value));
+                        _plan.DepartureCoords = new (Convert.ToDouble(matches.Groups["lat"].Value, CultureInfo.InvariantCulture), Convert.ToDouble(matches.Groups["lon"].Value, CultureInfo.InvariantCulture));
                         continue;
 
                     case "ADES":
                         var dest = matches.Groups["id"].Value;
                         _plan.ArrivalAirportICAO = dest;
-                        _plan.ArrivalCoords = new (Convert.ToDouble(matches.Groups["lat"].Value), Convert.ToDouble(matches.Groups["lon"].Value));
+                        _plan.ArrivalCoords = new (Convert.ToDouble(matches.Groups["lat"].Value, CultureInfo.InvariantCulture), Convert.ToDouble(matches.Groups["lon"].Value, CultureInfo.InvariantCulture));
                         continue;
                     
                     default:
@@ -240,7 +241,7 @@ public class XPlaneParser : AbstractFlightPlanParser
         
             // The full double is compared but the stored value is truncated: with 10000.5 and then
             // 10000.7, both count as higher and the result is 10000.
-            var point_alt = double.Parse(matches.Groups["alt"].Value);
+            var point_alt = double.Parse(matches.Groups["alt"].Value, CultureInfo.InvariantCulture);
             if (point_alt > highestAlt)
                 highestAlt = (int)point_alt;
         }
