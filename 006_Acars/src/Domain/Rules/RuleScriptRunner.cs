@@ -122,7 +122,7 @@ public class RuleScriptRunner : ScriptRunner
 
     /// <summary>
     /// After rules are fetched, we need to apply the properties from the rules to the scripts
-    /// This will set the points, delay_time, cooldown_time, repeatable, has_parameter and parameter properties
+    /// This will set the points, delay_time, cooldown, repeatable, has_parameter and parameter properties
     /// </summary>
     /// <param name="rules"></param>
     public void ApplyPropertiesFromRules(List<Rule> rules)
@@ -141,7 +141,7 @@ public class RuleScriptRunner : ScriptRunner
             meta.Set("points", rule.Points * -1); // Server points are negative so we need to reverse them
             // Server delay is in seconds; scripts get milliseconds, e.g. 5 becomes 5000.
             meta.Set("delay_time", rule.DelayTime * 1000);
-            meta.Set("cooldown_time", rule.Cooldown);
+            meta.Set("cooldown", rule.Cooldown);
             meta.Set("repeatable", rule.Repeatable);
             meta.Set("has_parameter", rule.HasParameter);
             meta.Set("parameter", rule.Parameter);
