@@ -163,9 +163,10 @@ public class AcarsUtils : IAcarsUtils
     public void AddPirepLogOnce(string key, string message)
     {
         var scriptKey = "__log_once_" + key; 
-        // The entry is written only when a value is already stored under the key, and the key is
+        // The entry is written only when no value is stored under the key yet, and the key is
         // set afterwards regardless of that outcome.
-        if (Get(scriptKey) != JsValue.Null) 
+        var stored = Get(scriptKey);
+        if (stored.IsNull() || stored.IsUndefined()) 
             AddPirepLog(message);
         Set(scriptKey, true);
     }
