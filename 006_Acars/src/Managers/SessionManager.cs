@@ -404,9 +404,10 @@ public class SessionManager : ObservableObject, ISessionManager
     public async Task FlightComplete(Session session)
     {
         Log.Verbose("Flight complete callback");
-        // An arrived PIREP may complete while airborne telemetry is stale, so the on-ground check
-        // only applies to other states.
-        if (session.Pirep.State != PirepState.Arrived && !session.Pirep.AcarsData.OnGround)
+        // An arrived or diverted PIREP may complete while airborne telemetry is stale, so the
+        // on-ground check only applies to other states.
+        if (session.Pirep.State is not (PirepState.Arrived or PirepState.EmergencyDiversion)
+            && !session.Pirep.AcarsData.OnGround)
         {
             _uiStateService.ShowSnackbarError("", "You must be on the ground to stop", "");
             return;
