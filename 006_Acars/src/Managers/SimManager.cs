@@ -48,12 +48,18 @@ public sealed class SimManager : ISimManager, IDisposable
         {
             _simType = (SimType)simType;
         }
+        else
+        {
+            _simType = SimType.None;
+        }
 
         RegisterEvents();
 
-        // Throws ArgumentOutOfRangeException when no sim type is given, because _simType stays at
-        // its default.
-        ConfigureSim();
+        // A client is only configured when a sim type is given.
+        if (_simType != SimType.None)
+        {
+            ConfigureSim();
+        }
     }
 
     public IntPtr HWnd
