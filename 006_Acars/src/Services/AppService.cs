@@ -487,7 +487,7 @@ public class AppService(
 
                 _appManager.AddDisplayLog(LogType.Info, $"Loading {airlines.Count} airlines");
                 return airlines;
-            }).ContinueWith(task => { _appManager.Airlines = task.Result; },
+            }).ContinueWith(task => { _appManager.Airlines = task.GetAwaiter().GetResult(); },
             TaskScheduler.FromCurrentSynchronizationContext());
         span?.Finish();
     }
@@ -515,7 +515,7 @@ public class AppService(
                 _appManager.AddDisplayLog(LogType.Info, "Loaded pilot " + usr.Name);
                 return usr;
             })
-            .ContinueWith(task => { _appManager.User = task.Result; },
+            .ContinueWith(task => { _appManager.User = task.GetAwaiter().GetResult(); },
                 TaskScheduler.FromCurrentSynchronizationContext());
 
         span?.Finish();
