@@ -233,6 +233,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             new CallbackRunner(_appManager, _pirepService, _audioSvc, session.ScriptStorage, _appConfig.Profile,
                 session, allScripts.ToArray());
         _flightCallbackScripts.CallScriptSetup();
+        _isCompleted = false;
     }
 
     public bool IsInState(PirepState state)
