@@ -44,7 +44,7 @@ public class Weather
         // Visibility (in statute miles for US - simplified)
         var visibilityPart = Visibility.Miles > 10
             ? (stationIdentifier.StartsWith('K') ? "10SM" : "9999")
-            : (stationIdentifier.StartsWith('K') ? $"{Visibility.Miles:F2}SM" : $"{(int)Visibility.Meters:D4}M");
+            : (stationIdentifier.StartsWith('K') ? string.Create(CultureInfo.InvariantCulture, $"{Visibility.Miles:F2}SM") : $"{(int)Visibility.Meters:D4}M");
 
         // Order in this list is the order in the report line.
         var parts = new List<string> { metarBase, windPart, visibilityPart };
@@ -57,8 +57,8 @@ public class Weather
         if (CloudDescription != CloudDescription.Clear)
             parts.Add($"{CloudDescription.ToStringFast()}");
 
-        // Temperature/Dewpoint (TT/TdTd) - with minus signs
-        parts.Add($"{Temperature.DegreesCelsius:F0}{(Dewpoint == null ? "" : '/' + $"{Dewpoint.Value.DegreesCelsius:F0}")}");
+        // Temperature/Dewpoint (TT/TdTd) - two digits, M prefix below zero
+        parts.Add(FormatMetarTemperature(Temperature.DegreesCelsius) + (Dewpoint == null ? "" : "/" + FormatMetarTemperature(Dewpoint.Value.DegreesCelsius)));
 
         // Altimeter
         string altimeter;
@@ -72,7 +72,7 @@ public class Weather
         else 
         {
             // 29.92 inHg formats as "A29.92", and the later dot removal yields "A2992".
-            altimeter = $"A{SeaLevelPressure.InchesOfMercury:F2}";
+            altimeter = string.Create(CultureInfo.InvariantCulture, $"A{SeaLevelPressure.InchesOfMercury:F2}");
         }
 
         // Remove the decimal point directly
@@ -87,5 +87,11 @@ public class Weather
         // Parts are always wind, visibility, temperature and altimeter after the header; weather,
         // cloud and remarks appear only when set, so the token count varies.
         return string.Join(" ", parts);
+    }
+
+    private static string FormatMetarTemperature(double degreesCelsius)
+    {
+        var rounded = (int)Math.Round(degreesCelsius, MidpointRounding.AwayFromZero);
+        return (rounded < 0 ? "M" : "") + Math.Abs(rounded).ToString("D2", CultureInfo.InvariantCulture);
     }
 }
