@@ -163,11 +163,11 @@ public class CustomObservableFluentValidator : ObservableValidator, INotifyDataE
 
             var obj = Expression.Parameter(typeof(object));
             var @this = Expression.Convert(obj, type);
-            // Binds to the base ObservableValidator.ValidateProperty by reflection, not the
-            // overload declared in this class.
+            // Binds by reflection to the ValidateProperty overload declared in this class, not the
+            // base ObservableValidator one.
             var validateMethod =
-                typeof(ObservableValidator)
-                    .GetMethod(nameof(ValidateProperty), BindingFlags.Instance | BindingFlags.NonPublic);
+                typeof(CustomObservableFluentValidator)
+                    .GetMethod(nameof(ValidateProperty), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
             var body = Expression.Block(
                 properties.Select(property => Expression.Call(@this, validateMethod!, Expression.Convert(
                         Expression.Call(@this, property.getMethod), typeof(object)),
@@ -189,10 +189,12 @@ public class CustomObservableFluentValidator : ObservableValidator, INotifyDataE
     }
 
     /// <summary>
-    /// Drops the entry but leaves totalErrors unchanged, so HasErrors can stay true after clearing.
+    /// Drops the entry and decrements totalErrors when the property held errors.
     /// </summary>
     public void ClearError(string propertyName)
     {
+        if (_errors.TryGetValue(propertyName, out var existing) && existing.Count > 0)
+            totalErrors--;
         _errors.Remove(propertyName);
 
         RaiseErrorsChanged(propertyName);
