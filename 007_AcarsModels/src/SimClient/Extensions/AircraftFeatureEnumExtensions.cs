@@ -10,15 +10,19 @@ namespace Acars.Models.SimClient.Extensions;
 public static class AircraftFeatureEnumExtensions
 {
     /// <summary>
-    /// Plain Dictionary without locking, so concurrent first calls may race on writes.
+    /// Plain Dictionary; every read and write is done while holding a lock on it.
     /// </summary>
     private static readonly Dictionary<AircraftFeature, string> _cachedScriptMethodNames = new();
 
     public static string GetScriptMethodName(this AircraftFeature value)
     {
-        if (_cachedScriptMethodNames.TryGetValue(value, out string result))
+        string result;
+        lock (_cachedScriptMethodNames)
         {
-            return result;
+            if (_cachedScriptMethodNames.TryGetValue(value, out result))
+            {
+                return result;
+            }
         }
 
         // Reflection lookup, done once per value and then served from the cache.
@@ -30,7 +34,10 @@ public static class AircraftFeatureEnumExtensions
             return "";
         }
         result = attr.NameValue;
-        _cachedScriptMethodNames[value] = result; // cache result
+        lock (_cachedScriptMethodNames)
+        {
+            _cachedScriptMethodNames[value] = result; // cache result
+        }
         return result;
     }
 }
