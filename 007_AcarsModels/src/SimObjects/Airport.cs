@@ -37,9 +37,9 @@ public class Airport
         ICAO = icao;
         Latitude = new(lat);
         Longitude = new(lon);
-        // Point is not set here, unlike in SetLocation, so spatial queries see no point until
-        // SetLocation is called.
+        // Point is set here as in SetLocation, so spatial queries see the point straight away.
         Location = new(lat, lon);
+        Point = Location.ToPoint();
     }
 
     //This is the primary key
