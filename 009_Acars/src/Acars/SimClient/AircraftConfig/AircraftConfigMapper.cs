@@ -161,9 +161,9 @@ public class AircraftConfig : JintEngine
 
       try
       {
-         // The indexer throws KeyNotFoundException for a feature with no spec, unlike the
-         // TryGetValue lookups elsewhere.
-         var spec = AircraftFeatureWithSpec[feature];
+         // A feature with no spec reads as off, like the TryGetValue lookups elsewhere.
+         if (!AircraftFeatureWithSpec.TryGetValue(feature, out var spec))
+            return false;
          var jsValue = spec.EvaluationValue;
          if (jsValue == JsValue.Null || jsValue == JsValue.Undefined)
             return false;
@@ -212,12 +212,21 @@ public class AircraftConfig : JintEngine
 
    public string GetFeatureValue(AircraftFeature feature, object? scriptMethodArgs = null)
    {
-      var jsValue = CallFeatureMethodInScript(feature, scriptMethodArgs);
+      Semaphore.Wait();
 
-      if (jsValue == JsValue.Undefined || jsValue == JsValue.Null)
-         return "";
+      try
+      {
+         var jsValue = CallFeatureMethodInScript(feature, scriptMethodArgs);
 
-      return jsValue.IsString() ? jsValue.AsString() : jsValue.ToString()!;
+         if (jsValue == JsValue.Undefined || jsValue == JsValue.Null)
+            return "";
+
+         return jsValue.IsString() ? jsValue.AsString() : jsValue.ToString()!;
+      }
+      finally
+      {
+         Semaphore.Release();
+      }
    }
 
    public void SetValueForAddress(string address, TelemetryRawValue value)
@@ -258,9 +267,10 @@ public class AircraftConfig : JintEngine
    {
       Log.Debug("AircraftConfig, title={title}, icao={icao}, path={configPath}", title, icao, configPath);
 
-      // The maps are replaced rather than cleared before the semaphore is taken. Addresses is not
-      // reset, so address types registered for a previous aircraft still apply to the mixed-type
-      // check.
+      // The maps are replaced rather than cleared before the semaphore is taken. Addresses is
+      // cleared, so address types registered for a previous aircraft do not apply to the
+      // mixed-type check.
+      Addresses.Clear();
       FeatureScripts = [];
       AircraftFeatureWithSpec = [];
       FeatureAddressWithSpec = [];
@@ -365,9 +375,12 @@ public class AircraftConfig : JintEngine
 
    public void EnableFeature(AircraftFeature feature)
    {
-      // The spec is replaced anyway right after, which drops its addresses and evaluation value.
+      // An existing spec keeps its addresses and evaluation value; only a missing one is created.
       if (AircraftFeatureWithSpec.TryGetValue(feature, out var spec))
+      {
          spec.Enabled = true;
+         return;
+      }
 
       AircraftFeatureWithSpec[feature] = new FeatureSpec
       {
