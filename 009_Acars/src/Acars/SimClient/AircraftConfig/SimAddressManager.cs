@@ -14,13 +14,16 @@ public class SimAddressManager
     {
         // Returns the existing entry unchanged when the address is already present, so the first
         // feature type registered for an address wins.
-        var existing = _addresses.FirstOrDefault(x => x.Source == address);
-        if (existing != null)
-            return existing;
+        lock (_addLock)
+        {
+            var existing = _addresses.FirstOrDefault(x => x.Source == address);
+            if (existing != null)
+                return existing;
 
-        var added = new SimAddress(address, featureType);
-        _addresses.Add(added);
-        return added;
+            var added = new SimAddress(address, featureType);
+            _addresses.Add(added);
+            return added;
+        }
     }
 
     public static void SetValue(string address, int value)
@@ -47,4 +50,6 @@ public class SimAddressManager
         _addresses = [];
 
     private static ConcurrentBag<SimAddress> _addresses = [];
+
+    private static readonly object _addLock = new();
 }
