@@ -1,4 +1,5 @@
 using System.Buffers;
+using System.Globalization;
 using System.Text;
 
 // ReSharper disable RedundantCaseLabel
@@ -85,9 +86,9 @@ public class DRef<T>(string dref, System.ValueType? valueType = null) : DRef(dre
         if (Value == null)
             return default;
 
-        // ToString uses the current culture, so a float may be written with a comma as the decimal
+        // The invariant culture is used, so a float is written with a period as the decimal
         // separator. For arrays it gives the type name, not the elements.
-        var str = Value.ToString();
+        var str = Convert.ToString(Value, CultureInfo.InvariantCulture);
         memory.WriteByte(1);
 
         if (str != null)
