@@ -58,6 +58,7 @@ namespace Acars.ApiClient.Dto
 		/// <summary>
 		/// 飞行计划时间
 		/// </summary>
+		[JsonPropertyName("planned_flight_time")]
 		public string Planned_Fight_Time { get; set; }
 		/// <summary>
 		/// 飞行航路
