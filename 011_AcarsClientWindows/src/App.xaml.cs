@@ -36,6 +36,7 @@ public sealed partial class App : Application, IDisposable
 
     private EventWaitHandle eventWaitHandle;
     private Mutex mutex;
+    private bool isSecondInstance;
 
     private readonly UriHandler uriHandler = new();
     private readonly BackgroundWorker worker = new();
@@ -92,6 +93,10 @@ public sealed partial class App : Application, IDisposable
             // Runs after the host starts, so a second instance also starts the host before it
             // signals and shuts down.
             CheckAlreadyRunning();
+            if (isSecondInstance)
+            {
+                return;
+            }
             Migrate.Run();
 
             SentryMetrics.StartTransaction(SentryMetrics.Category.Startup);
@@ -217,6 +222,7 @@ public sealed partial class App : Application, IDisposable
 
         uriHandler.GetHandler(args);
 
+        isSecondInstance = true;
         Shutdown();
     }
 
