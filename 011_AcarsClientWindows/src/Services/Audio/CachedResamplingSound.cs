@@ -1,4 +1,5 @@
 using NAudio.Wave;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -14,9 +15,10 @@ public class CachedResamplingSound
     public CachedResamplingSound(string audioFileName)
     {
         using (var audioFileReader = new MediaFoundationReader(audioFileName))
-        using (var resampler = new MediaFoundationResampler(audioFileReader, 44100))
+        using (var resampler = new MediaFoundationResampler(audioFileReader,
+                   WaveFormat.CreateIeeeFloatWaveFormat(44100, audioFileReader.WaveFormat.Channels)))
         {
-            WaveFormat = new WaveFormat(44100, audioFileReader.WaveFormat.Channels);
+            WaveFormat = resampler.WaveFormat;
 
             // Initial capacity is only a size hint; the list grows as needed.
             var wholeFile = new List<byte>((int)(audioFileReader.Length / 4));
@@ -40,8 +42,7 @@ public class CachedResamplingSound
         for (var i = 0; i < byte_array.Length / 4; i++)
         {
             var num = i * 4;
-            list.Add(byte_array[num] << 24 | byte_array[num + 1] << 16 | byte_array[num + 2] << 8 |
-                     byte_array[num + 3]);
+            list.Add(BitConverter.ToSingle(byte_array, num));
         }
 
         return list.ToArray();
