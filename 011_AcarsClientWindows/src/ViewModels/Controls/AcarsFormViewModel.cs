@@ -350,27 +350,35 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .Subscribe(pirep =>
             {
-                AcarsForm = new AcarsForm(_airportSvc)
+                _settingAircraftFromFlight = true;
+                try
                 {
-                    Airline = Airlines?.FirstOrDefault(x => x.RemoteId == pirep.Airline?.RemoteId),
-                    Aircraft = AircraftList!.FirstOrDefault(x => x.RemoteId == pirep.Aircraft?.RemoteId),
-                    DepartureIcao = pirep.DepartureIcao,
-                    DepartureAirport = pirep.DepartureAirport,
-                    ArrivalIcao = pirep.ArrivalIcao,
-                    ArrivalAirport = pirep.ArrivalAirport,
-                    AltIcao = pirep.AltIcao,
-                    Notes = pirep.Notes,
-                    IgnoreLightsRules = pirep.IgnoreLightsRules,
-                    RemoteFlightId = pirep.RemoteFlightId ?? "",
-                    Flight = pirep.Flight,
-                    FlightNumber = pirep.FlightNumber,
-                    FlightType = pirep.FlightType,
-                    Route = pirep.Route ?? "",
-                    RouteLeg = pirep.RouteLeg,
-                    RouteCode = pirep.RouteCode ?? "",
-                    TodPauseOn = pirep.TodPauseOn,
-                    TodPauseDistance = pirep.TodPauseDistance
-                };
+                    AcarsForm = new AcarsForm(_airportSvc)
+                    {
+                        Airline = Airlines?.FirstOrDefault(x => x.RemoteId == pirep.Airline?.RemoteId),
+                        Aircraft = AircraftList!.FirstOrDefault(x => x.RemoteId == pirep.Aircraft?.RemoteId),
+                        DepartureIcao = pirep.DepartureIcao,
+                        DepartureAirport = pirep.DepartureAirport,
+                        ArrivalIcao = pirep.ArrivalIcao,
+                        ArrivalAirport = pirep.ArrivalAirport,
+                        AltIcao = pirep.AltIcao,
+                        Notes = pirep.Notes,
+                        IgnoreLightsRules = pirep.IgnoreLightsRules,
+                        RemoteFlightId = pirep.RemoteFlightId ?? "",
+                        Flight = pirep.Flight,
+                        FlightNumber = pirep.FlightNumber,
+                        FlightType = pirep.FlightType,
+                        Route = pirep.Route ?? "",
+                        RouteLeg = pirep.RouteLeg,
+                        RouteCode = pirep.RouteCode ?? "",
+                        TodPauseOn = pirep.TodPauseOn,
+                        TodPauseDistance = pirep.TodPauseDistance
+                    };
+                }
+                finally
+                {
+                    _settingAircraftFromFlight = false;
+                }
 
                 LoadFieldsFromPirep(pirep);
                 LoadFaresFromPirep(pirep);
@@ -640,8 +648,8 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
 
     private static void SaveFieldsToPirep(AcarsForm acarsForm, Pirep? pirep = null)
     {
-        // AddRange appends, so each call adds the form's fields again on top of those already in
-        // the PIREP.
+        // The PIREP's fields are replaced by the form's current fields on each call.
+        pirep?.PirepFields.Clear();
         pirep?.PirepFields.AddRange(acarsForm.PirepFields);
     }
 
