@@ -175,6 +175,10 @@ public partial class FlightSearchViewModel : ObservableRecipient, IActivatableVi
             // Get bids
             query.WithList = ["subfleets"];
 
+            // Bids carry no page data, so any paging state from an earlier search is dropped.
+            Pagination = null;
+            PageLabel = "";
+
             // Only SocketException is caught here; other exceptions thrown by the call leave the
             // progress box open.
             IApiResponse<UserBidsDto> response;
@@ -190,8 +194,7 @@ public partial class FlightSearchViewModel : ObservableRecipient, IActivatableVi
                 return;
             }
 
-            // An unsuccessful bids call shows an empty list rather than an error, and Pagination
-            // and PageLabel keep their previous values.
+            // An unsuccessful bids call shows an empty list rather than an error.
             if (!response.IsSuccessStatusCode || response.Content == null || response.Error != null)
             {
                 //Cannot find bids, don't error, just return
