@@ -131,14 +131,15 @@ public partial class AcarsForm : Form
         // Lookups start only after the departure code has been unchanged for 500 ms, so typing
         // "EGLL" sends one request rather than four. An empty code is never looked up, and the
         // existing error flag stays as it was.
-        this.WhenAnyValue(t => t.DepartureIcao)
+        Observable.Switch(this.WhenAnyValue(t => t.DepartureIcao)
             .Throttle(TimeSpan.FromMilliseconds(500))
             .Where(v => !string.IsNullOrEmpty(v))
-            .SelectMany(async (icao) =>
+            .Select(icao => Observable.FromAsync(async () => await _airportSvc.GetAirportFromApi(IcaoCode.From(icao)))))
+            .ObserveOn(RxSchedulers.MainThreadScheduler)
+            .Subscribe(result =>
             {
-                // SelectMany does not cancel earlier lookups. If a slow response for an older code
-                // arrives after a newer one, it can overwrite DepartureAirport and the error flag.
-                var result = await _airportSvc.GetAirportFromApi(IcaoCode.From(icao));
+                // Switch drops an earlier lookup once a newer code arrives, so a slow response for
+                // an older code cannot overwrite DepartureAirport or the error flag.
                 
                 result.Switch(
                     airport =>
@@ -162,19 +163,17 @@ public partial class AcarsForm : Form
                 // The typed value did not change, so validation has to be re-run by hand here.
                 // Otherwise the flag change would not reach the bound error display.
                 ValidateProperty(DepartureIcao, nameof(DepartureIcao));
-                return Unit.Default;
-            })
-            .ObserveOn(RxSchedulers.MainThreadScheduler)
-            .Subscribe();
+            });
         
         // This is the same pipeline as the departure lookup, keyed on ArrivalIcao. It keeps its
         // own error flag and airport.
-        this.WhenAnyValue(t => t.ArrivalIcao)
+        Observable.Switch(this.WhenAnyValue(t => t.ArrivalIcao)
             .Throttle(TimeSpan.FromMilliseconds(500))
             .Where(v => !string.IsNullOrEmpty(v))
-            .SelectMany(async (icao) =>
+            .Select(icao => Observable.FromAsync(async () => await _airportSvc.GetAirportFromApi(IcaoCode.From(icao)))))
+            .ObserveOn(RxSchedulers.MainThreadScheduler)
+            .Subscribe(result =>
             {
-                var result = await _airportSvc.GetAirportFromApi(IcaoCode.From(icao));
                 
                 result.Switch(
                     airport =>
@@ -193,9 +192,6 @@ public partial class AcarsForm : Form
                     });
                 
                 ValidateProperty(ArrivalIcao, nameof(ArrivalIcao));
-                return Unit.Default;
-            })
-            .ObserveOn(RxSchedulers.MainThreadScheduler)
-            .Subscribe();
+            });
     }
 }
