@@ -86,8 +86,7 @@ public partial class LiveFlightViewModel : ObservableRecipient, IActivatableView
 
     private void ResetFlight()
     {
-        // Unlike AddLogItem, this does not go through the dispatcher, so it depends on being
-        // called on the UI thread.
-        Logs.Clear();
+        // Like AddLogItem, this goes through the dispatcher so it can be called from any thread.
+        DispatcherHelper.RunOnMainThread(() => { Logs.Clear(); });
     }
 }
