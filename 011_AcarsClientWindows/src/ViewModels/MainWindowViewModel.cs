@@ -595,9 +595,19 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
 
     private void AddUserToBottomBar(User user)
     {
-        // Only updates an existing User item; if the footer was built before the user was known,
-        // nothing is shown until the next rebuild.
-        if (NavigationFooter.FirstOrDefault(i => i.Name == "User") is not NavigationViewItem userTab) return;
+        // Updates the User item; if the footer was built before the user was known, the item is
+        // added at the top of the footer first.
+        if (NavigationFooter.FirstOrDefault(i => i.Name == "User") is not NavigationViewItem userTab)
+        {
+            userTab = new NavigationViewItem
+            {
+                Name = "User",
+                Uid = SelectedTab.User.ToStringFast(),
+                Tag = SelectedTab.User.ToStringFast(),
+                IsActive = false
+            };
+            NavigationFooter.Insert(0, userTab);
+        }
         IconElement icon;
         var avatar = AvatarImageSource(user);
         if (avatar == null)
@@ -682,10 +692,10 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
             .FirstOrDefault(i => i != null && i.Name == "Summary");
         var cancelFlightButton = (NavigationViewItem?)NavigationItems
             .FirstOrDefault(i => i != null && i.Name == "Cancel");
-        // First, not FirstOrDefault: this throws if BuildTopNav has not yet produced the
-        // separator, so the navigation must be built before a pirep state arrives.
+        // The separator is absent when BuildTopNav has not built the navigation (no profile); the
+        // flight-stage items are then not created either, so nothing is inserted.
         var actionButtonSeparator = NavigationItems
-            .First(i => i.Name == "ActionButtonSeparator");
+            .FirstOrDefault(i => i != null && i.Name == "ActionButtonSeparator");
         // New flight-stage items are inserted at the separator's index, so they land just above
         // the separator and action button; inserting both summary and cancel at the same index
         // leaves cancel above summary.
