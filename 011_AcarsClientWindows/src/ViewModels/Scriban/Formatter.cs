@@ -13,7 +13,7 @@ public class Formatter: ScriptObject
 	
 	public static string FormatDate(DateTimeOffset dt) => FormatDate(dt.UtcDateTime);
 
-	public static string FormatTime(DateTime dt) => dt.ToString("HHmm");
+	public static string FormatTime(DateTime dt) => dt.ToUniversalTime().ToString("HHmm");
 	
 	/// <summary>
 	/// Passes the UTC instant, so the offset never shifts the hours.
