@@ -101,10 +101,11 @@ namespace Acars.Client.Windows.Views.Controls
                     await RenderNews();
                     return Unit.Default;
                 })
-                .Subscribe();
+                .Subscribe()
+                .DisposeWith(disposable);
 
             // Banner
-            _evBannerLoaded.Subscribe(_ => SetBannerImage());
+            _evBannerLoaded.Subscribe(_ => SetBannerImage()).DisposeWith(disposable);
         }
 
         private async Task RenderNews()
