@@ -128,6 +128,12 @@ public partial class ProfileDialog : ContentDialog
                 {
                     // When validation fails the dialog stays open; the error has already been
                     // shown by ValidateAsync.
+                    if (task.IsFaulted)
+                    {
+                        Log.Error(task.Exception, "In Profile Dialog validation");
+                        return;
+                    }
+
                     if (task.Result)
                     {
                         base.OnButtonClick(button);
