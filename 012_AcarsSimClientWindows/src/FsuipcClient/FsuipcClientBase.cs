@@ -193,6 +193,8 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
     {
         try
         {
+            var token = _connectionCts!.Token;
+
             FSUIPCConnection.Open(FlightSim.Any);
 
             if (!FSUIPCConnection.IsOpen)
@@ -223,13 +225,16 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             // Connect wait.
             CheckAirportDatabase().GetAwaiter().GetResult();
 
+            if (token.IsCancellationRequested)
+                return;
+
             // Signal ready only after the sim type and airport database are set.
             _readyTcs?.TrySetResult(true);
             PublishSimClientEventAsync(new SimClientEvent(SimClientEventKind.Connected));
 
             var stopwatch = Stopwatch.StartNew();
 
-            while (!_connectionCts!.Token.IsCancellationRequested)
+            while (!token.IsCancellationRequested)
             {
                 // Drain all queued commands before polling, so airport, weather and event requests
                 // are served within one 10 ms tick. A failing command is logged and does not stop
@@ -356,9 +361,9 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
 
         var heading = GeometryUtils.NormalizeHeading(ValueToDegrees(_adHeading.Value));
         var magvar = ValueToMagneticVariation(_adMagVar.Value);
-        // Magnetic heading is true heading plus the scaled variation, normalised again since the
-        // sum can leave 0 to 360.
-        var headingMag = GeometryUtils.NormalizeHeading(heading + magvar);
+        // Magnetic heading is true heading minus the scaled variation, normalised again since the
+        // difference can leave 0 to 360.
+        var headingMag = GeometryUtils.NormalizeHeading(heading - magvar);
 
         // Scalings, for example: sim rate 512 / 256 = 2.0; IAS 12800 / 128 = 100 kt; G 624 / 624 =
         // 1.0; vertical speed 256 * 60 * 3.2808 / 256 = 196.85 ft/min. Parking brake counts as set
@@ -383,8 +388,8 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             Bank = ValueToDegrees(_adBank.Value),
             GroundAltitude = Length.FromFeet(_adGroundAlt.Value / 65536.0 * 3.2808),
             PlaneAltitude = Length.FromFeet(_adPlaneAlt.Value * 3.2808),
-            SimGroundSpeed = Speed.FromMetersPerSecond(_adGroundSpeed.Value / 65536),
-            GroundSpeed = Speed.FromMetersPerSecond(_adGroundSpeed.Value / 65536),
+            SimGroundSpeed = Speed.FromMetersPerSecond(_adGroundSpeed.Value / 65536.0),
+            GroundSpeed = Speed.FromMetersPerSecond(_adGroundSpeed.Value / 65536.0),
             IndicatedAirspeed = Speed.FromKnots(_adIas.Value / 128),
             GForce = _adGForce.Value / 624.0,
             GForceTouchDown = _adGForceTouchdown.Value / 624.0,
@@ -829,7 +834,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
     {
         var heading = GeometryUtils.NormalizeHeading(ValueToDegrees(_asHeading.Value));
         var magvar = ValueToMagneticVariation(_asMagVar.Value);
-        var headingMag = GeometryUtils.NormalizeHeading(heading + magvar);
+        var headingMag = GeometryUtils.NormalizeHeading(heading - magvar);
 
         var request = new AcarsStartRequest
         {
