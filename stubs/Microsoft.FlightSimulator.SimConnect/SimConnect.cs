@@ -37,7 +37,7 @@ public class SIMCONNECT_RECV_SIMOBJECT_DATA : SIMCONNECT_RECV { public uint dwRe
 
 public class SIMCONNECT_RECV_SIMOBJECT_DATA_BYTYPE : SIMCONNECT_RECV_SIMOBJECT_DATA { }
 
-public class SIMCONNECT_RECV_AIRPORT_LIST : SIMCONNECT_RECV { public object[] rgData = []; }
+public class SIMCONNECT_RECV_AIRPORT_LIST : SIMCONNECT_RECV { public uint dwEntryNumber; public uint dwOutOf; public object[] rgData = []; }
 
 public class SIMCONNECT_RECV_FACILITY_DATA : SIMCONNECT_RECV { public uint UserRequestId; public object[] Data = []; }
 

@@ -20,6 +20,8 @@ internal sealed class ClosestAirportCommand : ISimConnectCommand
     private readonly TaskCompletionSource<List<Airport>> _future =
         new(TaskCreationOptions.RunContinuationsAsynchronously);
 
+    private readonly List<Airport> _airports = new();
+
     internal Task<List<Airport>> Task => _future.Task;
     internal LatLonPoint Location { get; }
 
@@ -39,9 +41,8 @@ internal sealed class ClosestAirportCommand : ISimConnectCommand
      * The altitude property is in metres; we build UnitsNet Length from it. */
     internal void HandleResponse(SIMCONNECT_RECV_AIRPORT_LIST data)
     {
-        var airports = new List<Airport>();
-        // rgData holds only this packet's entries; the list can arrive in several packets, yet
-        // this completes the task on the first one.
+        // rgData holds only this packet's entries; the list can arrive in several packets, so
+        // entries accumulate and the task completes on the last one.
         foreach (var obj in (object[])data.rgData)
         {
             // Entries of any other type are skipped instead of failing the whole list.
@@ -54,9 +55,10 @@ internal sealed class ClosestAirportCommand : ISimConnectCommand
                     : Length.Zero,
             };
             airport.SetLocation(facility.Latitude, facility.Longitude);
-            airports.Add(airport);
+            _airports.Add(airport);
         }
 
-        _future.TrySetResult(airports);
+        if (data.dwEntryNumber + 1 >= data.dwOutOf)
+            _future.TrySetResult(_airports);
     }
 }
