@@ -440,6 +440,7 @@ public class SimConnectClient : SimClientBase
                 _callbackAdded = true;
             }
 
+            _lVarFirstRead = true;
             MSFSVariableServices.Init();
             MSFSVariableServices.Start();
         }
@@ -806,8 +807,13 @@ public class SimConnectClient : SimClientBase
     {
         // Background thread receives airport list
         // Complete pending request using pending command pattern
-        if (_pendingCommands.TryComplete(SimClientRequest.AirportsInRange, out var command) && command is ClosestAirportCommand closestAirportCmd)
+        // The list may arrive in several packets, so the command stays pending until the last one.
+        if (_pendingCommands.TryGet(SimClientRequest.AirportsInRange, out var command) && command is ClosestAirportCommand closestAirportCmd)
+        {
+            if (data.dwEntryNumber + 1 >= data.dwOutOf)
+                _pendingCommands.Remove(SimClientRequest.AirportsInRange);
             closestAirportCmd.HandleResponse(data);
+        }
     }
 
     /// <summary>
@@ -938,12 +944,16 @@ public class SimConnectClient : SimClientBase
             throw new SimClientNotReadyError(
                 "SimConnect startup state must be retrieved before telemetry registration.");
 
-        //Get the variable offsets from the aircraft config file.
-        PrepareFeatureOffsets();
+        List<SimVarRequest> simvarSnapshot;
+        using (_dataUpdateLock.EnterScope())
+        {
+            //Get the variable offsets from the aircraft config file.
+            PrepareFeatureOffsets();
 
-        // Snapshot _simvarRequests on the calling thread, then ship it to the SimConnect thread.
-        // Snapshot is taken after PrepareFeatureOffsets completes so we send the final populated list.
-        var simvarSnapshot = _simvarRequests.ToList();
+            // Snapshot _simvarRequests on the calling thread, then ship it to the SimConnect thread.
+            // Snapshot is taken after PrepareFeatureOffsets completes so we send the final populated list.
+            simvarSnapshot = _simvarRequests.ToList();
+        }
 
         // Register custom variables on the SimConnect thread so the send path has exactly one writer.
         var registrationCmd = new InitializeTelemetryCommand(_ =>
@@ -1024,19 +1034,22 @@ public class SimConnectClient : SimClientBase
     {
         var requestId = (SimClientRequest)data.dwRequestID;
         // Matches on the request id because each simvar owns a unique one. This iterates the live
-        // list, which may be rebuilt on another thread.
-        foreach (var simvar in _simvarRequests)
-            if (simvar.Request == requestId)
-            {
-                var value = (double)data.dwData[0];
+        // list under the lock that guards its rebuild on another thread.
+        using (_dataUpdateLock.EnterScope())
+        {
+            foreach (var simvar in _simvarRequests)
+                if (simvar.Request == requestId)
+                {
+                    var value = (double)data.dwData[0];
 
-                //Update the state var with the new value.
-                simvar.Value = value;
+                    //Update the state var with the new value.
+                    simvar.Value = value;
 
-                //If the aircraft config has this variable we forward the value so we can determine if a variable
-                //needs to be remapped based off original:sim settings within the aircraft coonfig.
-                _aircraftConfig?.SetValueForAddress(simvar.Address, value);
-            }
+                    //If the aircraft config has this variable we forward the value so we can determine if a variable
+                    //needs to be remapped based off original:sim settings within the aircraft coonfig.
+                    _aircraftConfig?.SetValueForAddress(simvar.Address, value);
+                }
+        }
     }
 
     /// <summary>
