@@ -6,11 +6,15 @@ using Acars.Models.Client;
 using Acars.Models.Database;
 using Acars.Models.Keys;
 using Acars.Models.SimClient.Enums;
+using Acars.Models.SimObjects;
+using Acars.SimClient.Interfaces;
 using Acars.Tests.Scenery;
 using BRILEVIO.Scenery.Sources;
 using BRILEVIO.Utilities.GeoUtils;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
+using System.Reflection;
+using UnitsNet;
 
 namespace Acars.Tests.Database;
 
@@ -81,6 +85,70 @@ public class DatabaseTests : IDisposable
         Assert.Equal((pirep.Id, "EGLL", "LFPG", "diverted"), (loaded.Id, loaded.DepartureIcao, loaded.ArrivalIcao, loaded.Notes));
         Assert.Equal(PirepId.From("remote-1"), loaded.RemoteId);
         Assert.NotEqual(default, loaded.ModifiedOn);
+    }
+
+    [Fact]
+    public async Task A_failed_context_creation_does_not_keep_the_write_lock()
+    {
+        var factory = await MainDatabase();
+        var path = MainDbContext.DatabasePath;
+        MainDbContext.DatabasePath = ""; // no logbook chosen and no profile loaded, so no context can be made
+        await Assert.ThrowsAnyAsync<Exception>(() => new PirepRepository(factory).Delete(new Pirep(), CancellationToken.None));
+
+        MainDbContext.DatabasePath = path;
+        var pirep = new Pirep { DepartureIcao = "EGLL", ArrivalIcao = "LFPG", FlightNumber = 1, FlightType = "J", RemoteId = PirepId.From("remote-1") };
+        await new PirepRepository(factory).Save(pirep, CancellationToken.None).WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.True(pirep.Id > 0);
+    }
+
+    [Fact]
+    public async Task Edited_flight_fields_are_saved()
+    {
+        var factory = await MainDatabase();
+        await using (var ctx = factory.CreateDbContext())
+        {
+            ctx.Flights.Add(new Flight { Ident = "VA1", Fields = new() { ["gate"] = "A1" } });
+            await ctx.SaveChangesAsync();
+        }
+
+        foreach (var replace in new[] { true, false })
+        {
+            await using (var ctx = factory.CreateDbContext())
+            {
+                var flight = await ctx.Flights.SingleAsync();
+                if (replace) flight.Fields = new() { ["gate"] = "B2" };
+                else flight.Fields["gate"] = "C3";
+                await ctx.SaveChangesAsync();
+            }
+            await using (var ctx = factory.CreateDbContext())
+                Assert.Equal(replace ? "B2" : "C3", (await ctx.Flights.SingleAsync()).Fields["gate"]);
+        }
+    }
+
+    [Fact]
+    public async Task A_renamed_airport_finds_its_gate_in_the_simulator_under_the_sim_code()
+    {
+        var inSim = new Airport("OLD1", 47.45, 8.56);
+        var gate = new Gate { Name = "A1", Radius = Length.FromMeters(30) };
+        gate.SetLocation(47.45, 8.56);
+        inSim.Gates.Add(gate);
+        var sim = DispatchProxy.Create<ISimRuntime, SimWithAirports>();
+        ((SimWithAirports)(object)sim).Airports["OLD1"] = inSim;
+        var renamed = new Airport("OLD1", 47.45, 8.56);
+        renamed.SetSimIcao("NEW1", "OLD1");
+
+        var repo = new AirportSimClientRepository(sim);
+
+        Assert.Equal("A1", (await repo.GetCurrentGate(gate.Location, renamed))?.Name);
+    }
+
+    /// <summary>A simulator that knows only the airports given to it; the repository asks it just for airports.</summary>
+    public class SimWithAirports : DispatchProxy
+    {
+        public Dictionary<string, Airport> Airports { get; } = [];
+
+        protected override object? Invoke(MethodInfo? method, object?[]? args) =>
+            Task.FromResult(Airports.GetValueOrDefault(((IcaoCode)args![0]!).Value));
     }
 
     [Fact]
