@@ -170,6 +170,20 @@ public sealed class XPlaneRuntimeTests : IDisposable
         Assert.Equal((false, false), config.IsEnabledAndValue(AircraftFeature.LandingLights));
     }
 
+    [Fact]
+    public void Aircraft_config_configured_for_another_aircraft_reports_only_its_addresses()
+    {
+        WriteConfigMap("b738.js", (int)AircraftConfigSimType.XPlane, 5, "b738", Beacon);
+        WriteConfigMap("a320.js", (int)AircraftConfigSimType.XPlane, 5, "a320", "a320/beacon");
+        var config = new AircraftConfig([_dir]);
+
+        config.Configure(AircraftConfigSimType.XPlane, "Boeing 737-800", "B738", "b738.acf");
+        config.Configure(AircraftConfigSimType.XPlane, "Airbus A320", "A320", "a320.acf");
+
+        Assert.Equal(new[] { "a320/beacon" }, config.GetAllAddresses().Select(a => a.Source));
+        Assert.False(config.IsFeatureOnOff(AircraftFeature.LandingLights));
+    }
+
     /// <summary>IAppConfig holding only the settings and app settings, the members the sim runtime reads.</summary>
     public class SettingsOnlyAppConfig : DispatchProxy
     {
