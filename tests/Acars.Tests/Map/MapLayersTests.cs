@@ -42,6 +42,25 @@ public class MapLayersTests(StandInFixture fx) : IClassFixture<StandInFixture>
     }
 
     [Fact]
+    public void PlayerLayers_LoadPirep_clears_the_old_track_keeps_HasPirep_and_puts_labels_on_their_markers()
+    {
+        var map = new Mapsui.Map();
+        var player = new PlayerLayers(map, map.Navigator);
+        player.Telemetry_OnPositionUpdate(Position(51.47, -0.45));
+        player.Telemetry_OnPositionUpdate(Position(51.60, 0.10));
+        player.Telemetry_OnPositionUpdate(Position(51.80, 1.00));
+
+        player.LoadPirep(new Pirep { FlightPlan = new FlightPlan(new Airport("EGLL", 51.47, -0.45), new Airport("EDDF", 50.03, 8.57)) });
+
+        Assert.True(player.HasPirep);
+        Assert.Empty(Layer(map, "playerPositionLayer").GetFeatures());
+        Assert.Null(player.FlownRouteBoundingBox);
+        var markers = Layer(map, "FlightPlanPoints").GetFeatures().Cast<PointFeature>().ToList();
+        Assert.Equal(2, markers.Count);
+        Assert.All(markers, m => Assert.Equal(m.Point, ((PointFeature)m["MouseOverFeature"]!).Point));
+    }
+
+    [Fact]
     public void PlayerLayers_loads_a_flight_plan_across_the_antimeridian_with_airport_and_waypoint_markers()
     {
         var map = new Mapsui.Map();

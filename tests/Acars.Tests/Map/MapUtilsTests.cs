@@ -53,4 +53,12 @@ public class MapUtilsTests
 
         Assert.Equal([new Point(0, 0), new Point(4, 0), new Point(4, 3)], reduced);
     }
+
+    [Fact]
+    public void DouglasPeuckerReduction_keeps_the_ends_of_a_track_that_never_moved()
+    {
+        List<Point> parked = [new(1, 2), new(1, 2), new(1, 2)];
+
+        Assert.Equal([new Point(1, 2), new Point(1, 2)], MapUtils.DouglasPeuckerReduction(parked, 0.1));
+    }
 }
