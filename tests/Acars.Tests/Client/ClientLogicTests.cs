@@ -2,18 +2,30 @@ using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text.Json;
+using Acars.ApiClient;
+using Acars.ApiClient.Clients;
+using Acars.ApiClient.Dto;
 using Acars.Client.Windows;
 using Acars.Client.Windows.ViewModels.Controls;
+using Acars.Client.Windows.ViewModels.Controls.Forms;
 using Acars.Client.Windows.ViewModels.Controls.Validators;
 using Acars.Configuration;
 using Acars.Handlers.Events;
 using Acars.Models.Client;
 using Acars.Models.Client.Enums;
+using Acars.Models.Keys;
+using Acars.Models.SimClient.Enums;
+using Acars.Models.SimObjects;
 using Acars.Realtime.Events;
+using Acars.Services.Interfaces;
 using Acars.SimClient.Events;
 using MessagePipe;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
+using Refit;
 
 namespace Acars.Tests.Client;
 
@@ -105,5 +117,75 @@ public class ClientLogicTests
         var panel = new MessagesViewModel(realtime);
         realtime.Messages = [new MessageEvent()];
         Assert.Same(realtime.Messages, panel.Messages);
+    }
+
+    [Fact]
+    public void Sim_path_validation_reports_a_relative_path_and_accepts_an_install_folder()
+    {
+        var settings = (SettingsViewModel)RuntimeHelpers.GetUninitializedObject(typeof(SettingsViewModel));
+        var simType = typeof(SettingsViewModel).GetField("_simType", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        var context = new ValidationContext(settings);
+        var xplane = Directory.CreateTempSubdirectory().FullName;
+        Directory.CreateDirectory(Path.Combine(xplane, "Custom Scenery"));
+
+        simType.SetValue(settings, SimType.Xplane);
+        Assert.NotEqual(ValidationResult.Success, new SimPathValidation(SimType.Xplane).GetValidationResult("X-Plane 12", context));
+        Assert.Equal(ValidationResult.Success, new SimPathValidation(SimType.Xplane).GetValidationResult(xplane, context));
+        simType.SetValue(settings, SimType.Fs9);
+        Assert.NotEqual(ValidationResult.Success, new SimPathValidation(SimType.Fs9).GetValidationResult("FS9", context));
+    }
+
+    [Fact]
+    public async Task Bids_drop_the_page_state_of_the_search_before_them()
+    {
+        var search = new FlightSearchViewModel(null!, null!, null!, DispatchProxy.Create<IGarmevexClient, CannedApi>(),
+            DispatchProxy.Create<IUIStateService, CannedApi>());
+        await search.SearchFlightsCommand.ExecuteAsync(null);
+        Assert.Equal("page 1/3", search.PageLabel);
+
+        await search.GetBidsCommand.ExecuteAsync(null);
+
+        Assert.Null(search.Pagination);
+        Assert.Equal("", search.PageLabel);
+    }
+
+    [Fact]
+    public async Task A_slow_lookup_of_an_earlier_departure_code_does_not_replace_the_later_airport()
+    {
+        var airports = DispatchProxy.Create<IAirportService, CannedApi>();
+        var container = new DryIoc.Container();
+        container.RegisterDelegate(_ => airports);
+        container.RegisterDelegate<IStringLocalizer>(_ => new Localizer());
+        ContainerLocator.Container = container;
+        var form = new AcarsForm(airports);
+
+        form.DepartureIcao = "EGLL";
+        await Task.Delay(700); // the EGLL lookup, which takes 1.5 s, is under way
+        form.DepartureIcao = "LFPG";
+        await Task.Delay(2000);
+
+        Assert.Equal("LFPG", form.DepartureAirport?.ICAO);
+    }
+
+    /// <summary>The API, UI state and airport lookups the client view models above call.</summary>
+    public class CannedApi : DispatchProxy
+    {
+        protected override object? Invoke(MethodInfo? method, object?[]? args) => method!.Name switch
+        {
+            "GetFlightsFromAcarsApi" => Task.FromResult<IApiResponse<DataContainer<List<Flight>>>>(
+                Ok(new DataContainer<List<Flight>> { Data = [], MetaDto = new MetaDto { CurrentPage = 1, LastPage = 3 } })),
+            "GetUserBids" => Task.FromResult<IApiResponse<UserBidsDto>>(Ok(new UserBidsDto())),
+            "GetAirportFromApi" => Lookup((IcaoCode)args![0]!),
+            _ => null
+        };
+
+        private static ApiResponse<T> Ok<T>(T content) =>
+            new(new HttpResponseMessage(HttpStatusCode.OK) { RequestMessage = new HttpRequestMessage() }, content, new RefitSettings());
+
+        private static async Task<ResultOrApiError<Airport>> Lookup(IcaoCode icao)
+        {
+            if (icao.Value == "EGLL") await Task.Delay(1500);
+            return new Airport(icao.Value, 0, 0);
+        }
     }
 }
