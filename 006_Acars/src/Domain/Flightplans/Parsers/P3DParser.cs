@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Linq;
 using Acars.Models.Client;
 using Serilog;
@@ -46,7 +47,7 @@ public class P3DParser : AbstractFlightPlanParser
         plan.ArrivalCoords = convertDecimalStringToLatLonPoint(fp.Element("DestinationLLA")?.Value);
         // A missing CruisingAlt gives 0 ft, but a non-numeric value throws FormatException and
         // aborts the whole parse.
-        plan.CruiseAlt = Length.FromFeet(float.Parse(fp.Element("CruisingAlt")?.Value ?? "0"));
+        plan.CruiseAlt = Length.FromFeet(float.Parse(fp.Element("CruisingAlt")?.Value ?? "0", CultureInfo.InvariantCulture));
         foreach (var waypoint in fp.Descendants("ATCWaypoint"))
         {
             var iden = waypoint.Element("ICAO")?.Element("ICAOIdent")?.Value;
@@ -76,7 +77,7 @@ public class P3DParser : AbstractFlightPlanParser
         plan.DepartureCoords = convertDecimalStringToLatLonPoint(fp.Element("DepartureLLA")?.Value);
 
         plan.ArrivalAirportICAO = fp.Element("DestinationID")?.Value ?? "";
-        plan.CruiseAlt = Length.FromFeet(float.Parse(fp.Element("CruisingAlt")?.Value ?? "0"));
+        plan.CruiseAlt = Length.FromFeet(float.Parse(fp.Element("CruisingAlt")?.Value ?? "0", CultureInfo.InvariantCulture));
         plan.ArrivalCoords = convertDecimalStringToLatLonPoint(fp.Element("DestinationLLA")?.Value);
 
         foreach (var waypoint in fp.Descendants("ATCWaypoint"))
