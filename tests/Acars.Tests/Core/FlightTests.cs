@@ -1,10 +1,13 @@
 using System.Text.Json.Nodes;
+using Acars.Background.Interfaces;
 using Acars.Client.Windows;
 using Acars.Client.Windows.ViewModels.Controls;
 using Acars.Configuration.Interfaces;
+using Acars.Database.Interfaces;
 using Acars.Managers.Interfaces;
 using Acars.Models.Client;
 using Acars.Models.Client.Enums;
+using Acars.Models.Database;
 using Acars.Models.Enums;
 using Acars.Models.Keys;
 using Acars.Models.Remote.Enums;
@@ -81,6 +84,20 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
         var remote = await Get<IPirepService>().GetPirepFromApi(session.Pirep.RemoteId);
         Assert.Equal(PirepStatus.Pending, remote!.PirepStatus);
         Assert.Null(Get<IAppManager>().Session);
+    }
+
+    [Fact]
+    public async Task A_damaged_queued_position_update_is_dropped_instead_of_blocking_the_queue()
+    {
+        await Get<IStartupPipeline>().RunAsync(standIns.NewProfile());
+        var queue = Get<IApiExportQueueRepository>();
+        var remoteId = PirepId.From("damaged-row");
+        await queue.EnqueueAsync(new ApiExportQueueItem
+            { OperationType = ExportOperationType.PositionUpdate, Payload = """{"positions":null}""", RemoteId = remoteId }, CancellationToken.None);
+
+        await Get<IExportQueueProcessor>().FlushAsync(remoteId);
+
+        Assert.Empty(await queue.GetPendingAsync(remoteId, CancellationToken.None));
     }
 
     /// <summary>

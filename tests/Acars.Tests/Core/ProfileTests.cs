@@ -1,5 +1,7 @@
 using Acars.Configuration;
 using Acars.Configuration.Interfaces;
+using Acars.Startup;
+using BRILEVIO.Utilities;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Acars.Tests.Core;
@@ -45,5 +47,28 @@ public class ProfileTests(CoreStandIns standIns)
         var flight = AppArgs.ParseUriArgs([$"{Files.PackId}://flight/flt-300"]);
         Assert.Equal((AppArgs.AppAction.LoadBid, "11"), (bid.Action, bid.BidId));
         Assert.Equal((AppArgs.AppAction.LoadFlight, "flt-300"), (flight.Action, flight.FlightId));
+    }
+
+    [Fact]
+    public async Task A_damaged_settings_file_is_kept_and_the_app_still_starts()
+    {
+        var path = Files.SettingsFilePath;
+        var original = File.Exists(path) ? File.ReadAllText(path) : null;
+        try
+        {
+            File.WriteAllText(path, """{ "Profile": "first-va.example", """);
+            var appConfig = ActivatorUtilities.CreateInstance<AppConfig>(standIns.Services);
+            await appConfig.Init();
+
+            Assert.Null(appConfig.Profile);
+            Assert.Equal("""{ "Profile": "first-va.example", """, File.ReadAllText(path));
+            var start = await standIns.Services.GetRequiredService<IStartupPipeline>().RunAsync(appConfig.Profile);
+            Assert.Equal(StartupErrorKind.NoProfile, Assert.IsType<OperationResult<StartupError>.Fail>(start).Error.Kind);
+        }
+        finally
+        {
+            if (original is null) File.Delete(path);
+            else File.WriteAllText(path, original);
+        }
     }
 }

@@ -1,9 +1,15 @@
+using System.Reflection;
 using Acars.Configuration;
+using Acars.Domain.Scripting;
 using Acars.Domain.Scripting.Interfaces;
 using Acars.Managers.Interfaces;
 using Acars.Startup;
 using Acars.Startup.Steps;
+using Acars.Models.Client;
+using Acars.Models.SimClient;
+using Acars.Services.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
+using VSE.Storage;
 
 namespace Acars.Tests.Core;
 
@@ -30,5 +36,19 @@ public class RulesTests(CoreStandIns standIns)
         {
             File.WriteAllText(rule, original);
         }
+    }
+
+    [Fact]
+    public void A_log_once_entry_is_written_on_the_first_call_only()
+    {
+        var session = new Session(null!, new Pirep());
+        var utils = new AcarsUtils(new PackageManifest(), session, standIns.NewProfile(), new InMemoryScriptStorage(),
+            standIns.Services.GetRequiredService<IPirepService>(), new SilentAudio()) { AcarsData = new AcarsDataRequest() };
+        typeof(AcarsUtils).GetProperty("Pirep", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(utils, session.Pirep);
+
+        utils.AddPirepLogOnce("gear", "Gear down");
+        utils.AddPirepLogOnce("gear", "Gear down");
+
+        Assert.Single(session.PendingPirepWrites);
     }
 }

@@ -1,6 +1,9 @@
+using System.Globalization;
+using System.Text;
 using Acars.Models.Client;
 using Acars.Models.Client.Enums;
 using Acars.Configuration.Interfaces;
+using Acars.Domain.Flightplans;
 using Acars.Models.Keys;
 using Acars.Services.Interfaces;
 using Acars.Startup;
@@ -102,5 +105,28 @@ public class FlightPlanTests(CoreStandIns standIns)
         // an airport found nowhere is the not-found error the form shows
         var unknown = await standIns.Services.GetRequiredService<IAirportService>().GetAirportFromApi(IcaoCode.From("ZZZZ"));
         Assert.Equal("Airport ZZZZ not found", unknown.AsT1.Message);
+    }
+
+    [Fact]
+    public async Task Flight_plan_files_read_the_same_where_the_decimal_separator_is_a_comma()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            async Task<(double, double)> Read(FlightPlanType type, string text)
+            {
+                var plan = await new FlightPlanReader().ParseFlightPlan(type, new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(text))));
+                return (Math.Round(plan.DepartureCoords.Latitude, 2), plan.CruiseAlt.Feet);
+            }
+
+            Assert.Equal((50.03, 24000.0), await Read(FlightPlanType.SimBrief, SimBriefXml));
+            Assert.Equal((50.03, 11000.0), await Read(FlightPlanType.Prepar3d, MsfsPln.Replace(">11000<", ">11000.000<")));
+            Assert.Equal((50.03, 15000.0), await Read(FlightPlanType.Xplane, XPlaneFms));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 }
