@@ -90,7 +90,7 @@ public class JintEngine
         var exported = module.Get("default");
         ObjectInstance? instance = exported switch
         {
-            Jint.Native.Function.Function ctor when ctor.IsConstructor() => (ObjectInstance)engine.Construct(ctor),
+            Jint.Native.Function.Function ctor when ctor.IsConstructor() => engine.Construct(ctor),
             ObjectInstance obj => obj,
             _ => null,
         };

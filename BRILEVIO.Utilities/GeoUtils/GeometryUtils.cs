@@ -8,8 +8,7 @@ public static class GeometryUtils
     /// <summary>Heading rounded to whole degrees in 0..359.</summary>
     public static int NormalizeHeading(double heading)
     {
-        var h = (int)Math.Round(GeoMath.Normalize360(heading), MidpointRounding.AwayFromZero) % 360;
-        return h;
+        return (int)Math.Round(GeoMath.Normalize360(heading), MidpointRounding.AwayFromZero) % 360;
     }
 
     /// <summary>True when the two headings differ by less than <paramref name="toleranceDeg"/> degrees.</summary>

@@ -207,7 +207,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
 
             // Only these simulators are accepted; any other detected version throws and ends the
             // thread through the generic catch.
-            var newSimType = _fsVersion.Value.Simulator switch
+            _simType = _fsVersion.Value.Simulator switch
             {
                 FlightSim.FSX => SimType.Fsx,
                 FlightSim.FS2K4 => SimType.Fs9,
@@ -215,8 +215,6 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
                 FlightSim.P3D64 => SimType.Prepar3D,
                 _ => throw new SimClientError($"Invalid sim type for FSUIPC: {_fsVersion}")
             };
-
-            _simType = newSimType;
 
             Log.Information("Detected sim {sim}", _fsVersion.ToString());
 
@@ -1022,7 +1020,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             {
                 var value = featureType switch
                 {
-                    FeatureType.Number => TelemetryRawValue.FromSingle((double)offset.GetValue<double>()),
+                    FeatureType.Number => TelemetryRawValue.FromSingle(offset.GetValue<double>()),
                     FeatureType.Byte => TelemetryRawValue.FromSingle((double)offset.GetValue<byte>()),
                     FeatureType.IntArray => TelemetryRawValue.FromArray(offset.GetValue<int[]>().AsValueEnumerable().Select(f => (double)f).ToArray()),
                     FeatureType.NumberArray => TelemetryRawValue.FromArray(

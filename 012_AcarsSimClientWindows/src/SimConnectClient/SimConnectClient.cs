@@ -585,8 +585,7 @@ public class SimConnectClient : SimClientBase
     private void SimConnect_OnRecvException(global::Microsoft.FlightSimulator.SimConnect.SimConnect sender,
         SIMCONNECT_RECV_EXCEPTION data)
     {
-        var param = (SIMCONNECT_EXCEPTION)data.dwException;
-        Log.Error("SimConnect_OnRecvException: {error}", param);
+        Log.Error("SimConnect_OnRecvException: {error}", (SIMCONNECT_EXCEPTION)data.dwException);
     }
 
     private void SimConnect_RecvSystemState(global::Microsoft.FlightSimulator.SimConnect.SimConnect sender,
@@ -619,8 +618,7 @@ public class SimConnectClient : SimClientBase
                     weatherCmd is WeatherCommand wc)
                     try
                     {
-                        var weather = (WeatherRequest)data.dwData[0];
-                        wc.HandleResponse(weather);
+                        wc.HandleResponse((WeatherRequest)data.dwData[0]);
                     }
                     catch (Exception ex)
                     {
@@ -742,10 +740,10 @@ public class SimConnectClient : SimClientBase
         // Upper-cased before the command is built so the facility request and its registry key use
         // a single spelling.
         icao = icao.ToUpperInvariant();
-        var ctx = new AirportCommand(icao);
-        if (!EnqueueCommand(ctx))
+        var command = new AirportCommand(icao);
+        if (!EnqueueCommand(command))
             return null;
-        return await ctx.Task.WaitAsync(cancellationToken);
+        return await command.Task.WaitAsync(cancellationToken);
     }
 
     /// <summary>
@@ -757,11 +755,11 @@ public class SimConnectClient : SimClientBase
     protected override async Task<Airport?> FindClosestAirport(LatLonPoint location,
         CancellationToken cancellationToken)
     {
-        var ctx = new ClosestAirportCommand(location);
-        if (!EnqueueCommand(ctx))
+        var command = new ClosestAirportCommand(location);
+        if (!EnqueueCommand(command))
             return null;
 
-        var result = await ctx.Task.WaitAsync(cancellationToken);
+        var result = await command.Task.WaitAsync(cancellationToken);
         Log.Verbose("Got the airport list, total of {n} airports", result.Count);
 
         // Order by distance from the location and keep the closest candidates;
@@ -830,8 +828,7 @@ public class SimConnectClient : SimClientBase
         if (!_pendingCommands.TryGet(requestId, out var command) || command is not AirportCommand airportCmd)
             return;
 
-        var record = data.Data[0];
-        switch (record)
+        switch (data.Data[0])
         {
             case AirportRequestStruct airport:
                 airportCmd.HandleAirportData(airport);
@@ -912,8 +909,7 @@ public class SimConnectClient : SimClientBase
         // Both the startup data and the aircraft path must arrive. The second comes from either
         // the AircraftLoaded system state or the AircraftLoaded event.
         var startupData = await cmd.StartupTask.WaitAsync(linkedCts.Token);
-        var configFile = await cmd.AircraftTask.WaitAsync(linkedCts.Token);
-        startupData.ConfigFile = configFile;
+        startupData.ConfigFile = await cmd.AircraftTask.WaitAsync(linkedCts.Token);
 
         return startupData;
     }
@@ -977,11 +973,11 @@ public class SimConnectClient : SimClientBase
         _simvarRequests.Clear();
         var offsetCount = 0;
 
-        foreach (var (value, type) in _aircraftConfig?.GetAllAddresses() ?? [])
+        foreach (var (address, type) in _aircraftConfig?.GetAllAddresses() ?? [])
         {
             // Only addresses with the "a:" prefix, in any case, become SimConnect data
             // definitions. Other addresses are fed only through the LVar path.
-            if (!value.StartsWith("a:", StringComparison.InvariantCultureIgnoreCase))
+            if (!address.StartsWith("a:", StringComparison.InvariantCultureIgnoreCase))
                 continue;
             SimVarRequest simVar;
             try
@@ -994,7 +990,7 @@ public class SimConnectClient : SimClientBase
 
                 simVar = new SimVarRequest
                 {
-                    Address = value,
+                    Address = address,
                     Definition = (SimClientDefinition)definition,
                     Request = (SimClientRequest)request
                 };

@@ -15,8 +15,7 @@ internal sealed class FindClosestAirportCommand(FsuipcClientBase client) : Fsuip
     {
         try
         {
-            var airport = client.FindClosestAirportInternal();
-            SetResult(airport);
+            SetResult(client.FindClosestAirportInternal());
         }
         catch (Exception ex)
         {

@@ -14,8 +14,7 @@ internal sealed class GetAirportDataCommand(FsuipcClientBase client, string icao
     {
         try
         {
-            var airport = client.GetAirportDataInternal(icao);
-            SetResult(airport);
+            SetResult(client.GetAirportDataInternal(icao));
         }
         catch (Exception ex)
         {

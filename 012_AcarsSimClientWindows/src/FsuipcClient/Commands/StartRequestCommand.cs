@@ -14,11 +14,10 @@ internal sealed class StartRequestCommand(FsuipcClientBase client) : FsuipcComma
         {
             // Refreshes the "Start" offset group first so the request is built from current
             // values.
-            FSUIPCConnection.Process("Start");
+            FSUIPCConnection.Process(SimGroups.Start);
             // The result comes straight from BuildStartRequestDtoIfReady, whatever it returns when
             // not ready.
-            var request = client.BuildStartRequestDtoIfReady();
-            SetResult(request);
+            SetResult(client.BuildStartRequestDtoIfReady());
         }
         catch (FSUIPCException ex)
         {

@@ -144,37 +144,37 @@ internal sealed class AirportCommand : ISimConnectCommand
 
     /* Each runway reading carries both designator ends of one runway.
      * We synthesise two Runway objects from the single reading. */
-    internal void HandleRunwayData(RunwayRequestStruct r)
+    internal void HandleRunwayData(RunwayRequestStruct data)
     {
-        RunwayValues.Add(r);
+        RunwayValues.Add(data);
 
-        var startLocation = new LatLonPoint(r.Latitude, r.Longitude);
+        var startLocation = new LatLonPoint(data.Latitude, data.Longitude);
 
-        var width  = Length.FromMeters(r.Width);
-        var length = Length.FromMeters(r.Length);
+        var width  = Length.FromMeters(data.Width);
+        var length = Length.FromMeters(data.Length);
         // Flips the heading by 180 degrees into 0..360, for example 270 gives 90 and 90 gives 270;
         // exactly 180 gives 360.
-        double reciprocalHeading = r.Heading > 180f
-            ? r.Heading - 180f
-            : r.Heading + 180f;
+        double reciprocalHeading = data.Heading > 180f
+            ? data.Heading - 180f
+            : data.Heading + 180f;
 
         var primaryRunwayId = new RunwayId
         {
-            Number     = (byte)r.PrimaryNumber,
-            Designator = MapRunwayDesignator(r.PrimaryDesignator),
+            Number     = (byte)data.PrimaryNumber,
+            Designator = MapRunwayDesignator(data.PrimaryDesignator),
         };
 
         // The runway position is its centre, so each end lies half the length away along opposite
         // headings; a 3000 m runway puts each end 1500 m from the centre.
         var endLocation      = startLocation.OffsetByMetres(reciprocalHeading, length.Meters / 2.0);
-        var thresholdLocation = startLocation.OffsetByMetres(r.Heading,        length.Meters / 2.0);
+        var thresholdLocation = startLocation.OffsetByMetres(data.Heading,     length.Meters / 2.0);
 
         var runwayPrimary = new Runway
         {
             RunwayID        = primaryRunwayId,
             ICAO            = PendingAirport.ICAO,
             MagVar          = PendingAirport.MagVar,
-            HeadingMagnetic = r.Heading,
+            HeadingMagnetic = data.Heading,
             Length          = length,
             Width           = width,
         };
@@ -187,8 +187,8 @@ internal sealed class AirportCommand : ISimConnectCommand
 
         var secondaryRunwayId = new RunwayId
         {
-            Number     = (byte)r.SecondaryNumber,
-            Designator = MapRunwayDesignator(r.SecondaryDesignator),
+            Number     = (byte)data.SecondaryNumber,
+            Designator = MapRunwayDesignator(data.SecondaryDesignator),
         };
 
         var runwaySecondary = new Runway
@@ -224,26 +224,26 @@ internal sealed class AirportCommand : ISimConnectCommand
 
     /* Reads one parking spot from the OPEN TAXI_PARKING block and places it
      * relative to the airport reference point using its X/Z bias. */
-    internal void HandleParkingData(ParkingRequestStruct r)
+    internal void HandleParkingData(ParkingRequestStruct data)
     {
         var gate = new Gate
         {
             ICAO        = PendingAirport.ICAO,
-            Name        = $"{MapGateName(r.Name)} {r.Number}",
-            Radius      = Length.FromMeters(r.Radius),
-            HeadingTrue = r.Heading,
-            Type        = MapGateType(r.Type),
+            Name        = $"{MapGateName(data.Name)} {data.Number}",
+            Radius      = Length.FromMeters(data.Radius),
+            HeadingTrue = data.Heading,
+            Type        = MapGateType(data.Type),
         };
 
         // Positive BiasZ is taken as north (0 degrees) and positive BiasX as east (90 degrees);
         // negative values use the opposite heading and the absolute distance.
-        var biasZSign = r.BiasZ >= 0 ? 0 : 180;
-        var biasXSign = r.BiasX >= 0 ? 90 : 270;
+        var biasZSign = data.BiasZ >= 0 ? 0 : 180;
+        var biasXSign = data.BiasX >= 0 ? 90 : 270;
         var gateLocation = PendingAirport.Location;
         // The offsets start at the airport location, so HandleAirportData must already have set
         // it, or every gate is placed from an unset point.
-        gateLocation = gateLocation.OffsetByMetres(biasZSign, Math.Abs(r.BiasZ));
-        gateLocation = gateLocation.OffsetByMetres(biasXSign, Math.Abs(r.BiasX));
+        gateLocation = gateLocation.OffsetByMetres(biasZSign, Math.Abs(data.BiasZ));
+        gateLocation = gateLocation.OffsetByMetres(biasXSign, Math.Abs(data.BiasX));
         gate.SetLocation(gateLocation.Latitude, gateLocation.Longitude);
         gate.CreateBounds();
 

@@ -43,7 +43,7 @@ internal sealed class ClosestAirportCommand : ISimConnectCommand
     {
         // rgData holds only this packet's entries; the list can arrive in several packets, so
         // entries accumulate and the task completes on the last one.
-        foreach (var obj in (object[])data.rgData)
+        foreach (var obj in data.rgData)
         {
             // Entries of any other type are skipped instead of failing the whole list.
             if (obj is not SIMCONNECT_DATA_FACILITY_AIRPORT facility) continue;

@@ -60,8 +60,7 @@ internal sealed class WeatherCommand : ISimConnectCommand
         // handler.
         try
         {
-            var result = MapWeatherObservation(weatherObs);
-            _future.TrySetResult(result);
+            _future.TrySetResult(MapWeatherObservation(weatherObs));
         }
         catch (System.Exception ex)
         {

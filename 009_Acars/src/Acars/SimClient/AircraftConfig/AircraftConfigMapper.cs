@@ -330,8 +330,8 @@ public class AircraftConfig : JintEngine
                   continue;
                }
 
-               if (!features.TryGetValue((int)feature, out var f2) || f2 == JsValue.Null ||
-                   f2 == JsValue.Undefined)
+               if (!features.TryGetValue((int)feature, out var addresses) || addresses == JsValue.Null ||
+                   addresses == JsValue.Undefined)
                {
                   //If serilog verbose is set, log the missing value
                   if (Log.IsEnabled(Serilog.Events.LogEventLevel.Verbose))

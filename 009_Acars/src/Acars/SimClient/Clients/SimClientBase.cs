@@ -49,8 +49,7 @@ public abstract class SimClientBase : ISimClient
     {
         cancellationToken.ThrowIfCancellationRequested();
         // Connect is called with its default address here.
-        bool conn=await Connect();
-        if (!conn)
+        if (!await Connect())
         {
             // A false result from Connect becomes an exception, so callers never see a silent
             // failure.
@@ -113,9 +112,9 @@ public abstract class SimClientBase : ISimClient
     /// Tells the compiler _aircraftConfig is non-null after this call.
     /// </summary>
     [MemberNotNull(nameof(_aircraftConfig))]
-    public void SetAircraftConfig(AircraftConfig.AircraftConfig aircraftAircraftConfig)
+    public void SetAircraftConfig(AircraftConfig.AircraftConfig aircraftConfig)
     {
-        _aircraftConfig = aircraftAircraftConfig;
+        _aircraftConfig = aircraftConfig;
     }
 
     public abstract void SendEventToSim(SimEvent ev);

@@ -14,7 +14,6 @@ using Acars.SimClient.Interfaces;
 using MessagePipe;
 using Serilog;
 using BRILEVIO.Utilities.GeoUtils;
-using AcarsModel = Acars.Models.Events.TelemetryEvent;
 
 namespace Acars.SimClient.Managers;
 
@@ -29,11 +28,11 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
     private readonly TimeSpan _reconnectDelay;
     private readonly SimType _simType;
     private readonly IAsyncPublisher<TelemetryStartupEvent> _startupPublisher;
-    private readonly IAsyncPublisher<AcarsModel> _telemetryPublisher;
+    private readonly IAsyncPublisher<TelemetryEvent> _telemetryPublisher;
     private CancellationTokenSource _cts;
     private AircraftConfig.AircraftConfig _aircraftConfig { get; set; }
     private AcarsStartRequest? _lastStartupState;
-    private volatile int _dataIntervalMs = 50;
+    private volatile int _dataIntervalMs = DataRates.Extreme;
     private volatile bool _enableRetry = true;
     /// <summary>
     /// Holds the value of _runtimeGeneration for which readiness was established. A value of -1
@@ -71,7 +70,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
 
     internal SimManager(IAppConfig appConfig,
                         IAsyncPublisher<TelemetryStartupEvent> startupPublisher,
-                        IAsyncPublisher<AcarsModel> telemetryPublisher,
+                        IAsyncPublisher<TelemetryEvent> telemetryPublisher,
                         Func<SimType, CancellationToken, ISimClient> createSimClient,
                         SimType? simType = null,
                         TimeSpan? reconnectDelay = null)
@@ -144,8 +143,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
             return;
         }
 
-        var invocationList = handlers.GetInvocationList();
-        foreach (var invocation in invocationList)
+        foreach (var invocation in handlers.GetInvocationList())
         {
             try
             {
@@ -428,8 +426,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
             throw new SimClientNotConnectedError("A simulator connection is required before requesting weather.");
         }
 
-        var weather = await SimClient.GetCurrentWeatherAsync(cancellationToken);
-        return weather;
+        return await SimClient.GetCurrentWeatherAsync(cancellationToken);
     }
 
     public Task StopAsync(CancellationToken cancellationToken)
@@ -603,7 +600,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
         }
     }
 
-    private async Task SendTelemetryEvent(AcarsModel ev)
+    private async Task SendTelemetryEvent(TelemetryEvent ev)
     {
         await _telemetryPublisher.PublishAsync(ev);
     }
@@ -1298,7 +1295,7 @@ public sealed class SimManager : ISimRuntime, IAsyncDisposable, IDisposable
                 return;
             }
 
-            await SendTelemetryEvent(new AcarsModel { Data = acarsData, LogType = AcarsLogType.Telemetry });
+            await SendTelemetryEvent(new TelemetryEvent { Data = acarsData, LogType = AcarsLogType.Telemetry });
         }
         finally
         {

@@ -50,14 +50,14 @@ public class DRef
         return new DRef(address, DataType.String);
     }
 
-    public static DRef CreateFloatArray(string a)
+    public static DRef CreateFloatArray(string address)
     {
-        return new DRef(a, DataType.FloatArray);
+        return new DRef(address, DataType.FloatArray);
     }
 
-    public static DRef CreateIntArray(string a)
+    public static DRef CreateIntArray(string address)
     {
-        return new DRef(a, DataType.IntArray);
+        return new DRef(address, DataType.IntArray);
     }
 
 

@@ -52,8 +52,7 @@ internal sealed class StartRequestCommand(XPlaneClientBase client) : XPlaneComma
             // there.
             _client.ParseGroupResponse("S", read);
 
-            var startObj = _client.BuildStartRequest();
-            SetResult(startObj);
+            SetResult(_client.BuildStartRequest());
         }
         catch (Exception ex)
         {
