@@ -77,9 +77,7 @@ public static class MapConfig
         Navigator navigator,
         UnitsNet.Length length)
     {
-        int resCount = navigator.Resolutions.Count;
-
-        return resCount - 2;
+        return navigator.Resolutions.Count - 2;
     }
 
     /// <summary>

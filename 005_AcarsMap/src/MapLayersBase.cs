@@ -34,9 +34,7 @@ public class MapLayersBase
 
     protected static string GetResourcePath(string imagePath)
     {
-        var path = $"embedded://Acars.Map.Resources.Images.{imagePath}";
-
-        return path;
+        return $"embedded://Acars.Map.Resources.Images.{imagePath}";
     }
 
     /// <summary>

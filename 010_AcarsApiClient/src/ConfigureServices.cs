@@ -31,13 +31,13 @@ public static class ConfigureServices
             {
                 // Placeholder base address. GarmevexRequestHandler is registered for this client,
                 // and the real airline host is expected to be set per request.
-                cli.BaseAddress = new Uri("https://fake.com");
+                cli.BaseAddress = new Uri(GarmevexRequestHandler.PlaceholderAddress);
                 // Each client's timeout is 60 seconds, while its handler chain is rebuilt every 10
                 // minutes.
                 cli.Timeout = TimeSpan.FromSeconds(60);
             })
             .AddHttpMessageHandler<GarmevexRequestHandler>()
-            .ConfigurePrimaryHttpMessageHandler(cn)
+            .ConfigurePrimaryHttpMessageHandler(CreatePrimaryHttpMessageHandler)
             .SetHandlerLifetime(TimeSpan.FromMinutes(10))
             ;
         
@@ -55,7 +55,7 @@ public static class ConfigureServices
                 cli.Timeout = TimeSpan.FromSeconds(60);
             })
             .AddHttpMessageHandler<TelsaTraRequestHandler>()
-            .ConfigurePrimaryHttpMessageHandler(cn)
+            .ConfigurePrimaryHttpMessageHandler(CreatePrimaryHttpMessageHandler)
             .SetHandlerLifetime(TimeSpan.FromMinutes(10))
             ;
         
@@ -72,7 +72,7 @@ public static class ConfigureServices
                 cli.BaseAddress = new Uri(ctx.Configuration["SimBriefUrl"] ?? "https://www.simbrief.com");
                 cli.Timeout = TimeSpan.FromSeconds(60);
             })
-            .ConfigurePrimaryHttpMessageHandler(cn)
+            .ConfigurePrimaryHttpMessageHandler(CreatePrimaryHttpMessageHandler)
             .SetHandlerLifetime(TimeSpan.FromMinutes(10))
             ;
     }
@@ -81,7 +81,7 @@ public static class ConfigureServices
     /// Primary handler shared by all three clients. It decompresses gzip and deflate responses,
     /// logs any certificate policy error, and accepts a certificate only when there is none.
     /// </summary>
-    internal static HttpMessageHandler cn() => new HttpClientHandler
+    internal static HttpMessageHandler CreatePrimaryHttpMessageHandler() => new HttpClientHandler
     {
         AutomaticDecompression = System.Net.DecompressionMethods.GZip
                                  | System.Net.DecompressionMethods.Deflate,

@@ -33,15 +33,15 @@ public class PlayerLocationLayer : MemoryProvider, IDynamic, IDisposable
 
     public override Task<IEnumerable<IFeature>> GetFeaturesAsync(FetchInfo fetchInfo)
     {
-        List<PointFeature> _ = [];
+        List<PointFeature> features = [];
         // Returns a fresh copy tagged with ID and heading on each fetch.
-        _.Add(new(_playerPosition)
+        features.Add(new(_playerPosition)
         {
             ["ID"] = "playerPosition",
             ["heading"] = _heading,
             Styles = [MapLayersBase.GetAircraftIcon(_heading)]
         });
-        return Task.FromResult<IEnumerable<IFeature>>(_);
+        return Task.FromResult<IEnumerable<IFeature>>(features);
     }
 
     public void Dispose()

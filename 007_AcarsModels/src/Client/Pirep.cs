@@ -322,10 +322,9 @@ public partial class Pirep : Model
 
             if (FuelBlocksOn == null)
             {
-                var fuelOff = FuelBlocksOff.Value;
                 // Indexing with ^1 throws if Acars is empty, so this branch needs at least one
                 // recorded entry once FuelBlocksOff is set.
-                return fuelOff - Acars[^1].AcarsData.FuelQuantity;
+                return FuelBlocksOff.Value - Acars[^1].AcarsData.FuelQuantity;
             }
 
             return FuelBlocksOff.Value - FuelBlocksOn.Value;

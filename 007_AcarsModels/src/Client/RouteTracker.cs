@@ -46,8 +46,7 @@ public class RouteTracker : ThreadSafeList<LatLonPoint>
 
         if (LastCoords is not null)
         {
-            var dist = coords.DistanceFrom(LastCoords.Value);
-            Distance += dist;
+            Distance += coords.DistanceFrom(LastCoords.Value);
         }
 
         LastCoords = coords;

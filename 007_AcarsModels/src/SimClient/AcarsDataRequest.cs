@@ -16,7 +16,7 @@ namespace Acars.Models.SimClient;
 [FastClonerClonable]
 public class AcarsDataRequest : AcarsRequest
 {
-    private LatLonPoint                 dl;
+    private LatLonPoint                 _cachedLocation;
 
     public bool                         IsFilled             { get; set; }
     public bool                         Paused               { get; set; }
@@ -137,9 +137,9 @@ public class AcarsDataRequest : AcarsRequest
         {
             // Builds the point once from Latitude and Longitude and reuses it; changing those
             // afterwards does not refresh it once the cached point reports filled.
-            if (dl.IsFilled) return dl;
-            dl = new LatLonPoint(Latitude, Longitude);
-            return dl;
+            if (_cachedLocation.IsFilled) return _cachedLocation;
+            _cachedLocation = new LatLonPoint(Latitude, Longitude);
+            return _cachedLocation;
         }
     }
 

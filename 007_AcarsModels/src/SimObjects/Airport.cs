@@ -313,11 +313,9 @@ public class Airport
 
         // The hull is grown by 100 m, converted to degrees at the latitude of the first geometry;
         // the conversion assumes all facilities lie near that latitude.
-        var poly = ConvexHull.Create(bounds)
+        Bounds = ConvexHull.Create(bounds)
             .Buffer(Length.FromMeters(100)
             .MetersToDecimalDegrees(bounds[0].Coordinate.Y));
-
-        Bounds = poly;
     }
 
     /// <summary>

@@ -317,9 +317,9 @@ public class MakeRwysReader : ISceneryReader
 
 								if (curRunway is null) continue;
 								// "Oil-treated" is mapped to "Oil_treated" because an enum member
-								// name cannot contain '-'. Any unknown surface becomes the
-								// out-of-range value 99999.
-								curRunway.Surface = Enum.TryParse(def, out Surface surfaceWorking) ? surfaceWorking : (Surface)99999;
+								// name cannot contain '-'. Any unknown surface becomes
+								// Surface.Unknown.
+								curRunway.Surface = Enum.TryParse(def, out Surface surfaceWorking) ? surfaceWorking : Surface.Unknown;
 							}
 							break;
 							case "FSStartLat":
@@ -454,13 +454,13 @@ public class MakeRwysReader : ISceneryReader
 		}
 	}
 
-	private static Dictionary<string, double> RunwayData(AbsolutePath runwayXmlPath)
+	private static Dictionary<string, double> RunwayData(AbsolutePath runwaysCsvPath)
 	{
 		var stopwatch = new Stopwatch();
 		stopwatch.Start();
 		var runways = new Dictionary<string, double>();
 
-		using (var stream = new FileStream(runwayXmlPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 4096,
+		using (var stream = new FileStream(runwaysCsvPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 4096,
 		                                   FileOptions.SequentialScan))
 		using (var reader = new StreamReader(stream))
 		{
@@ -486,7 +486,7 @@ public class MakeRwysReader : ISceneryReader
 				}
 				catch (Exception e)
 				{
-					Log.Error(e, "Error reading {File}", runwayXmlPath);
+					Log.Error(e, "Error reading {File}", runwaysCsvPath);
 				}
 			}
 

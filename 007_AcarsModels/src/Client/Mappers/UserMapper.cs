@@ -14,5 +14,5 @@ public partial class UserMapper: BaseMapper
     [MapProperty(nameof(User.RemoteId), nameof(UserDto.id))]
     [MapProperty(nameof(User.DisplayName), nameof(UserDto.name))]
 
-    public partial UserDto UserToDto(Acars.Models.Remote.User pirep);
+    public partial UserDto UserToDto(Acars.Models.Remote.User user);
 }
