@@ -32,13 +32,13 @@ public class AppVersions
 
     private static ReleaseChannel GetChannel()
     {
-        var versionFile = AppContext.BaseDirectory;
+        var baseDirectory = AppContext.BaseDirectory;
         // No sq.version file next to the binary means a Debug channel and ReleaseType keeps its
         // default.
-        if (!((AbsolutePath)versionFile / "sq.version").FileExists()) return ReleaseChannel.Debug;
+        if (!((AbsolutePath)baseDirectory / "sq.version").FileExists()) return ReleaseChannel.Debug;
 
         var document = new System.Xml.XmlDocument();
-        document.Load($"{versionFile}/sq.version");
+        document.Load($"{baseDirectory}/sq.version");
         var releaseType = document["package"]?["metadata"]?["channel"]?.InnerText;
         // A missing or unrecognised channel element gives NotSet rather than an exception.
         var releaseChannel = ReleaseChannelExtensions.TryParse(releaseType, out var parsed) ? parsed : ReleaseChannel.NotSet;

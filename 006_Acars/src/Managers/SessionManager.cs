@@ -23,6 +23,7 @@ using Acars.Models.Client;
 using Acars.Models.Client.Enums;
 using Acars.Models.Enums;
 using Acars.Models.Keys;
+using Acars.Models.Remote.Enums;
 using Acars.Models.SimClient;
 using Acars.Models.SimClient.Enums;
 using Acars.Services.Interfaces;
@@ -531,9 +532,9 @@ public class SessionManager : ObservableObject, ISessionManager
             return;
         }
 
-        // A nonzero remote status is treated as already filed, so a PIREP filed elsewhere is never
-        // filed twice.
-        if (session.Pirep.State == PirepState.Filed || remotePirep.PirepStatus != 0)
+        // Any remote status other than InProgress is treated as already filed, so a PIREP filed
+        // elsewhere is never filed twice.
+        if (session.Pirep.State == PirepState.Filed || remotePirep.PirepStatus != PirepStatus.InProgress)
         {
             _uiStateService.ShowSnackbarError("PIREP Status", $"PIREP with ID {session.Pirep.RemoteId} has already been filed",
                 "");

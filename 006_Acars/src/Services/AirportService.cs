@@ -24,11 +24,11 @@ public class AirportService : IAirportService
 {
     private readonly ConcurrentDictionary<IcaoCode, Airport> _airportCache = [];
     private readonly IGarmevexClient _garmevexClient;
-    private readonly ITelsaTraClient _vaClient;
+    private readonly ITelsaTraClient _telsaTraClient;
 
     public AirportService(ITelsaTraClient telsaTraClient, IGarmevexClient garmevexClient)
     {
-        _vaClient = telsaTraClient;
+        _telsaTraClient = telsaTraClient;
         _garmevexClient = garmevexClient;
     }
 
@@ -122,9 +122,9 @@ public class AirportService : IAirportService
     /// </summary>
     /// <param name="icao">The ICAO code of the airport to get.</param>
     /// <returns></returns>
-    public async Task<Airport?> GetAirportFromRepository(IAirportRepository _repo, IcaoCode icao)
+    public async Task<Airport?> GetAirportFromRepository(IAirportRepository repo, IcaoCode icao)
     {
-        var airport = await _repo.GetAirport(icao, true);
+        var airport = await repo.GetAirport(icao, true);
         if (airport != null)
         {
             MapSimIcaoToCurrentIcao(airport);
@@ -135,7 +135,7 @@ public class AirportService : IAirportService
         if (oldIcaos.Count == 0) return null;
         foreach (var simIcao in oldIcaos)
         {
-            airport = await _repo.GetAirport(IcaoCode.From(simIcao), true);
+            airport = await repo.GetAirport(IcaoCode.From(simIcao), true);
             if (airport == null) continue;
             airport.SetSimIcao(icao.Value, simIcao);
             Log.Information("AirportFromRepo: Found mapped airport - sim ICAO: {simIcao}, real ICAO: {icao}", simIcao,
@@ -179,7 +179,7 @@ public class AirportService : IAirportService
         VCAirportDto? data = null;
         if (data == null)
         {
-            var response = await _vaClient.GetAirport(icao.Value);
+            var response = await _telsaTraClient.GetAirport(icao.Value);
             if (!response.IsSuccessful)
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)

@@ -28,13 +28,13 @@ public partial class ConfigService : ObservableObject, IConfigService
     private readonly IReplaneContext _replaneContext;
     private readonly IKeygenClientFactory _keygenClientFactory;
 
-    public ConfigService(IGarmevexClient _garmevexClient, IAppConfig appConfig, IAppManager _appManager, IReplaneClient _replane, IReplaneContext _replaneContext, IKeygenClientFactory _keygenClientFactory)
+    public ConfigService(IGarmevexClient garmevexClient, IAppConfig appConfig, IAppManager appManager, IReplaneClient replane, IReplaneContext replaneContext, IKeygenClientFactory _keygenClientFactory)
     {
-        this._garmevexClient = _garmevexClient;
+        _garmevexClient = garmevexClient;
         _config = appConfig;
-        _manager = _appManager;
-        this._replane = _replane;
-        this._replaneContext = _replaneContext;
+        _manager = appManager;
+        _replane = replane;
+        _replaneContext = replaneContext;
         this._keygenClientFactory = _keygenClientFactory;
     }
 

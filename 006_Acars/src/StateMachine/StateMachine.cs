@@ -2038,9 +2038,9 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
     {
         if (_acarsData == null) return;
 
-        var rwyLog = "";
-        var rwyLog2 = "";
-        var rwyLog3 = "";
+        var thresholdDistanceLog = "";
+        var deviationLog = "";
+        var crossingHeightLog = "";
         var capturedAcarsData = _acarsData;
 
         await _backgroundTasks.UpdatePirepProperties(_session.Pirep, pirep =>
@@ -2063,22 +2063,22 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             {
                 var height = crossingHeight.Value;
                 pirep.Fields.Add(Field.Create("Arrival Threshold Crossing Height", height.Feet));
-                rwyLog3 = $"Threshold Crossing Height: {height.Feet} ft";
+                crossingHeightLog = $"Threshold Crossing Height: {height.Feet} ft";
             }
 
-            rwyLog = $"Runway {arrivalRunway}, threshold distance: {pirep.ThresholdDistance}";
-            rwyLog2 = $"Runway deviation, rwy heading(mag)={arrivalRunway.HeadingTrue} " +
-                      $"({capturedAcarsData.Latitude:F6},{capturedAcarsData.Longitude:F6})";
+            thresholdDistanceLog = $"Runway {arrivalRunway}, threshold distance: {pirep.ThresholdDistance}";
+            deviationLog = $"Runway deviation, rwy heading(mag)={arrivalRunway.HeadingTrue} " +
+                           $"({capturedAcarsData.Latitude:F6},{capturedAcarsData.Longitude:F6})";
         }, true, true);
 
-        if (!string.IsNullOrEmpty(rwyLog))
-            await AddLog(LogType.Info, rwyLog);
+        if (!string.IsNullOrEmpty(thresholdDistanceLog))
+            await AddLog(LogType.Info, thresholdDistanceLog);
 
-        if (!string.IsNullOrEmpty(rwyLog2))
-            await AddLog(LogType.Info, rwyLog2);
+        if (!string.IsNullOrEmpty(deviationLog))
+            await AddLog(LogType.Info, deviationLog);
 
-        if (!string.IsNullOrEmpty(rwyLog3))
-            await AddLog(LogType.Info, rwyLog3);
+        if (!string.IsNullOrEmpty(crossingHeightLog))
+            await AddLog(LogType.Info, crossingHeightLog);
     }
 
     #endregion

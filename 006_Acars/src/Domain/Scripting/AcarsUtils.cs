@@ -114,8 +114,8 @@ public class AcarsUtils : IAcarsUtils
             Log.Debug("Adding field from script, {key}={value}", key, value);
             var pirepService = _pirepService;
             var pirep = Pirep;
-            var message = PirepField.Create(key, value);
-            _session.PendingPirepWrites.Enqueue(() => new ValueTask(pirepService.AddPirepField(pirep, message)));
+            var field = PirepField.Create(key, value);
+            _session.PendingPirepWrites.Enqueue(() => new ValueTask(pirepService.AddPirepField(pirep, field)));
         }
     }
 

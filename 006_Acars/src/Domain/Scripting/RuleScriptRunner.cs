@@ -314,7 +314,7 @@ public class RuleScriptRunner : ScriptRunner
                 if (!result.IsNull() && !result.IsUndefined())
                 {
                     var ruleNote    = script.Message;
-                    var cPoints      = script.Points;
+                    var points      = script.Points;
                     if (result.IsBoolean())
                     {
                         if (!result.AsBoolean()) continue;
@@ -330,14 +330,14 @@ public class RuleScriptRunner : ScriptRunner
                         }
                         if (arr.Length > 1)
                         {
-                            Log.Verbose("Points altered based on returned value, old={points}, new={returned}", cPoints, arr[1]);
+                            Log.Verbose("Points altered based on returned value, old={points}, new={returned}", points, arr[1]);
                             // The points value is truncated to an int, so 2.7 becomes 2.
-                            cPoints = (int)arr[1].AsNumber();
+                            points = (int)arr[1].AsNumber();
                         }
                     }
                     else continue;
 
-                    Log.Information("Rule: {name}, rule: {message}, {points} points", script.Name, ruleNote, cPoints);
+                    Log.Information("Rule: {name}, rule: {message}, {points} points", script.Name, ruleNote, points);
                     var count = 1;
                     // Count follows the stored violation's own Count, while the dictionary count
                     // is incremented separately.
@@ -346,7 +346,7 @@ public class RuleScriptRunner : ScriptRunner
                     {
                         RemoteId        = script.FileName,
                         Name            = script.Name,
-                        Points          = cPoints,
+                        Points          = points,
                         ViolationDetails = ruleNote,
                         ViolationTime   = DateTime.UtcNow,
                         Count           = count,
@@ -391,7 +391,7 @@ public class RuleScriptRunner : ScriptRunner
 
                     var callArgs = new JsValue[]
                     {
-                        JsValue.FromObjectWithType(Engine, cPoints, typeof(int)),
+                        JsValue.FromObjectWithType(Engine, points, typeof(int)),
                         JsValue.FromObjectWithType(Engine, count, typeof(int)),
                         JsValue.FromObjectWithType(Engine, pirepDto, typeof(PirepDto)),
                         JsValue.FromObjectWithType(Engine, acars, typeof(AcarsDto)),

@@ -16,7 +16,7 @@ public interface IAirportService
     /// Returns null when the airport is not in the cache.
     /// </summary>
     Task<Airport?> GetAirportFromCache(IcaoCode icao);
-    Task<Airport?> GetAirportFromRepository(IAirportRepository _repo, IcaoCode icao);
+    Task<Airport?> GetAirportFromRepository(IAirportRepository repo, IcaoCode icao);
     Task<Airport?> FindClosestAirport(IAirportRepository repo, BRILEVIO.Utilities.GeoUtils.LatLonPoint location);
     /// <summary>
     /// Returns an array, so more than one runway can match the position.

@@ -42,9 +42,7 @@ public abstract class AbstractFlightPlanParser
         double degrees = double.Parse(result[0], CultureInfo.InvariantCulture);
         double minutes =  double.Parse(result[1], CultureInfo.InvariantCulture) / 60;
         double seconds = double.Parse(result[2], CultureInfo.InvariantCulture) / 3600;
-        double plainDec = (degrees + minutes + seconds) * hemi;
-
-        return plainDec;
+        return (degrees + minutes + seconds) * hemi;
       }
     #endregion
 }

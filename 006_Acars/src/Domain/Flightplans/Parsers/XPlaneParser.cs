@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Text.RegularExpressions;
+using Acars.Models.Enums;
 
 namespace Acars.Domain.Flightplans.Parsers;
 
@@ -127,14 +128,14 @@ public class XPlaneParser : AbstractFlightPlanParser
             if (parts[0] == "##")
                 continue;
 
-            int cols = int.Parse(parts[0]);
+            int rowType = int.Parse(parts[0]);
             var matches = LegacyRegEx.Match(parts[1]);
 
             // Rows of type 0 and rows the regex does not match are dropped.
-            if (!matches.Success || cols == 0) continue;
+            if (!matches.Success || rowType == (int)XPlaneNavAidType.Blank) continue;
 
             // Add ADEP/ADES ICAO
-            if (cols == 1)
+            if (rowType == (int)XPlaneNavAidType.Airport)
             {
                 if (isOrigin)
                 {
@@ -201,26 +202,24 @@ public class XPlaneParser : AbstractFlightPlanParser
             }
 
             // Parse body of fpln file, we skip number of waypoints
-            int cols = int.Parse(parts[0]);
+            int rowType = int.Parse(parts[0]);
             var matches = Xp11RegEx.Match(parts[1]);
 
             // Unlike the legacy parser, a failed match is not skipped here, so an unmatched row
             // gives empty groups and the conversion below fails.
-            if (cols == 0) continue;
-            if (cols == 1)
+            if (rowType == (int)XPlaneNavAidType.Blank) continue;
+            if (rowType == (int)XPlaneNavAidType.Airport)
             {
                 // Type-1 rows never become route points, even when via is not ADEP or ADES.
                 switch (matches.Groups["via"].Value)
                 {
                     case "ADEP":
-                        var origin = matches.Groups["id"].Value;
-                        _plan.DepartureAirportICAO = origin;
+                        _plan.DepartureAirportICAO = matches.Groups["id"].Value;
                         _plan.DepartureCoords = new (Convert.ToDouble(matches.Groups["lat"].Value, CultureInfo.InvariantCulture), Convert.ToDouble(matches.Groups["lon"].Value, CultureInfo.InvariantCulture));
                         continue;
 
                     case "ADES":
-                        var dest = matches.Groups["id"].Value;
-                        _plan.ArrivalAirportICAO = dest;
+                        _plan.ArrivalAirportICAO = matches.Groups["id"].Value;
                         _plan.ArrivalCoords = new (Convert.ToDouble(matches.Groups["lat"].Value, CultureInfo.InvariantCulture), Convert.ToDouble(matches.Groups["lon"].Value, CultureInfo.InvariantCulture));
                         continue;
                     
