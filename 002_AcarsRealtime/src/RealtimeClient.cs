@@ -146,8 +146,7 @@ public class RealtimeClient : ObservableObject, IRealtimeClient
         if (Socket == null)
             throw new InvalidOperationException("Not connected to socket");
 
-        var data = JsonSerializer.Serialize(status);
-        await Socket.UpdateStatusAsync(data);
+        await Socket.UpdateStatusAsync(JsonSerializer.Serialize(status));
     }
 
     public async Task SendMessageToChannel(string message)

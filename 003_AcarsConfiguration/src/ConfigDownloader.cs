@@ -47,8 +47,7 @@ public class ConfigDownloader
         {
             // The file keeps the name chosen by the download, so repeated downloads of the same
             // name reuse one temp path.
-            var downloadedFile = await uri.DownloadFileAsync(tempPath);
-            return AbsolutePath.Create(downloadedFile);
+            return AbsolutePath.Create(await uri.DownloadFileAsync(tempPath));
         }
         catch (FlurlHttpException e)
         {

@@ -242,8 +242,7 @@ public static class Files
         if (!dir.Exists)
             throw new DirectoryNotFoundException("Source directory not found: " + dir.FullName);
         
-        var files = dir.GetFiles();
-        foreach (var file in files)
+        foreach (var file in dir.GetFiles())
             yield return file;
     }
     
@@ -253,9 +252,8 @@ public static class Files
         if (!dir.Exists)
             throw new DirectoryNotFoundException("Source directory not found: " + dir.FullName);
         
-        var dirs = dir.GetDirectories();
-        foreach (var file in dirs)
-            yield return file;
+        foreach (var directory in dir.GetDirectories())
+            yield return directory;
     }
 
     public static bool IsExcluded(string str, IList<string> excludeList)

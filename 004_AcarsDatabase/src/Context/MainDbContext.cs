@@ -80,10 +80,9 @@ public sealed class MainDbContext : BaseContext
             Mode = SqliteOpenMode.ReadWriteCreate,
             ForeignKeys = false,
         };
-        var connection = csb.ToString();
         
         optionsBuilder.UseSqlite(
-                connection,
+                csb.ToString(),
                 builder =>
                 {
                     builder.UseNetTopologySuite();

@@ -57,9 +57,7 @@ public sealed class SceneryDbContext : BaseContext
             Pooling = true
         };
 
-        var connString = connectionStringBuilder.ToString();
-
-        optionsBuilder.UseSqlite(connString, builder =>
+        optionsBuilder.UseSqlite(connectionStringBuilder.ToString(), builder =>
         {
             builder.UseNetTopologySuite();
             // Split queries load each included collection in its own query instead of one wide

@@ -285,12 +285,11 @@ public class AirportRepository : IAirportRepository
             await ctx.SaveChangesAsync();
             // Insert new version so new migrations aren't applied
             ctx.Version.Add(new DbVersion
-                { Id = 1, CurrentVersion = 8, CreatedOn = DateTime.UtcNow });
+                { Id = 1, CurrentVersion = SceneryDbContext.MigrationVersion, CreatedOn = DateTime.UtcNow });
             await ctx.SaveChangesAsync();
             await transaction.CommitAsync();
             stopwatch.Stop();
-            var humanTime = stopwatch.Elapsed.HumanReadableTime();
-            Log.Information("Saved to DB, time: {time}, total {total} excluded {excluded}", humanTime, apts.Count, excludeCount);
+            Log.Information("Saved to DB, time: {time}, total {total} excluded {excluded}", stopwatch.Elapsed.HumanReadableTime(), apts.Count, excludeCount);
         }
         catch (DbUpdateException dbq)
         {
