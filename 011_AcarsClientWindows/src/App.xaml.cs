@@ -220,7 +220,7 @@ public sealed partial class App : Application, IDisposable
         Log.Information("Second instance launched, {@args}", args);
         eventWaitHandle.Set(); // Notifies the first instance in a new thread
 
-        uriHandler.GetHandler(args);
+        uriHandler.ForwardToRunningInstance(args);
 
         isSecondInstance = true;
         Shutdown();
@@ -316,20 +316,20 @@ public sealed partial class App : Application, IDisposable
     /// <param name="ex"></param>
     private static void HandleExceptionCatch(Exception ex)
     {
-        // ex stays the outer exception for reporting; ex2 walks down to the innermost cause.
-        Exception ex2 = ex;
+        // ex stays the outer exception for reporting; inner walks down to the innermost cause.
+        Exception inner = ex;
         // we want more detail on our inner exceptions
         var extra = new Dictionary<string, object>();
         // Each inner exception is logged on the way down, and the last one reached names the final
         // log entry.
-        string place = $"UncaughtException::{ex2.GetType()}";
+        string place = $"UncaughtException::{inner.GetType()}";
 
-        while (ex2.InnerException != null)
+        while (inner.InnerException != null)
         {
-            ex2 = ex2.InnerException;
+            inner = inner.InnerException;
 
-            place = $"UncaughtException (unwind) {ex2.GetType()}";
-            if (ex2 is SocketException se)
+            place = $"UncaughtException (unwind) {inner.GetType()}";
+            if (inner is SocketException se)
             {
                 Log.Error("System.Net.Sockets.SocketException, error code={code}", se.ErrorCode);
                 // Socket error codes go into the report's extra data, where a plain log line would
@@ -338,11 +338,11 @@ public sealed partial class App : Application, IDisposable
             }
             else
             {
-                Log.Error(ex2, place);
+                Log.Error(inner, place);
             }
         }
 
-        Log.Error(ex2, "UnhandledException: {error}", place);
+        Log.Error(inner, "UnhandledException: {error}", place);
         SentryMetrics.CaptureExceptionStack(ex, extra);
     }
 }

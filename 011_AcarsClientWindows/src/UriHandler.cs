@@ -92,7 +92,7 @@ public class UriHandler : IUriHandler
     /// Called when the app is started by a URI launch. The args are forwarded over IPC
     /// to the running instance.
     /// </summary>
-    public void GetHandler(string[] args)
+    public void ForwardToRunningInstance(string[] args)
     {
         // args[0] is skipped when forwarding, so a lone argument leaves nothing to send.
         if (args.Length == 1)

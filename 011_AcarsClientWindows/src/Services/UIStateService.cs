@@ -262,7 +262,7 @@ public partial class UIStateService : ObservableObject, IUIStateService
         DispatcherHelper.RunOnMainThread(() =>
         {
             CloseProgressBox();
-            var x = new ContentDialog
+            var dialog = new ContentDialog
             {
                 Title = "Error",
                 Content = message,
@@ -271,7 +271,7 @@ public partial class UIStateService : ObservableObject, IUIStateService
                 DialogHostEx = ContentPresenter
             };
 
-            x.ShowAsync();
+            dialog.ShowAsync();
         });
 
         return System.Threading.Tasks.Task.CompletedTask;

@@ -200,8 +200,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
             {
                 // The airline name replaces the title only with a premium licence; otherwise the
                 // default title stays.
-                var license = _appConfig.License;
-                if (license is not { Premium: true }) return;
+                if (_appConfig.License is not { Premium: true }) return;
                 ApplicationTitle = string.IsNullOrEmpty(airlineConfig.AirlineName) ? "vmsACARS" : airlineConfig.AirlineName;
             })
             .DisposeWith(disposable);
@@ -279,7 +278,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
                 if (!string.IsNullOrEmpty(value.PrimaryThemeColor))
                 {
                     var themeHex = string.IsNullOrEmpty(value.PrimaryThemeColor)
-                        ? "#0078D7"
+                        ? Constants.DefaultAccentColor
                         : value.PrimaryThemeColor;
                     var color = ColorUtils.ConvertFromHex(themeHex);
                     // If the accent already matches, return skips Apply as well as the brush
@@ -416,9 +415,8 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
             }
         ];
 
-        var license = _appConfig.License;
         // The Messages page is offered only with a premium licence.
-        if (license is { Premium: true })
+        if (_appConfig.License is { Premium: true })
             items.Add(new NavigationViewItem
             {
                 Name = "Messages",
@@ -563,7 +561,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
     {
         ThemeManagerProxy.Current.CurrentTheme = theme;
         var themeHex = string.IsNullOrEmpty(hexThemeColor)
-            ? "#0078D7" // default azure blue
+            ? Constants.DefaultAccentColor // default azure blue
             : hexThemeColor;
         var color = ColorUtils.ConvertFromHex(themeHex);
         ThemeManagerProxy.Current.AccentColor = color;
@@ -631,8 +629,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
     [RelayCommand]
     private void TabChanged(INavigationViewItem? _)
     {
-        var ctrl = _navSvc.GetNavigationControl();
-        var item = ctrl.SelectedItem;
+        var item = _navSvc.GetNavigationControl().SelectedItem;
         if (item == null) return;
         SelectedTab newTab;
         if (item.TargetPageType == typeof(Dashboard))
@@ -864,7 +861,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
     [RelayCommand]
     private async Task CancelFlightEvent()
     {
-        var result = new ContentDialog
+        var dialog = new ContentDialog
         {
             Title = _localizer["Cancel_Dialog_Title"],
             Content = _localizer["Cancel_Dialog_Text"],
@@ -875,7 +872,7 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
         };
         // Only an explicit Yes cancels the session; No or closing the dialog leaves the flight
         // running.
-        var dialogResult = await _dialogSvc.ShowAsync(result, CancellationToken.None);
+        var dialogResult = await _dialogSvc.ShowAsync(dialog, CancellationToken.None);
         if (dialogResult != ContentDialogResult.Primary) return;
         await _sessionManager.CancelSession(_appManager.Session);
     }

@@ -119,7 +119,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
 
     public INavigationView GetNavigation()
     {
-        return (INavigationView)AppNavigation;
+        return AppNavigation;
     }
 
     public bool Navigate(Type pageType)
@@ -501,11 +501,10 @@ public partial class MainWindow : INavigationWindow, IDisposable
         // can be built, so this throws rather than guessing.
         var exeName = process.MainModule?.FileName ?? throw new InvalidOperationException(
             "Could not determine process path, please construct IVelopackLocator manually.");
-        var rootDir = exeName;
         var pid = (uint)process.Id;
         var logger = new FileVelopackLogger(Files.LogsDirectory / "install.log", pid);
 
-        var locator = new CustomVelopackLocator(rootDir, pid, logger);
+        var locator = new CustomVelopackLocator(exeName, pid, logger);
 
         // Alpha and Beta builds always check their own channel, so a prerelease build is not moved
         // to the user's chosen channel by the setting.
@@ -540,7 +539,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
         // Reached when the check threw, since the catch only logs; no dialog is shown then.
         if (newVersion == null) return;
 
-        var result = new ContentDialog
+        var dialog = new ContentDialog
         {
             Title = force ? _localizer["Update"] : string.Format(_localizer["Update_Available"]!, newVersion.TargetFullRelease.Version),
             Content = newVersion.TargetFullRelease.NotesMarkdown,
@@ -551,7 +550,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
             DialogHostEx = ContentPresenter
         };
 
-        result.Closing += (_, args) =>
+        dialog.Closing += (_, args) =>
         {
             // With force set, a close without a button choice (Result None) is cancelled, so the
             // forced update prompt cannot be dismissed that way; the Not Now button still closes
@@ -560,7 +559,7 @@ public partial class MainWindow : INavigationWindow, IDisposable
                 args.Cancel = true;
         };
 
-        var dialogResult = await result.ShowAsync();
+        var dialogResult = await dialog.ShowAsync();
 
         if (dialogResult != ContentDialogResult.Primary)
             return;

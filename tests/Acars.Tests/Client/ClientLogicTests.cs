@@ -90,7 +90,7 @@ public class ClientLogicTests
         // The running instance listens on loopback:11023 for a JSON string array.
         using var running = new UdpClient(new IPEndPoint(IPAddress.Loopback, 11023));
 
-        new UriHandler().GetHandler(["acars.exe", $"{Files.PackId}:bid/42"]);
+        new UriHandler().ForwardToRunningInstance(["acars.exe", $"{Files.PackId}:bid/42"]);
 
         var received = await running.ReceiveAsync().WaitAsync(TimeSpan.FromSeconds(5));
         Assert.Equal([$"{Files.PackId}:bid/42"], JsonSerializer.Deserialize<string[]>(received.Buffer));

@@ -5,7 +5,6 @@ using System.Linq;
 
 namespace Acars.Client.Windows.Services.Audio;
 
-// https://github.com/naudio/NAudio/issues/562
 public class CachedResamplingSound
 {
     /// <summary>
@@ -41,8 +40,7 @@ public class CachedResamplingSound
         // Trailing bytes that do not fill a group of four are dropped.
         for (var i = 0; i < byte_array.Length / 4; i++)
         {
-            var num = i * 4;
-            list.Add(BitConverter.ToSingle(byte_array, num));
+            list.Add(BitConverter.ToSingle(byte_array, i * 4));
         }
 
         return list.ToArray();

@@ -4,7 +4,6 @@ using System;
 
 namespace Acars.Client.Windows.Services.Audio;
 
-// https://github.com/naudio/NAudio/issues/562
 public class CachedSoundProvider : ISampleProvider
 {
     private readonly CachedSound cachedSound;

@@ -261,7 +261,7 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
         this.WhenAnyValueUnsafe(
                 d => d.AcarsForm!.DepartureAirport,
                 a => a.AcarsForm!.ArrivalAirport,
-                (a, d) => a is not null && d is not null
+                (d, a) => d is not null && a is not null
             ).Where(x => x)
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .InvokeCommand(DisplayFlightPathCommand)

@@ -103,8 +103,7 @@ public partial class FlightSearchViewModel : ObservableRecipient, IActivatableVi
             }
             else
             {
-                var fullFlight = flightResponse.Content.Data;
-                _appManager.LoadFlight = fullFlight;
+                _appManager.LoadFlight = flightResponse.Content.Data;
             }
         }
         else

@@ -512,18 +512,18 @@ public sealed partial class LiveMapViewModel : ObservableRecipient, IActivatable
             return;
         }
 
-        var phase = pirep.ElapsedTime;
+        var elapsed = pirep.ElapsedTime;
 
         // A zero elapsed time leaves the display unchanged instead of resetting it to zero.
-        if (phase == TimeSpan.Zero)
+        if (elapsed == TimeSpan.Zero)
         {
             return;
         }
 
         // Only the Hours component is shown, so 26 hours 5 minutes displays as "02:05". Any days
         // are dropped.
-        var hours = phase.Hours.ToString().PadLeft(2, '0');
-        var minutes = phase.Minutes.ToString().PadLeft(2, '0');
+        var hours = elapsed.Hours.ToString().PadLeft(2, '0');
+        var minutes = elapsed.Minutes.ToString().PadLeft(2, '0');
         var flightTimeString = $"{hours}:{minutes}";
 
         var distance = pirep.Acars.GetDistance();

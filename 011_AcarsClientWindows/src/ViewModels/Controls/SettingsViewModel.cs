@@ -639,8 +639,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
 
         foreach (var profile in profiles)
         {
-            var listItem = new ProfileListItem(profile.Id, profile.Name);
-            items.Add(listItem);
+            items.Add(new ProfileListItem(profile.Id, profile.Name));
 
             // Profile is replaced only when the active profile's Id is in the list. Otherwise it
             // keeps its current value.
@@ -903,8 +902,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
         ValidateAllProperties();
         if (HasErrors)
         {
-            var validationResults = GetErrors();
-            _snackbarService.ShowValidationError("Error Saving", validationResults);
+            _snackbarService.ShowValidationError("Error Saving", GetErrors());
             return;
         }
 
@@ -1165,25 +1163,25 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
                 OnPropertyChanged(nameof(LastSyncDateTimeFriendly));
                 await SaveSettings(Settings);
             }
-            catch (FileNotFoundException error1)
+            catch (FileNotFoundException e)
             {
-                Log.Error(error1, "FileNotFoundException: {error}", error1.Message);
+                Log.Error(e, "FileNotFoundException: {error}", e.Message);
                 // For MSFS the exception message is shown as it is. Other simulators get a "File
                 // not found:" prefix.
                 error = Profile.SimType switch
                 {
-                    SimType.FlightSimulator2020 or SimType.FlightSimulator2024 => error1.Message,
-                    _ => "File not found: " + error1.Message
+                    SimType.FlightSimulator2020 or SimType.FlightSimulator2024 => e.Message,
+                    _ => "File not found: " + e.Message
                 };
             }
-            catch (IOException error2)
+            catch (IOException e)
             {
-                Log.Error(error2, "IOException: {message}", error2.Message);
-                error = error2.Message;
+                Log.Error(e, "IOException: {message}", e.Message);
+                error = e.Message;
             }
-            catch (UnauthorizedAccessException error3)
+            catch (UnauthorizedAccessException e)
             {
-                Log.Error(error3, "UnauthorizedAccessException: {error}", error3.Message);
+                Log.Error(e, "UnauthorizedAccessException: {error}", e.Message);
                 error =
                     "There was an error trying to access the path, permissions denied. Run as admin or check the folder security";
             }

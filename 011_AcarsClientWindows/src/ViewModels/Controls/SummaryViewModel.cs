@@ -140,10 +140,10 @@ public partial class SummaryViewModel : ObservableObject, IActivatableViewModel
     {
         Log.Information("Creating PIREP summary");
 
-        var pirepJson = new Formatter();
-        pirepJson.Add("Pirep", pirep);
+        var scriptGlobals = new Formatter();
+        scriptGlobals.Add("Pirep", pirep);
         var context = new TemplateContext();
-        context.PushGlobal(pirepJson);
+        context.PushGlobal(scriptGlobals);
         // Keeps C# member names unchanged, so the template must use names such as Pirep.Notes
         // rather than Scriban's default snake_case.
         context.MemberRenamer = member => member.Name;
@@ -166,8 +166,7 @@ public partial class SummaryViewModel : ObservableObject, IActivatableViewModel
 
         using var reader = new StreamReader(stream ?? throw new InvalidOperationException());
 
-        var data = Template.Parse(reader.ReadToEnd()).Render(context);
-        return data;
+        return Template.Parse(reader.ReadToEnd()).Render(context);
     }
 
     private void ResetAndClearFlight()

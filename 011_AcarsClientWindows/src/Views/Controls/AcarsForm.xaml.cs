@@ -34,10 +34,9 @@ public sealed partial class AcarsForm : IActivatableViewModel
 
     private void DataGrid_OnGotFocus(object sender, RoutedEventArgs e)
     {
-        var origOriginalSource = e.OriginalSource;
         // Only focus landing on the cell itself starts an edit; focus moving to the editor inside
         // it also raises this event and is ignored here.
-        if (origOriginalSource.GetType() != typeof(DataGridCell))
+        if (e.OriginalSource.GetType() != typeof(DataGridCell))
         {
             return;
         }
@@ -59,26 +58,26 @@ public sealed partial class AcarsForm : IActivatableViewModel
     /// Depth-first search of the visual tree; returns the first descendant of type T, or null if
     /// none exists.
     /// </summary>
-    private T? GetFirstChildByType<T>(DependencyObject prop) where T: DependencyObject
+    private T? GetFirstChildByType<T>(DependencyObject parent) where T: DependencyObject
     {
-        for (var i = 0; i < VisualTreeHelper.GetChildrenCount(prop); i++)
+        for (var i = 0; i < VisualTreeHelper.GetChildrenCount(parent); i++)
         {
-            var child = VisualTreeHelper.GetChild(prop, i);
+            var child = VisualTreeHelper.GetChild(parent, i);
 
             if (child == null)
             {
                 continue;
             }
 
-            if (child is T variable)
+            if (child is T match)
             {
-                return variable;
+                return match;
             }
 
-            var data = GetFirstChildByType<T>(child);
-            if (data != null)
+            var descendant = GetFirstChildByType<T>(child);
+            if (descendant != null)
             {
-                return data;
+                return descendant;
             }
         }
 

@@ -83,7 +83,7 @@ public partial class Briefing : IActivatableViewModel
             return;
         }
 
-        var list = new List<string>();
+        var imageSources = new List<string>();
 
         // REMOVE ALL IMAGES AND STORE THEM IN ANOTHER LIST
         // Get all image tags, they are still tucked into the doc
@@ -97,7 +97,7 @@ public partial class Briefing : IActivatableViewModel
                 var src = node.GetAttributeValue("src", "");
                 if (!string.IsNullOrEmpty(src))
                 {
-                    list.Add(src);
+                    imageSources.Add(src);
                 }
                 // Removing each image keeps its src out of the extracted text; images are added
                 // back below as separate blocks.
@@ -144,19 +144,19 @@ public partial class Briefing : IActivatableViewModel
         // Add the doc back
         BriefingViewer.Document.Blocks.Add(new Paragraph(new Run(pureText)));
 
-        if (list.Count == 0)
+        if (imageSources.Count == 0)
         {
             return;
         }
 
-        foreach (var bitmap in list)
+        foreach (var imageSource in imageSources)
         {
-            BitmapImage logo;
+            BitmapImage bitmapImage;
             try
             {
                 // A src that is not a valid absolute URI, such as a relative path, throws and that
                 // image is skipped.
-                logo = new BitmapImage(new Uri(bitmap));
+                bitmapImage = new BitmapImage(new Uri(imageSource));
             }
             catch (Exception)
             {
@@ -165,7 +165,7 @@ public partial class Briefing : IActivatableViewModel
 
             var image = new System.Windows.Controls.Image
             {
-                Source = logo,
+                Source = bitmapImage,
                 Width = 600,
             };
 

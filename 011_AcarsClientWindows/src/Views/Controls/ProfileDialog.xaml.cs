@@ -120,8 +120,7 @@ public partial class ProfileDialog : ContentDialog
                         return true;
                     }
 
-                    var valid = await ValidateAsync(false);
-                    return valid;
+                    return await ValidateAsync(false);
                 }
             ).ContinueWith(
                 task =>

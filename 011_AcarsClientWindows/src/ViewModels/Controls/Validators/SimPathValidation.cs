@@ -21,8 +21,7 @@ public sealed class SimPathValidation: ValidationAttribute
     protected override ValidationResult? IsValid(object? value, ValidationContext validationContext)
     {
         // Throws if the attribute is put on a type other than SettingsViewModel.
-        var s = (SettingsViewModel) validationContext.ObjectInstance;
-        var simType =  s.SimType;
+        var simType =  ((SettingsViewModel) validationContext.ObjectInstance).SimType;
         
         // Paths are checked only for the sim selected in settings; SimConnect sims and unset
         // selections always pass.
@@ -34,14 +33,12 @@ public sealed class SimPathValidation: ValidationAttribute
 
         var text = Convert.ToString(value);
 
-        ValidationResult result = simType switch
+        return simType switch
         {
             SimType.Xplane => ValidateXPlanePath(text),
             SimType.FlightSimulator2020 or SimType.FlightSimulator2024 or SimType.Prepar3D or SimType.Fsx or SimType.Fs9 => ValidateRunwaysXml(text),
             _ => new ValidationResult("The current value is smaller than the other one")
         };
-
-        return result;
     }
 
     private ValidationResult ValidateXPlanePath(string? path)
