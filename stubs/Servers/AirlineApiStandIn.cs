@@ -1,4 +1,4 @@
-// Stand-in for the virtual airline's website API (the "Garmevex" server of 010_AcarsApiClient):
+// Stand-in for the virtual airline's website API (the "Garmevex" server of Acars.ApiClient):
 // every /api endpoint the client calls. Requests need a known x-api-key (401 otherwise) and an
 // x-client-version not below min_client_version or the MinClientVersion setting (426
 // upgrade-required otherwise). Seed data comes from data/airline.json; PIREPs, positions, logs,

@@ -1,4 +1,4 @@
-// Stand-in for the vendor airport-data API ("TelsaTra" in 010_AcarsApiClient):
+// Stand-in for the vendor airport-data API ("TelsaTra" in Acars.ApiClient):
 // GET /v1/airports/{icaoOrIata} answered from data/airports.json; 404 for an unknown code.
 using System.Text.Json.Nodes;
 
