@@ -214,8 +214,8 @@ public sealed partial class LiveMapViewModel : ObservableRecipient, IActivatable
         // the PIREP-based branch runs only after a flight has been cleared.
         if (_whereToCenter is not null)
         {
-            // PanLock is turned off above so this initial centering can move the view. Line 218
-            // then re-applies the follow setting.
+            // PanLock is turned off above so this initial centering can move the view. The PanLock
+            // line after this branch then re-applies the follow setting.
             _playerLayers?.CenterOn(_whereToCenter.Value.ToMPoint(), true, false);
         }
         else if (_appManager.Session?.Pirep is not null)
