@@ -808,9 +808,9 @@ public class SimConnectClient : SimClientBase
         // The list may arrive in several packets, so the command stays pending until the last one.
         if (_pendingCommands.TryGet(SimClientRequest.AirportsInRange, out var command) && command is ClosestAirportCommand closestAirportCmd)
         {
-            if (data.dwEntryNumber + 1 >= data.dwOutOf)
-                _pendingCommands.Remove(SimClientRequest.AirportsInRange);
             closestAirportCmd.HandleResponse(data);
+            if (closestAirportCmd.Task.IsCompleted)
+                _pendingCommands.Remove(SimClientRequest.AirportsInRange);
         }
     }
 
