@@ -39,7 +39,8 @@ public class JsonScriptStorage : InMemoryScriptStorage, IScriptStorage
         
         // Queue to database
         var collection = _ds.Value.GetCollection<JsonStorageValue>("store");
-        var val = new JsonStorageValue(key, value.ToObject(), value.ToObject()?.GetType() ?? typeof(object));
+        var plainValue = value.ToObject();
+        var val = new JsonStorageValue(key, plainValue, plainValue?.GetType() ?? typeof(object));
         // Keys are kept unique by checking first: insert on the first write, update after that.
         if (!collection.Find(e => e.Key == key).Any())
             collection.InsertOne(val);
