@@ -29,7 +29,7 @@ public class PirepFieldCollection : List<PirepField>
     /// <summary>
     /// Empty values are dropped. A field whose name matches an existing one with a different value
     /// updates that value and resets Exported to false. A field with the same name and the same
-    /// value is appended again as a duplicate.
+    /// value is not added again.
     /// </summary>
     public new void Add(PirepField item)
     {
@@ -42,6 +42,8 @@ public class PirepFieldCollection : List<PirepField>
         }
 
         var foundField = this.FirstOrDefault(f => f?.Name == item.Name);
+        if (foundField != null && foundField.Value == item.Value)
+            return;
         if (foundField != null && foundField.Value != item.Value)
         {
             foundField.Value = item.Value;

@@ -81,7 +81,7 @@ public record AcarsDto
     public bool navigationLights { get; init; }
     public bool strobeLights { get; init; }
     public bool landingLights { get; init; }
-    public bool logoLight { get; init; }
+    public bool logoLights { get; init; }
     public bool taxiLights { get; init; }
     public bool wingLights { get; init; }
 

@@ -10,7 +10,8 @@ using Aircraft = Acars.Models.Client.Aircraft;
 namespace Acars.Tests.Models;
 
 /// <summary>
-/// PirepMapper.PirepToDto, which hands the PIREP to the scripts.
+/// PirepMapper.PirepToDto and AcarsMapper.AcarsToDto, which hand the PIREP and telemetry to the
+/// scripts; also the PIREP's field collection and flight clock.
 /// </summary>
 public class PirepMapperTests
 {
@@ -47,5 +48,37 @@ public class PirepMapperTests
         var ofp = dto.flightPlan!.simBriefFlightPlan;
         Assert.Equal(("2401", "kgs", "EDDF", 1200), (ofp.meta.airac, ofp.meta.units, ofp.origin.icaoCode, ofp.fuel.extra));
         Assert.Equal(("TOBAK", 50.2, "CLB"), (ofp.navlog.fix[0].ident, ofp.navlog.fix[0].latitude, ofp.navlog.fix[0].stage));
+    }
+
+    [Fact]
+    public void AcarsToDto_maps_the_logo_lights()
+    {
+        var dto = new AcarsMapper().AcarsToDto(new AcarsDataRequest { LogoLights = true });
+
+        Assert.True(dto.logoLights);
+    }
+
+    [Fact]
+    public void PirepFields_set_again_with_the_same_value_stay_one_entry()
+    {
+        var pirep = new Pirep();
+        pirep.PirepFields.Add("Gate", "A12");
+        pirep.PirepFields.Add("Gate", "A12");
+        pirep.PirepFields.Add("Gate", "B3");
+
+        Assert.Equal("B3", Assert.Single(pirep.PirepFields).Value);
+    }
+
+    [Fact]
+    public void Clock_counts_taxi_in_and_stops_at_on_block()
+    {
+        var pirep = new Pirep();
+        var t0 = new DateTimeOffset(2024, 1, 1, 10, 0, 0, TimeSpan.Zero);
+        pirep.Clock.Observe(PirepState.Landed, t0);
+        pirep.Clock.Observe(PirepState.TaxiIn, t0.AddMinutes(10));
+        pirep.Clock.Observe(PirepState.OnBlock, t0.AddMinutes(15));
+        pirep.Clock.Observe(PirepState.Arrived, t0.AddMinutes(20));
+
+        Assert.Equal(TimeSpan.FromMinutes(15), pirep.Clock.GetElapsedTime(t0.AddMinutes(60)));
     }
 }

@@ -50,8 +50,8 @@ public static class PirepStatusExtensions
     }
 
     /// <summary>
-    /// A narrower set than IsRunning. Boarding, TaxiIn, OnBlock and Filed are running but not
-    /// active, while Arrived is active.
+    /// A narrower set than IsRunning. Boarding, OnBlock, Arrived and Filed are running but not
+    /// active, while TaxiIn is active.
     /// </summary>
     public static bool IsActive(this PirepState me)
     {
@@ -64,7 +64,7 @@ public static class PirepStatusExtensions
             PirepState.Approach or
             PirepState.Final or
             PirepState.Landed or
-            PirepState.Arrived
+            PirepState.TaxiIn
             ;
     }
 }
