@@ -48,7 +48,7 @@ public sealed class XPlaneRuntimeTests : IDisposable
             "sim/flightmodel/position/indicated_airspeed": 0, "sim/flightmodel/weight/m_total": 62000,
             "sim/flightmodel/weight/m_fuel_total": 9000, "sim/flightmodel/engine/ENGN_N2_": [61.5, 60.5, 0, 0],
             "sim/cockpit2/engine/indicators/fuel_flow_kg_sec": [0.12, 0.12, 0, 0],
-            "sim/cockpit/radios/transponder_code": 2000, "{{Beacon}}": 1,
+            "sim/cockpit/radios/transponder_code": 2000, "{{Beacon}}": 1, "sim/flightmodel/forces/g_nrml": 1.3,
             "sim/time/local_date_days": 164, "sim/time/local_time_sec": 36000, "sim/time/zulu_time_sec": 32400,
             "sim/cockpit2/gauges/indicators/wind_heading_deg_mag": 250, "sim/cockpit2/gauges/indicators/wind_speed_kts": 12,
             "sim/weather/temperature_ambient_c": 18, "sim/weather/barometer_sealevel_inhg": 30.01,
@@ -115,6 +115,7 @@ public sealed class XPlaneRuntimeTests : IDisposable
         Assert.Equal(53000, data.ZeroFuelWeight.Kilograms, 3);
         Assert.Equal(new[] { 61.5f, 60.5f }, data.EngineN2Percent);
         Assert.Equal(2000u, data.TransponderCode);
+        Assert.Equal(1.3, data.GForceTouchDown, 3);
         Assert.True(data.Features[AircraftFeature.BeaconLights]);
 
         var closest = await runtime.FindClosestAirportAsync(new LatLonPoint(0, 0), cts.Token);

@@ -358,6 +358,7 @@ public class XPlaneClientBase : SimClientBase, IRuntimeConnectionAddressClient
             IndicatedAirspeed = Speed.FromKnots(DIas.AsDouble),
             VerticalSpeed = Speed.FromFeetPerMinute(DVerticalSpeed.AsDouble),
             GForce = DGForce.AsDouble,
+            GForceTouchDown = DGForce.AsDouble,
             ParkBrake = DParkBrake.AsBool,
             GearUp = DGearHandle.AsInt == 0,
             Flaps = (int)Math.Round(DFlapRatio.AsDouble * DFlapDetents.AsInt),
