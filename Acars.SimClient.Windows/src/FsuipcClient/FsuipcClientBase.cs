@@ -388,7 +388,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
             PlaneAltitude = Length.FromFeet(_adPlaneAlt.Value * 3.2808),
             SimGroundSpeed = Speed.FromMetersPerSecond(_adGroundSpeed.Value / 65536.0),
             GroundSpeed = Speed.FromMetersPerSecond(_adGroundSpeed.Value / 65536.0),
-            IndicatedAirspeed = Speed.FromKnots(_adIas.Value / 128),
+            IndicatedAirspeed = Speed.FromKnots(_adIas.Value / 128.0),
             GForce = _adGForce.Value / 624.0,
             GForceTouchDown = _adGForceTouchdown.Value / 624.0,
             VerticalSpeed = Speed.FromFeetPerMinute(_adVertSpeed.Value * 60 * 3.2808 / 256),
@@ -919,7 +919,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
         _adMinute = new Offset<byte>(SimGroups.Data, 0x023c);
         _adSecond = new Offset<byte>(SimGroups.Data, 0x023a);
         _adDay = new Offset<byte>(SimGroups.Data, 0x023d);
-        _adDaysFromYear = new Offset<byte>(SimGroups.Data, 0x023e);
+        _adDaysFromYear = new Offset<ushort>(SimGroups.Data, 0x023e);
         _adMonth = new Offset<byte>(SimGroups.Data, 0x0242);
         _adYear = new Offset<ushort>(SimGroups.Data, 0x0240);
         _adOnGround = new Offset<ushort>(SimGroups.Data, 0x0366);
@@ -1064,7 +1064,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
     private readonly Offset<string> _asAtcType = new(SimGroups.Start, 0x3500, 256); // ASCII - 256
     private readonly Offset<string> _asConfig = new(SimGroups.Start, 0x3C00, 256); // ASCII - 256
     private readonly Offset<byte> _asDay = new(SimGroups.Start, 0x023D);
-    private readonly Offset<byte> _asDaysFromYear = new(SimGroups.Start, 0x23E);
+    private readonly Offset<ushort> _asDaysFromYear = new(SimGroups.Start, 0x23E);
     private readonly Offset<short> _asEngineCount = new(SimGroups.Start, 0x0aec);
     private readonly Offset<byte> _asEngineType = new(SimGroups.Start, 0x0609); // byte
     private readonly Offset<ushort> _asFlapsCount = new(SimGroups.Start, 0x3BF8);
@@ -1091,7 +1091,7 @@ public class FsuipcClientBase : Acars.SimClient.Clients.SimClientBase
     private Offset<int> _adBank = null!;
 
     private Offset<byte> _adDay = null!;
-    private Offset<byte> _adDaysFromYear = null!;
+    private Offset<ushort> _adDaysFromYear = null!;
 
     private Offset<double> _adEng1FuelFlow = null!;
     private Offset<short> _adEng1N2 = null!;

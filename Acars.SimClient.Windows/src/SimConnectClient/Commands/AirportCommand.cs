@@ -128,6 +128,7 @@ internal sealed class AirportCommand : ISimConnectCommand
     {
         PendingAirport.ICAO = data.ICAO;
         PendingAirport.Name = data.Name;
+        PendingAirport.Altitude = double.IsNormal(data.Altitude) ? Length.FromMeters(data.Altitude) : Length.Zero;
 
         // IsNormal rejects zero, NaN and infinity, so an airport reported at exactly 0,0 counts as
         // not filled.
