@@ -35,7 +35,7 @@ public class MsFs2020SceneryReader : MsFsSceneryReader
 
     public LocalizedStrings LocalizedStrings { get; set; } = null!;
 
-    public string ConfigFileName { get; set; } = "UserOptions.json";
+    public string ConfigFileName { get; set; } = "UserCfg.opt";
 
     public List<string> InstallPaths { get; set; } = [];
 

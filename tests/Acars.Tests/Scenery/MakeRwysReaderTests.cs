@@ -75,4 +75,16 @@ public class MakeRwysReaderTests : IDisposable
             new MakeRwysReader { RootDirectory = _root, SimType = SimType.Fsx }.GetAllAirports(true).ToList());
         Assert.Contains("G5.csv missing, re-run MakeRwys", e.Message);
     }
+
+    [Fact]
+    public void Msfs2020_reader_finds_the_packages_path_in_UserCfg_opt()
+    {
+        File.WriteAllText(Path.Combine(_root, "UserCfg.opt"), "InstalledPackagesPathNextBoot \"/x\"\nInstalledPackagesPath \"/sim/packages\"\n");
+        var reader = new MsFs2020SceneryReader(SimType.FlightSimulator2020) { InstallPaths = [_root], MsFsInstallPath = null!, MsFsContentRoot = null! };
+        try
+        {
+            Assert.Equal("/sim/packages/Community/fsuipc-lvar-module", reader.LVarModulePath.ToString());
+        }
+        finally { reader.MsFsInstallPath = null!; reader.MsFsContentRoot = null!; } // the reader caches both statically
+    }
 }
