@@ -228,12 +228,13 @@ public partial class MainWindowViewModel : ObservableRecipient, IActivatableView
             .Subscribe()
             .DisposeWith(disposable);
         
-        // Cancelled and Finish both return the action button to StartFlight; other state changes
+        // Filed, Cancelled and Finish return the action button to StartFlight; other state changes
         // are left to the pirep state listener.
         _stateChangeSubscriber.Subscribe(async (args, ct) =>
             {
                 switch (args.State)
                 {
+                    case SessionStateChange.Filed:
                     case SessionStateChange.Cancelled:
                     case SessionStateChange.Finish:
                         ClearFlight(); // reset starflightbtn to idle

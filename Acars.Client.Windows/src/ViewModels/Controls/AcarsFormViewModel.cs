@@ -414,8 +414,8 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
 
     private async ValueTask SessionStateChangedHandler(SessionStateChangedEvent args, CancellationToken ct)
     {
-        // Only Filed and Disconnected reset the form; other state changes leave it as it is.
-        if (args.State is SessionStateChange.Filed or SessionStateChange.Disconnected)
+        // Filed, Cancelled and Disconnected reset the form; other state changes leave it as it is.
+        if (args.State is SessionStateChange.Filed or SessionStateChange.Cancelled or SessionStateChange.Disconnected)
         {
             await ResetForm();
         }
@@ -434,7 +434,7 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
         // between the two airports is used. For example, 123.456 is shown as "123.46nm".
         if (AcarsForm!.FlightPlan != null)
         {
-            Distance = $"{AcarsForm.FlightPlan.Distance:F2}nm";
+            Distance = $"{AcarsForm.FlightPlan.Distance.NauticalMiles:F2}nm";
             return;
         }
 
@@ -1081,8 +1081,8 @@ public sealed partial class AcarsFormViewModel : ObservableValidator, IActivatab
 
     private async Task ResetForm()
     {
-        // The session is cleared and a fresh form and PIREP are created after a flight is filed
-        // or disconnects, and the startup pipeline runs again.
+        // The session is cleared and a fresh form and PIREP are created after a flight is filed,
+        // cancelled or disconnects, and the startup pipeline runs again.
         _appManager.Session = null;
         ClearForm();
 
