@@ -11,13 +11,13 @@ namespace Acars.Database;
 public static class Converter
 {
     /// <summary>
-    /// Numbers may be read from strings or as NaN/Infinity literals. Default values are left out on
+    /// Numbers may be read from strings or as NaN/Infinity literals. Null values are left out on
     /// write, and reference cycles become null instead of throwing.
     /// </summary>
     public static readonly JsonSerializerOptions Serializer = new()
     {
         IgnoreReadOnlyProperties = true,
-        DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault,
+        DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
         WriteIndented = false,
 
         NumberHandling = JsonNumberHandling.AllowReadingFromString |

@@ -3,8 +3,10 @@ using Acars.Database;
 using Acars.Database.Context;
 using Acars.Database.Repositories;
 using Acars.Models.Client;
+using Acars.Models.Client.Enums;
 using Acars.Models.Database;
 using Acars.Models.Keys;
+using Acars.Models.SimClient;
 using Acars.Models.SimClient.Enums;
 using Acars.Models.SimObjects;
 using Acars.SimClient.Interfaces;
@@ -85,6 +87,18 @@ public class DatabaseTests : IDisposable
         Assert.Equal((pirep.Id, "EGLL", "LFPG", "diverted"), (loaded.Id, loaded.DepartureIcao, loaded.ArrivalIcao, loaded.Notes));
         Assert.Equal(PirepId.From("remote-1"), loaded.RemoteId);
         Assert.NotEqual(default, loaded.ModifiedOn);
+    }
+
+    [Fact]
+    public async Task An_airborne_position_point_loads_off_the_ground()
+    {
+        var repo = new PirepRepository(await MainDatabase());
+        var pirep = new Pirep { DepartureIcao = "EGLL", ArrivalIcao = "LFPG", FlightNumber = 1, FlightType = "J", RemoteId = PirepId.From("remote-1") };
+        pirep.Acars.Add(AcarsTelemetryPoint.Create(pirep, AcarsLogType.Telemetry, new AcarsDataRequest { OnGround = false }));
+
+        await repo.Save(pirep, CancellationToken.None);
+
+        Assert.False((await repo.GetLatestPirep(null!)).Acars.Single().AcarsData.OnGround);
     }
 
     [Fact]
