@@ -75,7 +75,7 @@ public class SceneryLayers : MapLayersBase, IDisposable
         // An airport with no bounds gets no outline, but its parking and runways are still drawn.
         if (airport.Bounds == null) return;
 
-        List<IFeature> features = [new GeometryFeature(airport.Bounds)];
+        List<IFeature> features = [new GeometryFeature(airport.Bounds.Copy())];
         
         // Bounds are in latitude/longitude (EPSG:4326) and must be projected to spherical Mercator
         // (EPSG:3857) to line up with the map tiles.
@@ -95,7 +95,7 @@ public class SceneryLayers : MapLayersBase, IDisposable
             // Gates with missing or empty bounds get neither a shape nor a label.
             if (gate.Bounds == null || gate.Bounds.IsEmpty) continue;
             
-            GeometryFeature geometryFeature = new(gate.Bounds);
+            GeometryFeature geometryFeature = new(gate.Bounds.Copy());
             projection.Project("EPSG:4326", "EPSG:3857", geometryFeature);
             features.Add(geometryFeature);
             
@@ -120,7 +120,7 @@ public class SceneryLayers : MapLayersBase, IDisposable
             // A polygon larger than 1 square unit is added as stored, projected like the others.
             if (runway.Bounds is { IsEmpty: false } && runway.Bounds.Area > 1)
             {
-                GeometryFeature geometryFeature = new(runway.Bounds);
+                GeometryFeature geometryFeature = new(runway.Bounds.Copy());
                 projection.Project("EPSG:4326", "EPSG:3857", geometryFeature);
                 features.Add(geometryFeature);
             }

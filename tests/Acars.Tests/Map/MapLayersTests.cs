@@ -129,4 +129,30 @@ public class MapLayersTests(StandInFixture fx) : IClassFixture<StandInFixture>
             Assert.All(shapes.SelectMany(s => s.Geometry!.Coordinates), c => Assert.True(Math.Abs(c.Y) > 1000, $"{name} vertex {c} not projected"));
         }
     }
+
+    [Fact]
+    public void SceneryLayers_leaves_the_airports_own_outline_gates_and_runways_in_degrees()
+    {
+        var map = new Mapsui.Map();
+        var scenery = new SceneryLayers(map, map.Navigator);
+        var factory = NTSGeoService.Factory;
+        var airport = new Airport("EGLL", 51.47, -0.45)
+        {
+            Bounds = factory.CreatePolygon([new(-0.50, 51.45), new(-0.40, 51.45), new(-0.40, 51.49), new(-0.50, 51.45)])
+        };
+        airport.Runways.Add(new Runway { StartLocation = new LatLonPoint(51.46, -0.49), Bounds = factory.CreatePolygon([new(-2, 50), new(1, 50), new(1, 53), new(-2, 50)]) });
+        var gate = new Gate { Name = "G1", Radius = Length.FromMeters(0.0002) };
+        gate.SetLocation(51.471, -0.46);
+        gate.CreateBounds();
+        airport.Gates.Add(gate);
+
+        // Drawn twice, as for a flight whose departure and arrival are one cached airport object.
+        scenery.DrawAirportFeatures(airport);
+        scenery.DrawAirportFeatures(airport);
+
+        var own = airport.Bounds.Coordinates.Concat(gate.Bounds.Coordinates).Concat(airport.Runways[0].Bounds.Coordinates);
+        Assert.All(own, c => Assert.True(Math.Abs(c.Y) <= 90, $"model vertex {c} was projected"));
+        var drawn = Layer(map, "Airports").GetFeatures().Cast<GeometryFeature>().Select(f => f.Geometry!.Coordinates[0].X).ToList();
+        Assert.Equal(drawn[0], drawn[1], 3);
+    }
 }
