@@ -41,7 +41,7 @@ public class AppVersions
         document.Load($"{baseDirectory}/sq.version");
         var releaseType = document["package"]?["metadata"]?["channel"]?.InnerText;
         // A missing or unrecognised channel element gives NotSet rather than an exception.
-        var releaseChannel = ReleaseChannelExtensions.TryParse(releaseType, out var parsed) ? parsed : ReleaseChannel.NotSet;
+        var releaseChannel = ReleaseChannelExtensions.TryParse(releaseType, out var parsed, true, true) ? parsed : ReleaseChannel.NotSet;
         releaseType = releaseChannel.ToStringFast();
         // Keeps the text after the last hyphen; with no hyphen the whole name is used, since
         // LastIndexOf returns -1.

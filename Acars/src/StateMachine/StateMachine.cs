@@ -561,7 +561,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             // A re-entry into Approach comes from a go-around, either through the permitted
             // reentry trigger or through Landed taking GoAround. The go-around time is recorded
             // before the approach time is overwritten.
-            if (t.IsReentry)
+            if (t.Trigger == Triggers.GoAround)
             {
                 p.Fields.AddRange([
                     Field.Create("Go Around Time (Sim)", capturedAcarsData.DateTime),
@@ -574,7 +574,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             p.ApproachTimeSystem = capturedAcarsData.DateTimeSystem;
         }, true, true);
 
-        if (t.IsReentry)
+        if (t.Trigger == Triggers.GoAround)
             await AddLog(LogType.Info, "Go around detected");
         else
             await AddLog(LogType.PhaseChange, "On approach");
@@ -675,7 +675,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             ]);
 
             if (p.SimType.IsFsuipc())
-                p.Fields.Add(Field.Create("Landing Rate (FSUIPC)", capturedAcarsData.VerticalSpeedTouchdown));
+                p.Fields.Add(Field.Create("Landing Rate (FSUIPC)", capturedAcarsData.VerticalSpeedTouchdown.FeetPerMinute));
 
             if (!string.IsNullOrEmpty(flaps))
                 p.Fields.Add("Landing Flaps", flaps);
@@ -1132,12 +1132,12 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         if (_acarsData == null || _session.Pirep.Flight == null) return;
 
         var minimumAltitude = _session.Pirep.Flight.Level;
-        // Values below 1000 are treated as a flight level in thousands, for example 35 becomes
-        // 35,000 ft. A value of zero disables the check.
+        // Values below 1000 are treated as a flight level in hundreds of feet, for example 350
+        // becomes 35,000 ft. A value of zero disables the check.
         if (minimumAltitude < 1000)
         {
             if (minimumAltitude == 0) return;
-            minimumAltitude *= 1000;
+            minimumAltitude *= 100;
         }
 
         _deltaTracker ??= new DeltaTracker();
@@ -1180,6 +1180,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
             pirep.SetLastUpdateTime("MSG_TOD");
             pirep.SetLastUpdateTime("TOD_Pause");
         }, false, true);
+        _simRuntime.SendEventToSim(SimEvent.Pause);
     }
 
     private async Task PauseFromDistance()
@@ -1418,7 +1419,7 @@ public class StateMachine : ObservableObject, IStateMachine, IDisposable
         var simInactive = false;
         if (_session.Pirep.State != PirepState.Initialized && _session.Pirep.State != PirepState.NotRunning &&
             _session.Pirep.State != PirepState.Boarding && _session.Pirep.State != PirepState.TaxiIn &&
-            _session.Pirep.State != PirepState.Arrived)
+            _session.Pirep.State != PirepState.OnBlock && _session.Pirep.State != PirepState.Arrived)
         {
             simInactive = adr.SimInactive;
         }

@@ -58,7 +58,7 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
     [Fact]
     public async Task A_short_flight_goes_through_its_phases_and_is_filed_with_its_rule_violation()
     {
-        var session = await StartFlightAsync(ShortFlight());
+        var session = await StartFlightAsync(ShortFlight(), p => p.Flight = new Flight { Level = 100 });
         var phases = new List<PirepState>();
         session.Pirep.PropertyChanged += (_, e) =>
         {
@@ -67,6 +67,9 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
         };
 
         await WaitFor(() => session.Pirep.State == PirepState.OnBlock, TimeSpan.FromSeconds(150));
+        // the sim is paused at on-block for longer than the 8 s pause debounce before End Flight: no pause of the flight
+        await WaitFor(() => session.Pirep.State != PirepState.OnBlock, TimeSpan.FromSeconds(12));
+        Assert.Equal(PirepState.OnBlock, session.Pirep.State);
         session.StateMachine!.Fire(Triggers.StartArrived); // the End Flight button
         await WaitFor(() => session.StateMachine is null, TimeSpan.FromSeconds(30));
         Assert.Null(session.StateMachine); // FlightComplete ran to its end (it stops the runtime that delivered Arrived)
@@ -80,10 +83,32 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
         var points = session.Pirep.Acars.Snapshot();
         Assert.Contains(points, p => p is { LogType: AcarsLogType.Telemetry, ShouldExport: true });
         Assert.Contains(points, p => p.LogType == AcarsLogType.DisplayLog && p.Log.Contains("Overspeed"));
+        // the touch-and-go is a go-around, and the flight's minimum level, FL100, was reached at 11,500 ft
+        Assert.Contains(points, p => p.LogType == AcarsLogType.DisplayLog && p.Log.Contains("Go around detected"));
+        Assert.Contains(session.Pirep.Fields, f => f.Name == "Go Around Time (Sim)");
+        Assert.Contains(session.Pirep.Fields, f => f.Name == "Minimum Level Reached (Sim)");
         Assert.All(points.Where(p => p.ShouldExport), p => Assert.True(p.Exported, $"{p.LogType} {p.Log} not exported"));
         var remote = await Get<IPirepService>().GetPirepFromApi(session.Pirep.RemoteId);
         Assert.Equal(PirepStatus.Pending, remote!.PirepStatus);
         Assert.Null(Get<IAppManager>().Session);
+    }
+
+    [Fact]
+    public async Task Pause_at_top_of_descent_pauses_the_simulator()
+    {
+        // airborne 12 nm short of EDDM at 9,800 ft, inside the 25 nm to its top of descent
+        var session = await StartFlightAsync(Frames((0, new JsonObject()), (3, new JsonObject
+        {
+            ["sim/flightmodel/failures/onground_any"] = 0, ["sim/flightmodel/position/latitude"] = 48.5,
+            ["sim/flightmodel/position/longitude"] = 11.6, ["sim/flightmodel/position/elevation"] = 3000.0,
+            ["sim/flightmodel/position/y_agl"] = 2500.0, ["sim/flightmodel/position/groundspeed"] = 120.0,
+            ["sim/flightmodel/position/indicated_airspeed"] = 240.0,
+        })), p => p.TodPauseOn = true);
+
+        // the sim, paused at the TOD point, reports paused, and the report goes into its pause
+        await WaitFor(() => session.Pirep.State == PirepState.Paused, TimeSpan.FromSeconds(30));
+        Assert.Equal(PirepState.Paused, session.Pirep.State);
+        await Get<ISessionManager>().CancelSession(session);
     }
 
     [Fact]
@@ -102,7 +127,8 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
 
     /// <summary>
     /// On the ground at EDDF, engines off and parking brake set; pushback, taxi, takeoff at 260 kt below
-    /// 10,000 ft (the overspeed rule), a minute level at 11,500 ft, descent, landing, taxi in, engines off.
+    /// 10,000 ft (the overspeed rule), a minute level at 11,500 ft, descent, a touch-and-go, landing, taxi in, engines
+    /// off, the sim paused.
     /// </summary>
     private static JsonObject ShortFlight() => Frames(
         (0, new JsonObject()),
@@ -147,6 +173,18 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
             ["sim/flightmodel/position/y_agl"] = 0.0, ["sim/flightmodel/position/groundspeed"] = 60.0,
             ["sim/flightmodel/position/indicated_airspeed"] = 120.0, ["sim/flightmodel/position/vh_ind_fpm"] = -200.0,
         }),
+        (109, new JsonObject
+        {
+            ["sim/flightmodel/failures/onground_any"] = 0, ["sim/flightmodel/position/elevation"] = 300.0,
+            ["sim/flightmodel/position/y_agl"] = 189.0, ["sim/flightmodel/position/groundspeed"] = 70.0,
+            ["sim/flightmodel/position/indicated_airspeed"] = 140.0, ["sim/flightmodel/position/vh_ind_fpm"] = 1500.0,
+        }),
+        (111, new JsonObject
+        {
+            ["sim/flightmodel/failures/onground_any"] = 1, ["sim/flightmodel/position/elevation"] = 111.0,
+            ["sim/flightmodel/position/y_agl"] = 0.0, ["sim/flightmodel/position/groundspeed"] = 60.0,
+            ["sim/flightmodel/position/indicated_airspeed"] = 120.0, ["sim/flightmodel/position/vh_ind_fpm"] = -200.0,
+        }),
         (113, new JsonObject
         {
             ["sim/flightmodel/position/groundspeed"] = 8.0, ["sim/flightmodel/position/indicated_airspeed"] = 15.0,
@@ -157,7 +195,8 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
             ["sim/flightmodel/position/groundspeed"] = 0.0, ["sim/flightmodel/position/indicated_airspeed"] = 0.0,
             ["sim/cockpit2/controls/parking_brake_ratio"] = 1.0, ["sim/flightmodel/engine/ENGN_N2_"] = Engines(0),
             ["sim/cockpit2/engine/indicators/fuel_flow_kg_sec"] = Engines(0),
-        }));
+        }),
+        (121, new JsonObject { ["sim/time/paused"] = 1 }));
 
     private static JsonArray Engines(double value) => [value, value, 0, 0, 0, 0, 0, 0];
 
@@ -178,7 +217,7 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
     /// The form's job: the user's latest SimBrief plan (EDDF to EDDM) and a PIREP for the user's airline and aircraft,
     /// started on an X-Plane stand-in playing the profile.
     /// </summary>
-    private async Task<Session> StartFlightAsync(JsonObject profile)
+    private async Task<Session> StartFlightAsync(JsonObject profile, Action<Pirep>? form = null)
     {
         var appConfig = Get<IAppConfig>();
         var appManager = Get<IAppManager>();
@@ -203,6 +242,7 @@ public class FlightTests(CoreStandIns standIns) : IDisposable
             FlightType = "J",
             FlightPlan = plan,
         };
+        form?.Invoke(pirep);
 
         await Get<ISessionManager>().StartPirep(pirep);
         var ui = (RecordingUiState)Get<IUIStateService>();

@@ -1,4 +1,6 @@
+using System.Runtime.Loader;
 using Acars.Configuration;
+using Acars.Configuration.Release;
 using Acars.Configuration.Interfaces;
 using Acars.Managers.Interfaces;
 using Acars.Startup;
@@ -34,6 +36,26 @@ public class StartupPipelineTests(CoreStandIns standIns)
         Assert.StartsWith("Invalid license", fail.Error.Message);
         Assert.Null(appConfig.License);
         Assert.Null(appManager.User);
+    }
+
+    [Fact]
+    public void An_installed_build_reads_its_release_channel_from_the_manifest_beside_it()
+    {
+        // the installer's manifest names the channel as the update feed does; a fresh load of the app reads it
+        var manifest = Path.Combine(AppContext.BaseDirectory, "sq.version");
+        File.WriteAllText(manifest, "<package><metadata><channel>win-x64-beta</channel></metadata></package>");
+        var installed = new AssemblyLoadContext("installed", isCollectible: true);
+        try
+        {
+            var appVersions = installed.LoadFromAssemblyPath(typeof(AppVersions).Assembly.Location).GetType(typeof(AppVersions).FullName!)!;
+            Assert.Equal(ReleaseChannel.Beta, appVersions.GetProperty(nameof(AppVersions.Channel))!.GetValue(null));
+            Assert.Equal("beta", appVersions.GetProperty(nameof(AppVersions.ReleaseType))!.GetValue(null));
+        }
+        finally
+        {
+            installed.Unload();
+            File.Delete(manifest);
+        }
     }
 }
 
