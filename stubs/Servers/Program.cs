@@ -60,10 +60,24 @@ public static class StandInServers
     public static string DataPath(this IConfiguration configuration, params string[] parts) =>
         Path.Combine([configuration["DataDir"]!, .. parts]);
 
+    private static int _lastPort = Random.Shared.Next(20000, 30000);
+
+    // Taken below the system's ephemeral range (32768 and up), so that no outgoing connection and no other set of
+    // stand-ins started in the same process takes the port between this check and the server's bind.
     private static int FreePort()
     {
-        using var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        return ((IPEndPoint)listener.LocalEndpoint).Port;
+        while (true)
+        {
+            var port = Interlocked.Increment(ref _lastPort);
+            try
+            {
+                using var listener = new TcpListener(IPAddress.Loopback, port);
+                listener.Start();
+                return port;
+            }
+            catch (SocketException)
+            {
+            }
+        }
     }
 }
