@@ -42,12 +42,13 @@ public class PirepFieldCollection : List<PirepField>
         }
 
         var foundField = this.FirstOrDefault(f => f?.Name == item.Name);
-        if (foundField != null && foundField.Value == item.Value)
-            return;
-        if (foundField != null && foundField.Value != item.Value)
+        if (foundField != null)
         {
-            foundField.Value = item.Value;
-            foundField.Exported = false;
+            if (foundField.Value != item.Value)
+            {
+                foundField.Value = item.Value;
+                foundField.Exported = false;
+            }
 
             return;
         }

@@ -98,7 +98,7 @@ public class MapLayersTests(StandInFixture fx) : IClassFixture<StandInFixture>
     }
 
     [Fact]
-    public void SceneryLayers_projects_every_runway_gate_and_outline_of_a_saved_airport()
+    public void SceneryLayers_projects_every_runway_gate_and_outline_of_a_saved_airport_and_leaves_the_airport_in_degrees()
     {
         var map = new Mapsui.Map();
         var scenery = new SceneryLayers(map, map.Navigator);
@@ -119,6 +119,8 @@ public class MapLayersTests(StandInFixture fx) : IClassFixture<StandInFixture>
         gate.CreateBounds();
         airport.Gates.Add(gate);
 
+        // Drawn twice, as for a flight whose departure and arrival are one cached airport object.
+        scenery.DrawAirportFeatures(airport);
         scenery.DrawAirportFeatures(airport);
 
         // Projected to spherical mercator, every vertex lies far outside the degree range.
@@ -128,29 +130,8 @@ public class MapLayersTests(StandInFixture fx) : IClassFixture<StandInFixture>
             Assert.NotEmpty(shapes);
             Assert.All(shapes.SelectMany(s => s.Geometry!.Coordinates), c => Assert.True(Math.Abs(c.Y) > 1000, $"{name} vertex {c} not projected"));
         }
-    }
-
-    [Fact]
-    public void SceneryLayers_leaves_the_airports_own_outline_gates_and_runways_in_degrees()
-    {
-        var map = new Mapsui.Map();
-        var scenery = new SceneryLayers(map, map.Navigator);
-        var factory = NTSGeoService.Factory;
-        var airport = new Airport("EGLL", 51.47, -0.45)
-        {
-            Bounds = factory.CreatePolygon([new(-0.50, 51.45), new(-0.40, 51.45), new(-0.40, 51.49), new(-0.50, 51.45)])
-        };
-        airport.Runways.Add(new Runway { StartLocation = new LatLonPoint(51.46, -0.49), Bounds = factory.CreatePolygon([new(-2, 50), new(1, 50), new(1, 53), new(-2, 50)]) });
-        var gate = new Gate { Name = "G1", Radius = Length.FromMeters(0.0002) };
-        gate.SetLocation(51.471, -0.46);
-        gate.CreateBounds();
-        airport.Gates.Add(gate);
-
-        // Drawn twice, as for a flight whose departure and arrival are one cached airport object.
-        scenery.DrawAirportFeatures(airport);
-        scenery.DrawAirportFeatures(airport);
-
-        var own = airport.Bounds.Coordinates.Concat(gate.Bounds.Coordinates).Concat(airport.Runways[0].Bounds.Coordinates);
+        // The airport's own shapes stay in degrees, so both drawings of its outline agree.
+        var own = airport.Bounds.Coordinates.Concat(gate.Bounds.Coordinates).Concat(large.Bounds.Coordinates);
         Assert.All(own, c => Assert.True(Math.Abs(c.Y) <= 90, $"model vertex {c} was projected"));
         var drawn = Layer(map, "Airports").GetFeatures().Cast<GeometryFeature>().Select(f => f.Geometry!.Coordinates[0].X).ToList();
         Assert.Equal(drawn[0], drawn[1], 3);
