@@ -128,8 +128,8 @@ public partial class AppManager : ObservableRecipient, IActivatableViewModel, IA
             // skips both the cache and main migrations.
             if (!MainDbContext.DatabasePath.Equals(path))
             {
-                // The path is set before migrating, so a failed migration is logged and swallowed
-                // but still counts as done for that path on the next call.
+                // The path is set before migrating; a failed migration is logged and swallowed, and
+                // the catch clears the path so the next call for that profile migrates again.
                 MainDbContext.DatabasePath = path;
                 Log.Debug("Loading logbook: {path}", MainDbContext.DatabasePath);
                 await Migrator.MigrateCacheDatabase(Files.CacheDirectory / "cache.db");
@@ -139,6 +139,7 @@ public partial class AppManager : ObservableRecipient, IActivatableViewModel, IA
         catch (Exception ex)
         {
             Log.Error("Error migrating databases: {error}", ex);
+            MainDbContext.DatabasePath = "";
         }
         finally
         {
@@ -175,7 +176,7 @@ public partial class AppManager : ObservableRecipient, IActivatableViewModel, IA
             }
 
             // The path is set before migrating; if migration throws, the repository keeps its
-            // previous sim type while the context already points at the new file.
+            // previous sim type and the catch clears the path so the next call migrates again.
             SceneryDbContext.DatabasePath = path;
             Log.Debug("Loading scenery: {path}", SceneryDbContext.DatabasePath);
             await Migrator.MigrateAirportDatabase(SceneryDbContext.DatabasePath);
@@ -184,6 +185,7 @@ public partial class AppManager : ObservableRecipient, IActivatableViewModel, IA
         catch (Exception ex)
         {
             Log.Error("Error loading databases: {error}", ex);
+            SceneryDbContext.DatabasePath = "";
         }
         finally
         {

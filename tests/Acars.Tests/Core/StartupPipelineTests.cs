@@ -2,10 +2,16 @@ using System.Runtime.Loader;
 using Acars.Configuration;
 using Acars.Configuration.Release;
 using Acars.Configuration.Interfaces;
+using Acars.Database.Context;
+using Acars.Database.Repositories;
+using Acars.Managers;
 using Acars.Managers.Interfaces;
+using Acars.Models.SimClient.Enums;
 using Acars.Startup;
 using BRILEVIO.Utilities;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using Nuke.Common.IO;
 
 namespace Acars.Tests.Core;
 
@@ -18,6 +24,21 @@ public class StartupPipelineTests(CoreStandIns standIns)
         var appConfig = standIns.Services.GetRequiredService<IAppConfig>();
         var appManager = standIns.Services.GetRequiredService<IAppManager>();
         var profile = standIns.NewProfile();
+        // a logbook or scenery database that fails to migrate (a damaged file, then emptied) is migrated on the next load
+        var damaged = standIns.NewProfile();
+        damaged.RootPath = standIns.Root / "damaged-airline";
+        var airports = new AirportRepository();
+        var scenery = new AppManager(appConfig, null!, airports);
+        foreach (var text in new[] { "not a database", "" })
+        {
+            damaged.DatabasePath.WriteAllText(text);
+            Files.GetSceneryDatabaseFilePath(SimType.Fs9).WriteAllText(text);
+            await appManager.MigrateDatabase(damaged);
+            await scenery.LoadSceneryDb(SimType.Fs9);
+        }
+        await using (var logbook = new MainDbContext(damaged.DatabasePath))
+            Assert.Empty(await logbook.Database.GetPendingMigrationsAsync());
+        Assert.Equal(SimType.Fs9, airports.SimType);
         // the active profile is an older copy of it with a wrong key; the run takes the one it is given
         appConfig.Profile = standIns.NewProfile();
         appConfig.Profile.ApiKey = "stale-key";
