@@ -31,6 +31,8 @@ public class SIMCONNECT_RECV_EXCEPTION : SIMCONNECT_RECV { public uint dwExcepti
 
 public class SIMCONNECT_RECV_EVENT : SIMCONNECT_RECV { public uint uEventID; public uint dwData; }
 
+public class SIMCONNECT_RECV_EVENT_FILENAME : SIMCONNECT_RECV_EVENT { public string szFileName = ""; public uint dwFlags; }
+
 public class SIMCONNECT_RECV_SYSTEM_STATE : SIMCONNECT_RECV { public uint dwRequestID; public string szString = ""; }
 
 public class SIMCONNECT_RECV_SIMOBJECT_DATA : SIMCONNECT_RECV { public uint dwRequestID; public object[] dwData = []; }
@@ -61,6 +63,7 @@ public class SimConnect : IDisposable
     public delegate void RecvQuitEventHandler(SimConnect sender, SIMCONNECT_RECV data);
     public delegate void RecvExceptionEventHandler(SimConnect sender, SIMCONNECT_RECV_EXCEPTION data);
     public delegate void RecvEventEventHandler(SimConnect sender, SIMCONNECT_RECV_EVENT data);
+    public delegate void RecvEventFilenameEventHandler(SimConnect sender, SIMCONNECT_RECV_EVENT_FILENAME data);
     public delegate void RecvSystemStateEventHandler(SimConnect sender, SIMCONNECT_RECV_SYSTEM_STATE data);
     public delegate void RecvSimobjectDataEventHandler(SimConnect sender, SIMCONNECT_RECV_SIMOBJECT_DATA data);
     public delegate void RecvSimobjectDataBytypeEventHandler(SimConnect sender, SIMCONNECT_RECV_SIMOBJECT_DATA_BYTYPE data);
@@ -72,6 +75,7 @@ public class SimConnect : IDisposable
     public event RecvQuitEventHandler? OnRecvQuit;
     public event RecvExceptionEventHandler? OnRecvException;
     public event RecvEventEventHandler? OnRecvEvent;
+    public event RecvEventFilenameEventHandler? OnRecvEventFilename;
     public event RecvSystemStateEventHandler? OnRecvSystemState;
     public event RecvSimobjectDataEventHandler? OnRecvSimobjectData;
     public event RecvSimobjectDataBytypeEventHandler? OnRecvSimobjectDataBytype;

@@ -185,6 +185,8 @@ public class SimConnectClient : SimClientBase
             _simconnect.OnRecvQuit += SimConnect_OnRecvQuit;
             _simconnect.OnRecvException += SimConnect_OnRecvException;
             _simconnect.OnRecvEvent += SimConnect_OnRecvEvent;
+            // AircraftLoaded arrives as a filename event, carrying the loaded aircraft file.
+            _simconnect.OnRecvEventFilename += SimConnect_OnRecvEvent;
             _simconnect.OnRecvSystemState += SimConnect_RecvSystemState;
             _simconnect.OnRecvSimobjectData += SimConnect_OnRecvSimobjectData;
             _simconnect.OnRecvSimobjectDataBytype += SimConnect_OnRecvSimobjectDataBytype;
@@ -668,7 +670,7 @@ public class SimConnectClient : SimClientBase
                 // Try pending request first
                 if (_pendingCommands.TryGet(SimClientRequest.Startup, out var command) &&
                     command is StartupCommand startupCmd)
-                    startupCmd.HandleAircraftResponse(dwData.ToString());
+                    startupCmd.HandleAircraftResponse(((SIMCONNECT_RECV_EVENT_FILENAME)data).szFileName);
                 break;
 
             case SimClientEvent.Sim:

@@ -131,9 +131,8 @@ public struct TelemetryRequest
     [SimVar("SPOILERS ARMED", SimDataType.Bool)]
     public bool SpoilersArmed;
     /// <summary>
-    /// PercentOver100 is a 64-bit float but this field is float, so the data definition must match
-    /// the field.
+    /// PercentOver100 is a 64-bit float, so this field is a double to match the data definition.
     /// </summary>
     [SimVar("SPOILERS HANDLE POSITION", SimDataType.PercentOver100)]
-    public float SpoilerPosition;
+    public double SpoilerPosition;
 }
