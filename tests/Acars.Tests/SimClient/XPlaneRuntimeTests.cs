@@ -12,8 +12,11 @@ using Acars.SimClient;
 using Acars.SimClient.AircraftConfig;
 using Acars.SimClient.Events;
 using Acars.SimClient.Factories;
+using Acars.SimClient.Messages;
 using Acars.SimClient.Windows;
 using BRILEVIO.Utilities.GeoUtils;
+using FlatSharp;
+using FlatSharp.Internal;
 using MessagePipe;
 using Microsoft.Extensions.DependencyInjection;
 using Nuke.Common.IO;
@@ -183,6 +186,22 @@ public sealed class XPlaneRuntimeTests : IDisposable
 
         Assert.Equal(new[] { "a320/beacon" }, config.GetAllAddresses().Select(a => a.Source));
         Assert.False(config.IsFeatureOnOff(AircraftFeature.LandingLights));
+    }
+
+    [Fact]
+    public void Plugin_reply_int_array_read_progressively_past_a_damaged_count_fails_again_instead_of_giving_zero()
+    {
+        var type = typeof(DataReply).Assembly.GetType(
+            "FlatSharp.Compiler.Generated.N3E7CA0E6CCBFF8F8221BFE5548AE277C58FBBBDAC1F4E0EE748011D0AED96471.Serializer")!;
+        var serializer = ((IGeneratedSerializer<DataReply>)Activator.CreateInstance(type)!)
+            .AsISerializer(FlatBufferDeserializationOption.Progressive);
+        var bytes = serializer.Serialize(new DataReply { Datarefs = [new DataRef { ValIntArray = [111, 222] }] });
+        // the count before the two items claims 32, more than the buffer holds
+        bytes[bytes.AsSpan().IndexOf(new byte[] { 111, 0, 0, 0, 222, 0, 0, 0 }) - 4] = 32;
+        var values = serializer.Parse(bytes).Datarefs[0].ValIntArray;
+
+        Assert.ThrowsAny<ArgumentException>(() => values[31]);
+        Assert.ThrowsAny<ArgumentException>(() => values[31]);
     }
 
     /// <summary>IAppConfig holding only the settings and app settings, the members the sim runtime reads.</summary>

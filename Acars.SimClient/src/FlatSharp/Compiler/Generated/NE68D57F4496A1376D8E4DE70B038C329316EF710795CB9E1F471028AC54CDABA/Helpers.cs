@@ -317,9 +317,6 @@ namespace FlatSharp.Compiler.Generated.NE68D57F4496A1376D8E4DE70B038C329316EF710
             {
                 // Rows are always full size, even when they hold fewer than 32 items.
                 var ret = new int[ChunkSize];
-                // The row is stored before it is filled. No lock is taken, so two threads may both
-                // build the same row; both parse the same bytes.
-                items[rowIndex] = ret;
 
                 // The same as rowIndex * 32.
                 int indexBase = (int)(rowIndex << 5);
@@ -341,6 +338,10 @@ namespace FlatSharp.Compiler.Generated.NE68D57F4496A1376D8E4DE70B038C329316EF710
                     offset += 4;
                 }
 
+                // The row is stored only once filled, so a parse that throws leaves no row behind and
+                // another thread never sees a part-filled one. No lock is taken, so two threads may
+                // both build the same row; both parse the same bytes.
+                items[rowIndex] = ret;
                 return ret;
             }
 
