@@ -448,7 +448,7 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
         this
             .ObservableForProperty(x => x.SimBriefUsername)
             .Throttle(TimeSpan.FromMilliseconds(400))
-            .Where(_ => !_profileSwitching && Profile != null)
+            .Where(_ => !_profileSwitching && Settings != null)
             .Value()
             .ObserveOn(RxSchedulers.MainThreadScheduler)
             .SelectMany(async username =>
@@ -493,20 +493,21 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
             .Throttle(TimeSpan.FromMilliseconds(400))
             .Value()
             .Where(_ => !_profileSwitching && Settings != null)
-            .Select(async path =>
+            .ObserveOn(RxSchedulers.MainThreadScheduler) //dispatcher, so that we can auto-save settings after scenery sync
+            .SelectMany(async path =>
             {
                 //first time they set a profile this variable will not be initialised, and we'll get an NRE, so save entire profile
                 if (_appConfig.Settings == null)
                 {
                     await SaveProfileAndSettings();
-                    return;
+                    return Unit.Default;
                 }
 
                 Log.Debug("Saving X-Plane Path, value={value}", path);
                 Settings.XPlanePath = path;
                 await SaveSettings(Settings, true);
+                return Unit.Default;
             })
-            .ObserveOnDispatcher() //dispatcher, so that we can auto-save settings after scenery sync
             .Subscribe()
             .DisposeWith(disposable);
 
@@ -1074,9 +1075,10 @@ public sealed partial class SettingsViewModel : ObservableRecipientWithValidatio
             return;
 
         // After deletion Profile becomes a new empty profile, not null, so the edit button stays
-        // visible.
+        // visible. The list is then reloaded, which selects the active profile if it remains.
         await _configSvc.DeleteProfile(Profile);
         Profile = new Profile();
+        await LoadProfiles();
     }
 
 
