@@ -20,8 +20,7 @@ public class PirepRepository : Interfaces.IPirepRepository
     private static SemaphoreSlim DatabaseLock => MainDbLock.WriteLock;
 
     /// <summary>
-    /// Errors are logged and swallowed, so the caller always gets the pirep back, even when nothing
-    /// was written.
+    /// Errors are logged and rethrown, so the caller gets the pirep back only when it was written.
     /// </summary>
     public async Task<Pirep> Save(Pirep pirep, CancellationToken ct)
     {
@@ -56,6 +55,7 @@ public class PirepRepository : Interfaces.IPirepRepository
         catch (Exception e)
         {
             Log.Error(e, "PirepRepo::Save - {error}, inner={inner_error}", e.Message, e.InnerException?.Message);
+            throw;
         }
         finally
         {

@@ -87,6 +87,9 @@ public class DatabaseTests : IDisposable
         Assert.Equal((pirep.Id, "EGLL", "LFPG", "diverted"), (loaded.Id, loaded.DepartureIcao, loaded.ArrivalIcao, loaded.Notes));
         Assert.Equal(PirepId.From("remote-1"), loaded.RemoteId);
         Assert.NotEqual(default, loaded.ModifiedOn);
+
+        await repo.Delete(pirep, CancellationToken.None);
+        await Assert.ThrowsAnyAsync<DbUpdateException>(() => repo.Save(pirep, CancellationToken.None)); // its row is gone, so nothing is written
     }
 
     [Fact]
